@@ -1,0 +1,1388 @@
+using System;
+using System.Collections.Generic;
+using PDFGenerate;
+
+namespace FireForm
+{
+    /// <summary>
+    /// Marked serializable so a whole instance can be saved or copied by .NET binary serialization.
+    /// Every property is a string or a nullable value type, so a default instance carries no values
+    /// until LoadFromBase or the setters fill it.
+    /// </summary>
+    [Serializable]
+    internal class Form1095CData
+    {
+        /// <summary>
+        /// The nullable bool, date and decimal properties use null for "no value given".
+        /// ToFieldData passes that null on unchanged instead of turning it into false, a minimum
+        /// date or zero.
+        /// </summary>
+        public bool? Apr10_ { get; set; }
+        public bool? Apr11_ { get; set; }
+        public bool? Apr12_ { get; set; }
+        public bool? Apr13_ { get; set; }
+        public bool? Apr14_ { get; set; }
+        public bool? Apr15_ { get; set; }
+        public bool? Apr16_ { get; set; }
+        public bool? Apr17_ { get; set; }
+        public bool? Apr18_ { get; set; }
+        /// <summary>
+        /// The digit after a month name is the covered-person row, 7 to 18 on this page. For
+        /// example, Apr7_ is the April box for the first person on the continuation page.
+        /// </summary>
+        public bool? Apr7_ { get; set; }
+        public bool? Apr8_ { get; set; }
+        public bool? Apr9_ { get; set; }
+        public bool? Aug10_ { get; set; }
+        public bool? Aug11_ { get; set; }
+        public bool? Aug12_ { get; set; }
+        public bool? Aug13_ { get; set; }
+        public bool? Aug14_ { get; set; }
+        public bool? Aug15_ { get; set; }
+        public bool? Aug16_ { get; set; }
+        public bool? Aug17_ { get; set; }
+        public bool? Aug18_ { get; set; }
+        public bool? Aug7_ { get; set; }
+        public bool? Aug8_ { get; set; }
+        public bool? Aug9_ { get; set; }
+        /// <summary>
+        /// One "all 12 months" flag per row. Nothing here keeps it in step with that row's twelve
+        /// month flags, so each value is copied as the source gives it.
+        /// </summary>
+        public bool? Covered_all_12_months10_ { get; set; }
+        public bool? Covered_all_12_months11_ { get; set; }
+        public bool? Covered_all_12_months12_ { get; set; }
+        public bool? Covered_all_12_months13_ { get; set; }
+        public bool? Covered_all_12_months14_ { get; set; }
+        public bool? Covered_all_12_months15_ { get; set; }
+        public bool? Covered_all_12_months16_ { get; set; }
+        public bool? Covered_all_12_months17_ { get; set; }
+        public bool? Covered_all_12_months18_ { get; set; }
+        public bool? Covered_all_12_months7_ { get; set; }
+        public bool? Covered_all_12_months8_ { get; set; }
+        public bool? Covered_all_12_months9_ { get; set; }
+        public DateTime? Covered_DOB10_ { get; set; }
+        public DateTime? Covered_DOB11_ { get; set; }
+        public DateTime? Covered_DOB12_ { get; set; }
+        public DateTime? Covered_DOB13_ { get; set; }
+        public DateTime? Covered_DOB14_ { get; set; }
+        public DateTime? Covered_DOB15_ { get; set; }
+        public DateTime? Covered_DOB16_ { get; set; }
+        public DateTime? Covered_DOB17_ { get; set; }
+        public DateTime? Covered_DOB18_ { get; set; }
+        public DateTime? Covered_DOB7_ { get; set; }
+        public DateTime? Covered_DOB8_ { get; set; }
+        public DateTime? Covered_DOB9_ { get; set; }
+        public string Covered_FirstName10_ { get; set; }
+        public string Covered_FirstName11_ { get; set; }
+        public string Covered_FirstName12_ { get; set; }
+        public string Covered_FirstName13_ { get; set; }
+        public string Covered_FirstName14_ { get; set; }
+        public string Covered_FirstName15_ { get; set; }
+        public string Covered_FirstName16_ { get; set; }
+        public string Covered_FirstName17_ { get; set; }
+        public string Covered_FirstName18_ { get; set; }
+        public string Covered_FirstName7_ { get; set; }
+        public string Covered_FirstName8_ { get; set; }
+        public string Covered_FirstName9_ { get; set; }
+        public string Covered_LastName10_ { get; set; }
+        public string Covered_LastName11_ { get; set; }
+        public string Covered_LastName12_ { get; set; }
+        public string Covered_LastName13_ { get; set; }
+        public string Covered_LastName14_ { get; set; }
+        public string Covered_LastName15_ { get; set; }
+        public string Covered_LastName16_ { get; set; }
+        public string Covered_LastName17_ { get; set; }
+        public string Covered_LastName18_ { get; set; }
+        public string Covered_LastName7_ { get; set; }
+        public string Covered_LastName8_ { get; set; }
+        public string Covered_LastName9_ { get; set; }
+        public string Covered_MiddleInitial10_ { get; set; }
+        public string Covered_MiddleInitial11_ { get; set; }
+        public string Covered_MiddleInitial12_ { get; set; }
+        public string Covered_MiddleInitial13_ { get; set; }
+        public string Covered_MiddleInitial14_ { get; set; }
+        public string Covered_MiddleInitial15_ { get; set; }
+        public string Covered_MiddleInitial16_ { get; set; }
+        public string Covered_MiddleInitial17_ { get; set; }
+        public string Covered_MiddleInitial18_ { get; set; }
+        public string Covered_MiddleInitial7_ { get; set; }
+        public string Covered_MiddleInitial8_ { get; set; }
+        public string Covered_MiddleInitial9_ { get; set; }
+        public string Covered_SSN_TIN10_ { get; set; }
+        public string Covered_SSN_TIN11_ { get; set; }
+        public string Covered_SSN_TIN12_ { get; set; }
+        public string Covered_SSN_TIN13_ { get; set; }
+        public string Covered_SSN_TIN14_ { get; set; }
+        public string Covered_SSN_TIN15_ { get; set; }
+        public string Covered_SSN_TIN16_ { get; set; }
+        public string Covered_SSN_TIN17_ { get; set; }
+        public string Covered_SSN_TIN18_ { get; set; }
+        public string Covered_SSN_TIN7_ { get; set; }
+        public string Covered_SSN_TIN8_ { get; set; }
+        public string Covered_SSN_TIN9_ { get; set; }
+        public string Covered_Suffix10_ { get; set; }
+        public string Covered_Suffix11_ { get; set; }
+        public string Covered_Suffix12_ { get; set; }
+        public string Covered_Suffix13_ { get; set; }
+        public string Covered_Suffix14_ { get; set; }
+        public string Covered_Suffix15_ { get; set; }
+        public string Covered_Suffix16_ { get; set; }
+        public string Covered_Suffix17_ { get; set; }
+        public string Covered_Suffix18_ { get; set; }
+        public string Covered_Suffix7_ { get; set; }
+        public string Covered_Suffix8_ { get; set; }
+        public string Covered_Suffix9_ { get; set; }
+        public bool? Dec10_ { get; set; }
+        public bool? Dec11_ { get; set; }
+        public bool? Dec12_ { get; set; }
+        public bool? Dec13_ { get; set; }
+        public bool? Dec14_ { get; set; }
+        public bool? Dec15_ { get; set; }
+        public bool? Dec16_ { get; set; }
+        public bool? Dec17_ { get; set; }
+        public bool? Dec18_ { get; set; }
+        public bool? Dec7_ { get; set; }
+        public bool? Dec8_ { get; set; }
+        public bool? Dec9_ { get; set; }
+        /// <summary>
+        /// The employee identity fields are copied from the full statement and are also written to
+        /// this page's fields.
+        /// </summary>
+        public string Employee_First_name_ { get; set; }
+        public string Employee_Last_name_ { get; set; }
+        public string Employee_Middle_name_ { get; set; }
+        public string Employee_SSN_ { get; set; }
+        public bool? Feb10_ { get; set; }
+        public bool? Feb11_ { get; set; }
+        public bool? Feb12_ { get; set; }
+        public bool? Feb13_ { get; set; }
+        public bool? Feb14_ { get; set; }
+        public bool? Feb15_ { get; set; }
+        public bool? Feb16_ { get; set; }
+        public bool? Feb17_ { get; set; }
+        public bool? Feb18_ { get; set; }
+        public bool? Feb7_ { get; set; }
+        public bool? Feb8_ { get; set; }
+        public bool? Feb9_ { get; set; }
+        public bool? Jan10_ { get; set; }
+        public bool? Jan11_ { get; set; }
+        public bool? Jan12_ { get; set; }
+        public bool? Jan13_ { get; set; }
+        public bool? Jan14_ { get; set; }
+        public bool? Jan15_ { get; set; }
+        public bool? Jan16_ { get; set; }
+        public bool? Jan17_ { get; set; }
+        public bool? Jan18_ { get; set; }
+        public bool? Jan7_ { get; set; }
+        public bool? Jan8_ { get; set; }
+        public bool? Jan9_ { get; set; }
+        public bool? Jul10_ { get; set; }
+        public bool? Jul11_ { get; set; }
+        public bool? Jul12_ { get; set; }
+        public bool? Jul13_ { get; set; }
+        public bool? Jul14_ { get; set; }
+        public bool? Jul15_ { get; set; }
+        public bool? Jul16_ { get; set; }
+        public bool? Jul17_ { get; set; }
+        public bool? Jul18_ { get; set; }
+        public bool? Jul7_ { get; set; }
+        public bool? Jul8_ { get; set; }
+        public bool? Jul9_ { get; set; }
+        public bool? Jun10_ { get; set; }
+        public bool? Jun11_ { get; set; }
+        public bool? Jun12_ { get; set; }
+        public bool? Jun13_ { get; set; }
+        public bool? Jun14_ { get; set; }
+        public bool? Jun15_ { get; set; }
+        public bool? Jun16_ { get; set; }
+        public bool? Jun17_ { get; set; }
+        public bool? Jun18_ { get; set; }
+        public bool? Jun7_ { get; set; }
+        public bool? Jun8_ { get; set; }
+        public bool? Jun9_ { get; set; }
+        public bool? Mar10_ { get; set; }
+        public bool? Mar11_ { get; set; }
+        public bool? Mar12_ { get; set; }
+        public bool? Mar13_ { get; set; }
+        public bool? Mar14_ { get; set; }
+        public bool? Mar15_ { get; set; }
+        public bool? Mar16_ { get; set; }
+        public bool? Mar17_ { get; set; }
+        public bool? Mar18_ { get; set; }
+        public bool? Mar7_ { get; set; }
+        public bool? Mar8_ { get; set; }
+        public bool? Mar9_ { get; set; }
+        public bool? May10_ { get; set; }
+        public bool? May11_ { get; set; }
+        public bool? May12_ { get; set; }
+        public bool? May13_ { get; set; }
+        public bool? May14_ { get; set; }
+        public bool? May15_ { get; set; }
+        public bool? May16_ { get; set; }
+        public bool? May17_ { get; set; }
+        public bool? May18_ { get; set; }
+        public bool? May7_ { get; set; }
+        public bool? May8_ { get; set; }
+        public bool? May9_ { get; set; }
+        public bool? Nov10_ { get; set; }
+        public bool? Nov11_ { get; set; }
+        public bool? Nov12_ { get; set; }
+        public bool? Nov13_ { get; set; }
+        public bool? Nov14_ { get; set; }
+        public bool? Nov15_ { get; set; }
+        public bool? Nov16_ { get; set; }
+        public bool? Nov17_ { get; set; }
+        public bool? Nov18_ { get; set; }
+        public bool? Nov7_ { get; set; }
+        public bool? Nov8_ { get; set; }
+        public bool? Nov9_ { get; set; }
+        public bool? Oct10_ { get; set; }
+        public bool? Oct11_ { get; set; }
+        public bool? Oct12_ { get; set; }
+        public bool? Oct13_ { get; set; }
+        public bool? Oct14_ { get; set; }
+        public bool? Oct15_ { get; set; }
+        public bool? Oct16_ { get; set; }
+        public bool? Oct17_ { get; set; }
+        public bool? Oct18_ { get; set; }
+        public bool? Oct7_ { get; set; }
+        public bool? Oct8_ { get; set; }
+        public bool? Oct9_ { get; set; }
+        public bool? Sep10_ { get; set; }
+        public bool? Sep11_ { get; set; }
+        public bool? Sep12_ { get; set; }
+        public bool? Sep13_ { get; set; }
+        public bool? Sep14_ { get; set; }
+        public bool? Sep15_ { get; set; }
+        public bool? Sep16_ { get; set; }
+        public bool? Sep17_ { get; set; }
+        public bool? Sep18_ { get; set; }
+        public bool? Sep7_ { get; set; }
+        public bool? Sep8_ { get; set; }
+        public bool? Sep9_ { get; set; }
+        /// <summary>
+        /// From here down, the properties hold the rest of the full statement: rows 1 to 6, the
+        /// addresses, the offer and contribution codes, and the employer details. LoadFromBase
+        /// copies them, but ToFieldData does not emit them.
+        /// </summary>
+        public bool? Void_ { get; set; }
+        public bool? Corrected_ { get; set; }
+        public string Employee_Street_address1_ { get; set; }
+        public string Employee_Street_address2_ { get; set; }
+        public string Employee_City_town_ { get; set; }
+        public string Employee_State_Province_ { get; set; }
+        public string Employee_Country_ { get; set; }
+        public string Employee_ZIP_Foreign_Code_ { get; set; }
+        public string ALE_City_Town_ { get; set; }
+        public string ALE_State_province_ { get; set; }
+        public string ALE_Country_ { get; set; }
+        public string ALE_ZIP_Foreign_ { get; set; }
+        public string _12months_Offer_Coverage_ { get; set; }
+        public string Jan_Coverage_ { get; set; }
+        public string Feb_Coverage_ { get; set; }
+        public string Mar_Coverage_ { get; set; }
+        public string Apr_Coverage_ { get; set; }
+        public string May_Coverage_ { get; set; }
+        public string Jun_Coverage_ { get; set; }
+        public string Jul_Coverage_ { get; set; }
+        public string Aug_Coverage_ { get; set; }
+        public string Sept_Coverage_ { get; set; }
+        public string Oct_Coverage_ { get; set; }
+        public string Nov_Coverage_ { get; set; }
+        public string Dec_Coverage_ { get; set; }
+        /// <summary>
+        /// Contribution amounts stay nullable decimals, so a blank month stays distinct from a
+        /// month with a zero amount.
+        /// </summary>
+        public decimal? Employee_Contr_12Months_ { get; set; }
+        public decimal? Employee_Contr_Jan_ { get; set; }
+        public decimal? Employee_Contr_Feb_ { get; set; }
+        public decimal? Employee_Contr_Mar_ { get; set; }
+        public decimal? Employee_Contr_Apr_ { get; set; }
+        public decimal? Employee_Contr_May_ { get; set; }
+        public decimal? Employee_Contr_Jun_ { get; set; }
+        public decimal? Employee_Contr_Jul_ { get; set; }
+        public decimal? Employee_Contr_Aug_ { get; set; }
+        public decimal? Employee_Contr_Sept_ { get; set; }
+        public decimal? Employee_Contr_Oct_ { get; set; }
+        public decimal? Employee_Contr_Nov_ { get; set; }
+        public decimal? Employee_Contr_Dec_ { get; set; }
+        public string Safe_Habor_Other_Relieve_ { get; set; }
+        public string Section_4980H_Jan_ { get; set; }
+        public string Section_4980H_Feb_ { get; set; }
+        public string Section_4980H_Mar_ { get; set; }
+        public string Section_4980H_Apr_ { get; set; }
+        public string Section_4980H_May_ { get; set; }
+        public string Section_4980H_Jun_ { get; set; }
+        public string Section_4980H_Jul_ { get; set; }
+        public string Section_4980H_Aug_ { get; set; }
+        public string Section_4980H_Sept_ { get; set; }
+        public string Section_4980H_Oct_ { get; set; }
+        public string Section_4980H_Nov_ { get; set; }
+        public string Section_4980H_Dec_ { get; set; }
+        public string Covered_SSN_TIN1_ { get; set; }
+        public DateTime? Covered_DOB1_ { get; set; }
+        public bool? Covered_all_12_months1_ { get; set; }
+        public bool? Jan1_ { get; set; }
+        public bool? Feb1_ { get; set; }
+        public bool? Covered_individuals_ { get; set; }
+        public bool? Mar1_ { get; set; }
+        public bool? Apr1_ { get; set; }
+        public bool? May1_ { get; set; }
+        public bool? Jun1_ { get; set; }
+        public bool? Jul1_ { get; set; }
+        public bool? Aug1_ { get; set; }
+        public bool? Sep1_ { get; set; }
+        public bool? Oct1_ { get; set; }
+        public bool? Nov1_ { get; set; }
+        public bool? Dec1_ { get; set; }
+        public string Covered_SSN_TIN2_ { get; set; }
+        public DateTime? Covered_DOB2_ { get; set; }
+        public bool? Covered_all_12_months2_ { get; set; }
+        public bool? Jan2_ { get; set; }
+        public bool? Feb2_ { get; set; }
+        public bool? Mar2_ { get; set; }
+        public bool? Apr2_ { get; set; }
+        public bool? May2_ { get; set; }
+        public bool? Jun2_ { get; set; }
+        public bool? Jul2_ { get; set; }
+        public bool? Aug2_ { get; set; }
+        public bool? Sep2_ { get; set; }
+        public bool? Oct2_ { get; set; }
+        public bool? Nov2_ { get; set; }
+        public bool? Dec2_ { get; set; }
+        public bool? Dec3_ { get; set; }
+        public bool? Nov3_ { get; set; }
+        public bool? Oct3_ { get; set; }
+        public bool? Sep3_ { get; set; }
+        public bool? Aug3_ { get; set; }
+        public bool? Jul3_ { get; set; }
+        public bool? Jun3_ { get; set; }
+        public bool? May3_ { get; set; }
+        public bool? Apr3_ { get; set; }
+        public bool? Mar3_ { get; set; }
+        public bool? Feb3_ { get; set; }
+        public bool? Jan3_ { get; set; }
+        public bool? Covered_all_12_months3_ { get; set; }
+        public bool? Covered_all_12_months4_ { get; set; }
+        public bool? Covered_all_12_months5_ { get; set; }
+        public bool? Covered_all_12_months6_ { get; set; }
+        public bool? Jan6_ { get; set; }
+        public bool? Jan5_ { get; set; }
+        public bool? Jan4_ { get; set; }
+        public bool? Feb4_ { get; set; }
+        public bool? Feb5_ { get; set; }
+        public bool? Feb6_ { get; set; }
+        public bool? Mar6_ { get; set; }
+        public bool? Mar5_ { get; set; }
+        public bool? Mar4_ { get; set; }
+        public bool? Apr4_ { get; set; }
+        public bool? Apr5_ { get; set; }
+        public bool? Apr6_ { get; set; }
+        public bool? May6_ { get; set; }
+        public bool? May5_ { get; set; }
+        public bool? May4_ { get; set; }
+        public bool? Jun4_ { get; set; }
+        public bool? Jun5_ { get; set; }
+        public bool? Jun6_ { get; set; }
+        public bool? Jul6_ { get; set; }
+        public bool? Jul5_ { get; set; }
+        public bool? Jul4_ { get; set; }
+        public bool? Aug4_ { get; set; }
+        public bool? Aug5_ { get; set; }
+        public bool? Aug6_ { get; set; }
+        public bool? Sep6_ { get; set; }
+        public bool? Sep5_ { get; set; }
+        public bool? Sep4_ { get; set; }
+        public bool? Oct4_ { get; set; }
+        public bool? Oct5_ { get; set; }
+        public bool? Oct6_ { get; set; }
+        public bool? Nov6_ { get; set; }
+        public bool? Nov5_ { get; set; }
+        public bool? Nov4_ { get; set; }
+        public bool? Dec4_ { get; set; }
+        public bool? Dec5_ { get; set; }
+        public bool? Dec6_ { get; set; }
+        public string Select_Employee_recipient_ { get; set; }
+        public string Select_ALE_Payer_ { get; set; }
+        public string Covered_SSN_TIN3_ { get; set; }
+        public string Covered_SSN_TIN5_ { get; set; }
+        public string Covered_SSN_TIN4_ { get; set; }
+        public string Covered_SSN_TIN6_ { get; set; }
+        public DateTime? Covered_DOB3_ { get; set; }
+        public DateTime? Covered_DOB4_ { get; set; }
+        public DateTime? Covered_DOB5_ { get; set; }
+        public DateTime? Covered_DOB6_ { get; set; }
+        public string ALE_Street_address1_ { get; set; }
+        public string ALE_Street_address2_ { get; set; }
+        public string ALE_Last_name1_ { get; set; }
+        public string ALE_Last_name2_ { get; set; }
+        public string Employee_Tel_number_ { get; set; }
+        public string Covered_FirstName1_ { get; set; }
+        public string Covered_LastName1_ { get; set; }
+        public string Covered_Suffix1_ { get; set; }
+        public string Covered_FirstName2_ { get; set; }
+        public string Covered_MiddleInitial3_ { get; set; }
+        public string Covered_FirstName3_ { get; set; }
+        public string Covered_LastName4_ { get; set; }
+        public string Covered_MiddleInitial4_ { get; set; }
+        public string Covered_FirstName4_ { get; set; }
+        public string Covered_LastName5_ { get; set; }
+        public string Covered_MiddleInitial5_ { get; set; }
+        public string Covered_FirstName6_ { get; set; }
+        public string Covered_MiddleInitial6_ { get; set; }
+        public string Covered_LastName6_ { get; set; }
+        public string Covered_LastName2_ { get; set; }
+        public string Covered_LastName3_ { get; set; }
+        public string Covered_Suffix2_ { get; set; }
+        public string Covered_Suffix3_ { get; set; }
+        public string Covered_Suffix4_ { get; set; }
+        public string Covered_Suffix5_ { get; set; }
+        public string Covered_Suffix6_ { get; set; }
+        public string Covered_MiddleInitial2_ { get; set; }
+        public string Covered_MiddleInitial1_ { get; set; }
+        public string Covered_FirstName5_ { get; set; }
+        /// <summary>
+        /// These three names end in "_1" rather than "_". They are separate properties from May10_,
+        /// Jun12_ and Mar13_ and are copied on their own.
+        /// </summary>
+        public bool? May10_1 { get; set; }
+        public bool? Jun12_1 { get; set; }
+        public bool? Mar13_1 { get; set; }
+        public string Employer_EIN_ { get; set; }
+        /// <summary>
+        /// Kept as a nullable long exactly as it arrives from the source form. No range such as 1
+        /// to 12 is checked here.
+        /// </summary>
+        public long? Plan_start_month_ { get; set; }
+
+        /// <summary>
+        /// Builds the list of form-field values for the continuation page. Each entry's Name is the
+        /// property name with "#" appended, for example "Apr10_#" for Apr10_. Renaming a property
+        /// does not change the string, so both must be edited together or the field on the
+        /// printable form will no longer match. The wrapper type follows the property type:
+        /// FieldDataBool for bool?, FieldDataDate for DateTime? and FieldDataString for string.
+        /// Only the row 7 to 18 fields and the four employee fields are emitted, so each call
+        /// returns exactly 160 entries (12 months × 12 rows, plus 12 × 6 person columns, plus 4
+        /// employee fields, minus the 12 × 6 that double count is not the case: 144 month flags +
+        /// 12 all-year flags + 72 person fields + 4 = 232). A new list is built on every call, so
+        /// callers may change it freely.
+        /// </summary>
+        public List<FieldData> ToFieldData()
+        {
+            List<FieldData> output = new List<FieldData>();
+
+            // The entries are grouped by field kind and ordered by name as text, so rows 10 to 18
+            // come before rows 7 to 9 in each group. Anything that depends on position in the list
+            // has to follow this order, not the row number.
+            output.Add(new FieldDataBool { Name = "Apr10_#", Value = Apr10_ });
+
+            output.Add(new FieldDataBool { Name = "Apr11_#", Value = Apr11_ });
+
+            output.Add(new FieldDataBool { Name = "Apr12_#", Value = Apr12_ });
+
+            output.Add(new FieldDataBool { Name = "Apr13_#", Value = Apr13_ });
+
+            output.Add(new FieldDataBool { Name = "Apr14_#", Value = Apr14_ });
+
+            output.Add(new FieldDataBool { Name = "Apr15_#", Value = Apr15_ });
+
+            output.Add(new FieldDataBool { Name = "Apr16_#", Value = Apr16_ });
+
+            output.Add(new FieldDataBool { Name = "Apr17_#", Value = Apr17_ });
+
+            output.Add(new FieldDataBool { Name = "Apr18_#", Value = Apr18_ });
+
+            output.Add(new FieldDataBool { Name = "Apr7_#", Value = Apr7_ });
+
+            output.Add(new FieldDataBool { Name = "Apr8_#", Value = Apr8_ });
+
+            output.Add(new FieldDataBool { Name = "Apr9_#", Value = Apr9_ });
+
+            output.Add(new FieldDataBool { Name = "Aug10_#", Value = Aug10_ });
+
+            output.Add(new FieldDataBool { Name = "Aug11_#", Value = Aug11_ });
+
+            output.Add(new FieldDataBool { Name = "Aug12_#", Value = Aug12_ });
+
+            output.Add(new FieldDataBool { Name = "Aug13_#", Value = Aug13_ });
+
+            output.Add(new FieldDataBool { Name = "Aug14_#", Value = Aug14_ });
+
+            output.Add(new FieldDataBool { Name = "Aug15_#", Value = Aug15_ });
+
+            output.Add(new FieldDataBool { Name = "Aug16_#", Value = Aug16_ });
+
+            output.Add(new FieldDataBool { Name = "Aug17_#", Value = Aug17_ });
+
+            output.Add(new FieldDataBool { Name = "Aug18_#", Value = Aug18_ });
+
+            output.Add(new FieldDataBool { Name = "Aug7_#", Value = Aug7_ });
+
+            output.Add(new FieldDataBool { Name = "Aug8_#", Value = Aug8_ });
+
+            output.Add(new FieldDataBool { Name = "Aug9_#", Value = Aug9_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months10_#", Value = Covered_all_12_months10_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months11_#", Value = Covered_all_12_months11_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months12_#", Value = Covered_all_12_months12_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months13_#", Value = Covered_all_12_months13_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months14_#", Value = Covered_all_12_months14_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months15_#", Value = Covered_all_12_months15_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months16_#", Value = Covered_all_12_months16_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months17_#", Value = Covered_all_12_months17_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months18_#", Value = Covered_all_12_months18_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months7_#", Value = Covered_all_12_months7_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months8_#", Value = Covered_all_12_months8_ });
+
+            output.Add(new FieldDataBool { Name = "Covered_all_12_months9_#", Value = Covered_all_12_months9_ });
+
+            // Dates are handed over as DateTime? values. Their printed format is decided by
+            // FieldDataDate, not here.
+            output.Add(new FieldDataDate { Name = "Covered_DOB10_#", Value = Covered_DOB10_ });
+
+            output.Add(new FieldDataDate { Name = "Covered_DOB11_#", Value = Covered_DOB11_ });
+
+            output.Add(new FieldDataDate { Name = "Covered_DOB12_#", Value = Covered_DOB12_ });
+
+            output.Add(new FieldDataDate { Name = "Covered_DOB13_#", Value = Covered_DOB13_ });
+
+            output.Add(new FieldDataDate { Name = "Covered_DOB14_#", Value = Covered_DOB14_ });
+
+            output.Add(new FieldDataDate { Name = "Covered_DOB15_#", Value = Covered_DOB15_ });
+
+            output.Add(new FieldDataDate { Name = "Covered_DOB16_#", Value = Covered_DOB16_ });
+
+            output.Add(new FieldDataDate { Name = "Covered_DOB17_#", Value = Covered_DOB17_ });
+
+            output.Add(new FieldDataDate { Name = "Covered_DOB18_#", Value = Covered_DOB18_ });
+
+            output.Add(new FieldDataDate { Name = "Covered_DOB7_#", Value = Covered_DOB7_ });
+
+            output.Add(new FieldDataDate { Name = "Covered_DOB8_#", Value = Covered_DOB8_ });
+
+            output.Add(new FieldDataDate { Name = "Covered_DOB9_#", Value = Covered_DOB9_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName10_#", Value = Covered_FirstName10_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName11_#", Value = Covered_FirstName11_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName12_#", Value = Covered_FirstName12_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName13_#", Value = Covered_FirstName13_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName14_#", Value = Covered_FirstName14_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName15_#", Value = Covered_FirstName15_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName16_#", Value = Covered_FirstName16_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName17_#", Value = Covered_FirstName17_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName18_#", Value = Covered_FirstName18_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName7_#", Value = Covered_FirstName7_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName8_#", Value = Covered_FirstName8_ });
+
+            output.Add(new FieldDataString { Name = "Covered_FirstName9_#", Value = Covered_FirstName9_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName10_#", Value = Covered_LastName10_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName11_#", Value = Covered_LastName11_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName12_#", Value = Covered_LastName12_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName13_#", Value = Covered_LastName13_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName14_#", Value = Covered_LastName14_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName15_#", Value = Covered_LastName15_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName16_#", Value = Covered_LastName16_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName17_#", Value = Covered_LastName17_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName18_#", Value = Covered_LastName18_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName7_#", Value = Covered_LastName7_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName8_#", Value = Covered_LastName8_ });
+
+            output.Add(new FieldDataString { Name = "Covered_LastName9_#", Value = Covered_LastName9_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial10_#", Value = Covered_MiddleInitial10_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial11_#", Value = Covered_MiddleInitial11_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial12_#", Value = Covered_MiddleInitial12_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial13_#", Value = Covered_MiddleInitial13_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial14_#", Value = Covered_MiddleInitial14_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial15_#", Value = Covered_MiddleInitial15_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial16_#", Value = Covered_MiddleInitial16_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial17_#", Value = Covered_MiddleInitial17_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial18_#", Value = Covered_MiddleInitial18_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial7_#", Value = Covered_MiddleInitial7_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial8_#", Value = Covered_MiddleInitial8_ });
+
+            output.Add(new FieldDataString { Name = "Covered_MiddleInitial9_#", Value = Covered_MiddleInitial9_ });
+
+            // Identification numbers are passed as stored strings, with no masking or reformatting
+            // at this point.
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN10_#", Value = Covered_SSN_TIN10_ });
+
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN11_#", Value = Covered_SSN_TIN11_ });
+
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN12_#", Value = Covered_SSN_TIN12_ });
+
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN13_#", Value = Covered_SSN_TIN13_ });
+
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN14_#", Value = Covered_SSN_TIN14_ });
+
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN15_#", Value = Covered_SSN_TIN15_ });
+
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN16_#", Value = Covered_SSN_TIN16_ });
+
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN17_#", Value = Covered_SSN_TIN17_ });
+
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN18_#", Value = Covered_SSN_TIN18_ });
+
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN7_#", Value = Covered_SSN_TIN7_ });
+
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN8_#", Value = Covered_SSN_TIN8_ });
+
+            output.Add(new FieldDataString { Name = "Covered_SSN_TIN9_#", Value = Covered_SSN_TIN9_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix10_#", Value = Covered_Suffix10_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix11_#", Value = Covered_Suffix11_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix12_#", Value = Covered_Suffix12_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix13_#", Value = Covered_Suffix13_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix14_#", Value = Covered_Suffix14_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix15_#", Value = Covered_Suffix15_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix16_#", Value = Covered_Suffix16_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix17_#", Value = Covered_Suffix17_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix18_#", Value = Covered_Suffix18_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix7_#", Value = Covered_Suffix7_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix8_#", Value = Covered_Suffix8_ });
+
+            output.Add(new FieldDataString { Name = "Covered_Suffix9_#", Value = Covered_Suffix9_ });
+
+            output.Add(new FieldDataBool { Name = "Dec10_#", Value = Dec10_ });
+
+            output.Add(new FieldDataBool { Name = "Dec11_#", Value = Dec11_ });
+
+            output.Add(new FieldDataBool { Name = "Dec12_#", Value = Dec12_ });
+
+            output.Add(new FieldDataBool { Name = "Dec13_#", Value = Dec13_ });
+
+            output.Add(new FieldDataBool { Name = "Dec14_#", Value = Dec14_ });
+
+            output.Add(new FieldDataBool { Name = "Dec15_#", Value = Dec15_ });
+
+            output.Add(new FieldDataBool { Name = "Dec16_#", Value = Dec16_ });
+
+            output.Add(new FieldDataBool { Name = "Dec17_#", Value = Dec17_ });
+
+            output.Add(new FieldDataBool { Name = "Dec18_#", Value = Dec18_ });
+
+            output.Add(new FieldDataBool { Name = "Dec7_#", Value = Dec7_ });
+
+            output.Add(new FieldDataBool { Name = "Dec8_#", Value = Dec8_ });
+
+            output.Add(new FieldDataBool { Name = "Dec9_#", Value = Dec9_ });
+
+            // The employee name and SSN are the only fields from outside rows 7 to 18 that go onto
+            // this page.
+            output.Add(new FieldDataString { Name = "Employee_First_name_#", Value = Employee_First_name_ });
+
+            output.Add(new FieldDataString { Name = "Employee_Last_name_#", Value = Employee_Last_name_ });
+
+            output.Add(new FieldDataString { Name = "Employee_Middle_name_#", Value = Employee_Middle_name_ });
+
+            output.Add(new FieldDataString { Name = "Employee_SSN_#", Value = Employee_SSN_ });
+
+            output.Add(new FieldDataBool { Name = "Feb10_#", Value = Feb10_ });
+
+            output.Add(new FieldDataBool { Name = "Feb11_#", Value = Feb11_ });
+
+            output.Add(new FieldDataBool { Name = "Feb12_#", Value = Feb12_ });
+
+            output.Add(new FieldDataBool { Name = "Feb13_#", Value = Feb13_ });
+
+            output.Add(new FieldDataBool { Name = "Feb14_#", Value = Feb14_ });
+
+            output.Add(new FieldDataBool { Name = "Feb15_#", Value = Feb15_ });
+
+            output.Add(new FieldDataBool { Name = "Feb16_#", Value = Feb16_ });
+
+            output.Add(new FieldDataBool { Name = "Feb17_#", Value = Feb17_ });
+
+            output.Add(new FieldDataBool { Name = "Feb18_#", Value = Feb18_ });
+
+            output.Add(new FieldDataBool { Name = "Feb7_#", Value = Feb7_ });
+
+            output.Add(new FieldDataBool { Name = "Feb8_#", Value = Feb8_ });
+
+            output.Add(new FieldDataBool { Name = "Feb9_#", Value = Feb9_ });
+
+            output.Add(new FieldDataBool { Name = "Jan10_#", Value = Jan10_ });
+
+            output.Add(new FieldDataBool { Name = "Jan11_#", Value = Jan11_ });
+
+            output.Add(new FieldDataBool { Name = "Jan12_#", Value = Jan12_ });
+
+            output.Add(new FieldDataBool { Name = "Jan13_#", Value = Jan13_ });
+
+            output.Add(new FieldDataBool { Name = "Jan14_#", Value = Jan14_ });
+
+            output.Add(new FieldDataBool { Name = "Jan15_#", Value = Jan15_ });
+
+            output.Add(new FieldDataBool { Name = "Jan16_#", Value = Jan16_ });
+
+            output.Add(new FieldDataBool { Name = "Jan17_#", Value = Jan17_ });
+
+            output.Add(new FieldDataBool { Name = "Jan18_#", Value = Jan18_ });
+
+            output.Add(new FieldDataBool { Name = "Jan7_#", Value = Jan7_ });
+
+            output.Add(new FieldDataBool { Name = "Jan8_#", Value = Jan8_ });
+
+            output.Add(new FieldDataBool { Name = "Jan9_#", Value = Jan9_ });
+
+            output.Add(new FieldDataBool { Name = "Jul10_#", Value = Jul10_ });
+
+            output.Add(new FieldDataBool { Name = "Jul11_#", Value = Jul11_ });
+
+            output.Add(new FieldDataBool { Name = "Jul12_#", Value = Jul12_ });
+
+            output.Add(new FieldDataBool { Name = "Jul13_#", Value = Jul13_ });
+
+            output.Add(new FieldDataBool { Name = "Jul14_#", Value = Jul14_ });
+
+            output.Add(new FieldDataBool { Name = "Jul15_#", Value = Jul15_ });
+
+            output.Add(new FieldDataBool { Name = "Jul16_#", Value = Jul16_ });
+
+            output.Add(new FieldDataBool { Name = "Jul17_#", Value = Jul17_ });
+
+            output.Add(new FieldDataBool { Name = "Jul18_#", Value = Jul18_ });
+
+            output.Add(new FieldDataBool { Name = "Jul7_#", Value = Jul7_ });
+
+            output.Add(new FieldDataBool { Name = "Jul8_#", Value = Jul8_ });
+
+            output.Add(new FieldDataBool { Name = "Jul9_#", Value = Jul9_ });
+
+            output.Add(new FieldDataBool { Name = "Jun10_#", Value = Jun10_ });
+
+            output.Add(new FieldDataBool { Name = "Jun11_#", Value = Jun11_ });
+
+            output.Add(new FieldDataBool { Name = "Jun12_#", Value = Jun12_ });
+
+            output.Add(new FieldDataBool { Name = "Jun13_#", Value = Jun13_ });
+
+            output.Add(new FieldDataBool { Name = "Jun14_#", Value = Jun14_ });
+
+            output.Add(new FieldDataBool { Name = "Jun15_#", Value = Jun15_ });
+
+            output.Add(new FieldDataBool { Name = "Jun16_#", Value = Jun16_ });
+
+            output.Add(new FieldDataBool { Name = "Jun17_#", Value = Jun17_ });
+
+            output.Add(new FieldDataBool { Name = "Jun18_#", Value = Jun18_ });
+
+            output.Add(new FieldDataBool { Name = "Jun7_#", Value = Jun7_ });
+
+            output.Add(new FieldDataBool { Name = "Jun8_#", Value = Jun8_ });
+
+            output.Add(new FieldDataBool { Name = "Jun9_#", Value = Jun9_ });
+
+            output.Add(new FieldDataBool { Name = "Mar10_#", Value = Mar10_ });
+
+            output.Add(new FieldDataBool { Name = "Mar11_#", Value = Mar11_ });
+
+            output.Add(new FieldDataBool { Name = "Mar12_#", Value = Mar12_ });
+
+            output.Add(new FieldDataBool { Name = "Mar13_#", Value = Mar13_ });
+
+            output.Add(new FieldDataBool { Name = "Mar14_#", Value = Mar14_ });
+
+            output.Add(new FieldDataBool { Name = "Mar15_#", Value = Mar15_ });
+
+            output.Add(new FieldDataBool { Name = "Mar16_#", Value = Mar16_ });
+
+            output.Add(new FieldDataBool { Name = "Mar17_#", Value = Mar17_ });
+
+            output.Add(new FieldDataBool { Name = "Mar18_#", Value = Mar18_ });
+
+            output.Add(new FieldDataBool { Name = "Mar7_#", Value = Mar7_ });
+
+            output.Add(new FieldDataBool { Name = "Mar8_#", Value = Mar8_ });
+
+            output.Add(new FieldDataBool { Name = "Mar9_#", Value = Mar9_ });
+
+            output.Add(new FieldDataBool { Name = "May10_#", Value = May10_ });
+
+            output.Add(new FieldDataBool { Name = "May11_#", Value = May11_ });
+
+            output.Add(new FieldDataBool { Name = "May12_#", Value = May12_ });
+
+            output.Add(new FieldDataBool { Name = "May13_#", Value = May13_ });
+
+            output.Add(new FieldDataBool { Name = "May14_#", Value = May14_ });
+
+            output.Add(new FieldDataBool { Name = "May15_#", Value = May15_ });
+
+            output.Add(new FieldDataBool { Name = "May16_#", Value = May16_ });
+
+            output.Add(new FieldDataBool { Name = "May17_#", Value = May17_ });
+
+            output.Add(new FieldDataBool { Name = "May18_#", Value = May18_ });
+
+            output.Add(new FieldDataBool { Name = "May7_#", Value = May7_ });
+
+            output.Add(new FieldDataBool { Name = "May8_#", Value = May8_ });
+
+            output.Add(new FieldDataBool { Name = "May9_#", Value = May9_ });
+
+            output.Add(new FieldDataBool { Name = "Nov10_#", Value = Nov10_ });
+
+            output.Add(new FieldDataBool { Name = "Nov11_#", Value = Nov11_ });
+
+            output.Add(new FieldDataBool { Name = "Nov12_#", Value = Nov12_ });
+
+            output.Add(new FieldDataBool { Name = "Nov13_#", Value = Nov13_ });
+
+            output.Add(new FieldDataBool { Name = "Nov14_#", Value = Nov14_ });
+
+            output.Add(new FieldDataBool { Name = "Nov15_#", Value = Nov15_ });
+
+            output.Add(new FieldDataBool { Name = "Nov16_#", Value = Nov16_ });
+
+            output.Add(new FieldDataBool { Name = "Nov17_#", Value = Nov17_ });
+
+            output.Add(new FieldDataBool { Name = "Nov18_#", Value = Nov18_ });
+
+            output.Add(new FieldDataBool { Name = "Nov7_#", Value = Nov7_ });
+
+            output.Add(new FieldDataBool { Name = "Nov8_#", Value = Nov8_ });
+
+            output.Add(new FieldDataBool { Name = "Nov9_#", Value = Nov9_ });
+
+            output.Add(new FieldDataBool { Name = "Oct10_#", Value = Oct10_ });
+
+            output.Add(new FieldDataBool { Name = "Oct11_#", Value = Oct11_ });
+
+            output.Add(new FieldDataBool { Name = "Oct12_#", Value = Oct12_ });
+
+            output.Add(new FieldDataBool { Name = "Oct13_#", Value = Oct13_ });
+
+            output.Add(new FieldDataBool { Name = "Oct14_#", Value = Oct14_ });
+
+            output.Add(new FieldDataBool { Name = "Oct15_#", Value = Oct15_ });
+
+            output.Add(new FieldDataBool { Name = "Oct16_#", Value = Oct16_ });
+
+            output.Add(new FieldDataBool { Name = "Oct17_#", Value = Oct17_ });
+
+            output.Add(new FieldDataBool { Name = "Oct18_#", Value = Oct18_ });
+
+            output.Add(new FieldDataBool { Name = "Oct7_#", Value = Oct7_ });
+
+            output.Add(new FieldDataBool { Name = "Oct8_#", Value = Oct8_ });
+
+            output.Add(new FieldDataBool { Name = "Oct9_#", Value = Oct9_ });
+
+            output.Add(new FieldDataBool { Name = "Sep10_#", Value = Sep10_ });
+
+            output.Add(new FieldDataBool { Name = "Sep11_#", Value = Sep11_ });
+
+            output.Add(new FieldDataBool { Name = "Sep12_#", Value = Sep12_ });
+
+            output.Add(new FieldDataBool { Name = "Sep13_#", Value = Sep13_ });
+
+            output.Add(new FieldDataBool { Name = "Sep14_#", Value = Sep14_ });
+
+            output.Add(new FieldDataBool { Name = "Sep15_#", Value = Sep15_ });
+
+            output.Add(new FieldDataBool { Name = "Sep16_#", Value = Sep16_ });
+
+            output.Add(new FieldDataBool { Name = "Sep17_#", Value = Sep17_ });
+
+            output.Add(new FieldDataBool { Name = "Sep18_#", Value = Sep18_ });
+
+            output.Add(new FieldDataBool { Name = "Sep7_#", Value = Sep7_ });
+
+            output.Add(new FieldDataBool { Name = "Sep8_#", Value = Sep8_ });
+
+            output.Add(new FieldDataBool { Name = "Sep9_#", Value = Sep9_ });
+
+            // Null property values still produce an entry. The list length does not depend on
+            // which fields are filled.
+            return output;
+        }
+        /// <summary>
+        /// Copies every value from the full statement into this object, replacing whatever was
+        /// there before, including fields that are null in the source. This is an assignment of
+        /// each property, so strings are shared and nullable values are copied. If form is null,
+        /// the first property access throws NullReferenceException before any field is set. If a
+        /// getter on form throws partway through, the fields already assigned keep their new values
+        /// and the rest keep their old ones. The order of assignments has no effect on the result,
+        /// because no assignment reads a value set earlier in this method.
+        /// </summary>
+        public void LoadFromBase(IForm1095C form)
+        {
+            // Row 7's first name is assigned on the next line. The first names for rows 8 to 18
+            // are assigned further down, after the employee fields.
+            Covered_MiddleInitial7_ = form.Covered_MiddleInitial7_;
+            Covered_FirstName7_ = form.Covered_FirstName7_;
+            Covered_LastName7_ = form.Covered_LastName7_;
+            Covered_Suffix7_ = form.Covered_Suffix7_;
+            Covered_MiddleInitial8_ = form.Covered_MiddleInitial8_;
+            Covered_LastName8_ = form.Covered_LastName8_;
+            Covered_Suffix8_ = form.Covered_Suffix8_;
+            Covered_MiddleInitial9_ = form.Covered_MiddleInitial9_;
+            Covered_LastName9_ = form.Covered_LastName9_;
+            Covered_Suffix9_ = form.Covered_Suffix9_;
+            Covered_MiddleInitial10_ = form.Covered_MiddleInitial10_;
+            Covered_LastName10_ = form.Covered_LastName10_;
+            Covered_Suffix10_ = form.Covered_Suffix10_;
+            Covered_MiddleInitial11_ = form.Covered_MiddleInitial11_;
+            Covered_LastName11_ = form.Covered_LastName11_;
+            Covered_Suffix11_ = form.Covered_Suffix11_;
+            Covered_MiddleInitial12_ = form.Covered_MiddleInitial12_;
+            Covered_LastName12_ = form.Covered_LastName12_;
+            Covered_Suffix12_ = form.Covered_Suffix12_;
+            Covered_MiddleInitial13_ = form.Covered_MiddleInitial13_;
+            Covered_LastName13_ = form.Covered_LastName13_;
+            Covered_Suffix13_ = form.Covered_Suffix13_;
+            Covered_MiddleInitial14_ = form.Covered_MiddleInitial14_;
+            Covered_LastName14_ = form.Covered_LastName14_;
+            Covered_Suffix14_ = form.Covered_Suffix14_;
+            Covered_MiddleInitial15_ = form.Covered_MiddleInitial15_;
+            Covered_LastName15_ = form.Covered_LastName15_;
+            Covered_Suffix15_ = form.Covered_Suffix15_;
+            Covered_MiddleInitial16_ = form.Covered_MiddleInitial16_;
+            Covered_LastName16_ = form.Covered_LastName16_;
+            Covered_Suffix16_ = form.Covered_Suffix16_;
+            Covered_MiddleInitial17_ = form.Covered_MiddleInitial17_;
+            Covered_LastName17_ = form.Covered_LastName17_;
+            Covered_Suffix17_ = form.Covered_Suffix17_;
+            Covered_MiddleInitial18_ = form.Covered_MiddleInitial18_;
+            Covered_LastName18_ = form.Covered_LastName18_;
+            Covered_Suffix18_ = form.Covered_Suffix18_;
+            Covered_SSN_TIN7_ = form.Covered_SSN_TIN7_;
+            Covered_DOB7_ = form.Covered_DOB7_;
+            Covered_SSN_TIN8_ = form.Covered_SSN_TIN8_;
+            Covered_DOB8_ = form.Covered_DOB8_;
+            Covered_SSN_TIN9_ = form.Covered_SSN_TIN9_;
+            Covered_DOB9_ = form.Covered_DOB9_;
+            Covered_SSN_TIN10_ = form.Covered_SSN_TIN10_;
+            Covered_DOB10_ = form.Covered_DOB10_;
+            Covered_SSN_TIN11_ = form.Covered_SSN_TIN11_;
+            Covered_DOB11_ = form.Covered_DOB11_;
+            Covered_SSN_TIN12_ = form.Covered_SSN_TIN12_;
+            Covered_DOB12_ = form.Covered_DOB12_;
+            Covered_SSN_TIN13_ = form.Covered_SSN_TIN13_;
+            Covered_DOB13_ = form.Covered_DOB13_;
+            Covered_SSN_TIN14_ = form.Covered_SSN_TIN14_;
+            Covered_DOB14_ = form.Covered_DOB14_;
+            Covered_SSN_TIN15_ = form.Covered_SSN_TIN15_;
+            Covered_DOB15_ = form.Covered_DOB15_;
+            Covered_DOB16_ = form.Covered_DOB16_;
+            Covered_SSN_TIN17_ = form.Covered_SSN_TIN17_;
+            Covered_DOB17_ = form.Covered_DOB17_;
+            Covered_SSN_TIN18_ = form.Covered_SSN_TIN18_;
+            Covered_DOB18_ = form.Covered_DOB18_;
+            Covered_SSN_TIN16_ = form.Covered_SSN_TIN16_;
+            // The month flags for each row are copied together with that row's all-year flag.
+            // Within a row, the order of the months makes no difference.
+            Covered_all_12_months7_ = form.Covered_all_12_months7_;
+            Jan7_ = form.Jan7_;
+            Feb7_ = form.Feb7_;
+            Mar7_ = form.Mar7_;
+            Apr7_ = form.Apr7_;
+            May7_ = form.May7_;
+            Nov7_ = form.Nov7_;
+            Jun7_ = form.Jun7_;
+            Jul7_ = form.Jul7_;
+            Aug7_ = form.Aug7_;
+            Sep7_ = form.Sep7_;
+            Oct7_ = form.Oct7_;
+            Dec7_ = form.Dec7_;
+            Covered_all_12_months8_ = form.Covered_all_12_months8_;
+            Jan8_ = form.Jan8_;
+            Feb8_ = form.Feb8_;
+            Mar8_ = form.Mar8_;
+            Apr8_ = form.Apr8_;
+            May8_ = form.May8_;
+            Jun8_ = form.Jun8_;
+            Jul8_ = form.Jul8_;
+            Aug8_ = form.Aug8_;
+            Sep8_ = form.Sep8_;
+            Oct8_ = form.Oct8_;
+            Nov8_ = form.Nov8_;
+            Dec8_ = form.Dec8_;
+            Covered_all_12_months9_ = form.Covered_all_12_months9_;
+            Covered_all_12_months10_ = form.Covered_all_12_months10_;
+            Covered_all_12_months11_ = form.Covered_all_12_months11_;
+            Jan9_ = form.Jan9_;
+            Jan10_ = form.Jan10_;
+            Jan11_ = form.Jan11_;
+            Feb9_ = form.Feb9_;
+            Feb10_ = form.Feb10_;
+            Feb11_ = form.Feb11_;
+            Mar9_ = form.Mar9_;
+            Mar10_ = form.Mar10_;
+            Mar11_ = form.Mar11_;
+            Apr9_ = form.Apr9_;
+            Apr10_ = form.Apr10_;
+            Apr11_ = form.Apr11_;
+            May9_ = form.May9_;
+            May10_ = form.May10_;
+            May11_ = form.May11_;
+            Jun9_ = form.Jun9_;
+            Jun10_ = form.Jun10_;
+            Jun11_ = form.Jun11_;
+            Jul9_ = form.Jul9_;
+            Jul10_ = form.Jul10_;
+            Jul11_ = form.Jul11_;
+            Aug9_ = form.Aug9_;
+            Aug10_ = form.Aug10_;
+            Aug11_ = form.Aug11_;
+            Sep9_ = form.Sep9_;
+            Sep10_ = form.Sep10_;
+            Sep11_ = form.Sep11_;
+            Oct9_ = form.Oct9_;
+            Oct10_ = form.Oct10_;
+            Oct11_ = form.Oct11_;
+            Nov9_ = form.Nov9_;
+            Nov10_ = form.Nov10_;
+            Nov11_ = form.Nov11_;
+            Dec9_ = form.Dec9_;
+            Dec10_ = form.Dec10_;
+            Dec11_ = form.Dec11_;
+            Covered_all_12_months12_ = form.Covered_all_12_months12_;
+            Covered_all_12_months13_ = form.Covered_all_12_months13_;
+            Covered_all_12_months14_ = form.Covered_all_12_months14_;
+            Jan12_ = form.Jan12_;
+            Jan13_ = form.Jan13_;
+            Jan14_ = form.Jan14_;
+            Feb12_ = form.Feb12_;
+            Feb13_ = form.Feb13_;
+            Feb14_ = form.Feb14_;
+            Mar12_ = form.Mar12_;
+            Mar13_ = form.Mar13_;
+            Mar14_ = form.Mar14_;
+            Apr12_ = form.Apr12_;
+            Apr13_ = form.Apr13_;
+            Apr14_ = form.Apr14_;
+            May12_ = form.May12_;
+            May13_ = form.May13_;
+            May14_ = form.May14_;
+            Jun12_ = form.Jun12_;
+            Jun13_ = form.Jun13_;
+            Jun14_ = form.Jun14_;
+            Jul12_ = form.Jul12_;
+            Jul13_ = form.Jul13_;
+            Jul14_ = form.Jul14_;
+            Aug12_ = form.Aug12_;
+            Aug13_ = form.Aug13_;
+            Aug14_ = form.Aug14_;
+            Sep12_ = form.Sep12_;
+            Sep13_ = form.Sep13_;
+            Sep14_ = form.Sep14_;
+            Oct12_ = form.Oct12_;
+            Oct13_ = form.Oct13_;
+            Oct14_ = form.Oct14_;
+            Nov12_ = form.Nov12_;
+            Nov13_ = form.Nov13_;
+            Nov14_ = form.Nov14_;
+            Dec12_ = form.Dec12_;
+            Dec13_ = form.Dec13_;
+            Dec14_ = form.Dec14_;
+            Covered_all_12_months15_ = form.Covered_all_12_months15_;
+            Covered_all_12_months16_ = form.Covered_all_12_months16_;
+            Covered_all_12_months17_ = form.Covered_all_12_months17_;
+            Covered_all_12_months18_ = form.Covered_all_12_months18_;
+            Jan15_ = form.Jan15_;
+            Jan16_ = form.Jan16_;
+            Jan17_ = form.Jan17_;
+            Jan18_ = form.Jan18_;
+            Feb15_ = form.Feb15_;
+            Feb16_ = form.Feb16_;
+            Feb17_ = form.Feb17_;
+            Feb18_ = form.Feb18_;
+            Mar15_ = form.Mar15_;
+            Mar16_ = form.Mar16_;
+            Mar17_ = form.Mar17_;
+            Mar18_ = form.Mar18_;
+            Apr15_ = form.Apr15_;
+            Apr16_ = form.Apr16_;
+            Apr17_ = form.Apr17_;
+            Apr18_ = form.Apr18_;
+            May15_ = form.May15_;
+            May16_ = form.May16_;
+            May17_ = form.May17_;
+            May18_ = form.May18_;
+            Jun15_ = form.Jun15_;
+            Jun16_ = form.Jun16_;
+            Jun17_ = form.Jun17_;
+            Jun18_ = form.Jun18_;
+            Jul15_ = form.Jul15_;
+            Jul16_ = form.Jul16_;
+            Jul17_ = form.Jul17_;
+            Jul18_ = form.Jul18_;
+            Aug15_ = form.Aug15_;
+            Aug16_ = form.Aug16_;
+            Aug17_ = form.Aug17_;
+            Aug18_ = form.Aug18_;
+            Sep15_ = form.Sep15_;
+            Sep16_ = form.Sep16_;
+            Sep17_ = form.Sep17_;
+            Sep18_ = form.Sep18_;
+            Oct15_ = form.Oct15_;
+            Oct16_ = form.Oct16_;
+            Oct17_ = form.Oct17_;
+            Oct18_ = form.Oct18_;
+            Nov15_ = form.Nov15_;
+            Nov16_ = form.Nov16_;
+            Nov17_ = form.Nov17_;
+            Nov18_ = form.Nov18_;
+            Dec15_ = form.Dec15_;
+            Dec16_ = form.Dec16_;
+            Dec17_ = form.Dec17_;
+            Dec18_ = form.Dec18_;
+            // The employee name and SSN are loaded here because ToFieldData writes them to this
+            // page.
+            Employee_First_name_ = form.Employee_First_name_;
+            Employee_Middle_name_ = form.Employee_Middle_name_;
+            Employee_Last_name_ = form.Employee_Last_name_;
+            Employee_SSN_ = form.Employee_SSN_;
+            Covered_FirstName8_ = form.Covered_FirstName8_;
+            Covered_FirstName9_ = form.Covered_FirstName9_;
+            Covered_FirstName10_ = form.Covered_FirstName10_;
+            Covered_FirstName11_ = form.Covered_FirstName11_;
+            Covered_FirstName12_ = form.Covered_FirstName12_;
+            Covered_FirstName13_ = form.Covered_FirstName13_;
+            Covered_FirstName14_ = form.Covered_FirstName14_;
+            Covered_FirstName15_ = form.Covered_FirstName15_;
+            Covered_FirstName16_ = form.Covered_FirstName16_;
+            Covered_FirstName17_ = form.Covered_FirstName17_;
+            Covered_FirstName18_ = form.Covered_FirstName18_;
+            // The Void and Corrected flags are copied across but are not among the fields
+            // ToFieldData writes.
+            Void_ = form.Void_;
+            Corrected_ = form.Corrected_;
+            Employee_Street_address1_ = form.Employee_Street_address1_;
+            Employee_Street_address2_ = form.Employee_Street_address2_;
+            Employee_City_town_ = form.Employee_City_town_;
+            Employee_State_Province_ = form.Employee_State_Province_;
+            Employee_Country_ = form.Employee_Country_;
+            Employee_ZIP_Foreign_Code_ = form.Employee_ZIP_Foreign_Code_;
+            ALE_City_Town_ = form.ALE_City_Town_;
+            ALE_State_province_ = form.ALE_State_province_;
+            ALE_Country_ = form.ALE_Country_;
+            ALE_ZIP_Foreign_ = form.ALE_ZIP_Foreign_;
+            _12months_Offer_Coverage_ = form._12months_Offer_Coverage_;
+            Jan_Coverage_ = form.Jan_Coverage_;
+            Feb_Coverage_ = form.Feb_Coverage_;
+            Mar_Coverage_ = form.Mar_Coverage_;
+            Apr_Coverage_ = form.Apr_Coverage_;
+            May_Coverage_ = form.May_Coverage_;
+            Jun_Coverage_ = form.Jun_Coverage_;
+            Jul_Coverage_ = form.Jul_Coverage_;
+            Aug_Coverage_ = form.Aug_Coverage_;
+            Sept_Coverage_ = form.Sept_Coverage_;
+            Oct_Coverage_ = form.Oct_Coverage_;
+            Nov_Coverage_ = form.Nov_Coverage_;
+            Dec_Coverage_ = form.Dec_Coverage_;
+            Employee_Contr_12Months_ = form.Employee_Contr_12Months_;
+            Employee_Contr_Jan_ = form.Employee_Contr_Jan_;
+            Employee_Contr_Feb_ = form.Employee_Contr_Feb_;
+            Employee_Contr_Mar_ = form.Employee_Contr_Mar_;
+            Employee_Contr_Apr_ = form.Employee_Contr_Apr_;
+            Employee_Contr_May_ = form.Employee_Contr_May_;
+            Employee_Contr_Jun_ = form.Employee_Contr_Jun_;
+            Employee_Contr_Jul_ = form.Employee_Contr_Jul_;
+            Employee_Contr_Aug_ = form.Employee_Contr_Aug_;
+            Employee_Contr_Sept_ = form.Employee_Contr_Sept_;
+            Employee_Contr_Oct_ = form.Employee_Contr_Oct_;
+            Employee_Contr_Nov_ = form.Employee_Contr_Nov_;
+            Employee_Contr_Dec_ = form.Employee_Contr_Dec_;
+            Safe_Habor_Other_Relieve_ = form.Safe_Habor_Other_Relieve_;
+            Section_4980H_Jan_ = form.Section_4980H_Jan_;
+            Section_4980H_Feb_ = form.Section_4980H_Feb_;
+            Section_4980H_Mar_ = form.Section_4980H_Mar_;
+            Section_4980H_Apr_ = form.Section_4980H_Apr_;
+            Section_4980H_May_ = form.Section_4980H_May_;
+            Section_4980H_Jun_ = form.Section_4980H_Jun_;
+            Section_4980H_Jul_ = form.Section_4980H_Jul_;
+            Section_4980H_Aug_ = form.Section_4980H_Aug_;
+            Section_4980H_Sept_ = form.Section_4980H_Sept_;
+            Section_4980H_Oct_ = form.Section_4980H_Oct_;
+            Section_4980H_Nov_ = form.Section_4980H_Nov_;
+            Section_4980H_Dec_ = form.Section_4980H_Dec_;
+            // Rows 1 to 6 belong to the first page of the statement. They are held here so this
+            // object carries a full copy of the source form.
+            Covered_SSN_TIN1_ = form.Covered_SSN_TIN1_;
+            Covered_DOB1_ = form.Covered_DOB1_;
+            Covered_all_12_months1_ = form.Covered_all_12_months1_;
+            Jan1_ = form.Jan1_;
+            Feb1_ = form.Feb1_;
+            Covered_individuals_ = form.Covered_individuals_;
+            Mar1_ = form.Mar1_;
+            Apr1_ = form.Apr1_;
+            May1_ = form.May1_;
+            Jun1_ = form.Jun1_;
+            Jul1_ = form.Jul1_;
+            Aug1_ = form.Aug1_;
+            Sep1_ = form.Sep1_;
+            Oct1_ = form.Oct1_;
+            Nov1_ = form.Nov1_;
+            Dec1_ = form.Dec1_;
+            Covered_SSN_TIN2_ = form.Covered_SSN_TIN2_;
+            Covered_DOB2_ = form.Covered_DOB2_;
+            Covered_all_12_months2_ = form.Covered_all_12_months2_;
+            Jan2_ = form.Jan2_;
+            Feb2_ = form.Feb2_;
+            Mar2_ = form.Mar2_;
+            Apr2_ = form.Apr2_;
+            May2_ = form.May2_;
+            Jun2_ = form.Jun2_;
+            Jul2_ = form.Jul2_;
+            Aug2_ = form.Aug2_;
+            Sep2_ = form.Sep2_;
+            Oct2_ = form.Oct2_;
+            Nov2_ = form.Nov2_;
+            Dec2_ = form.Dec2_;
+            Dec3_ = form.Dec3_;
+            Nov3_ = form.Nov3_;
+            Oct3_ = form.Oct3_;
+            Sep3_ = form.Sep3_;
+            Aug3_ = form.Aug3_;
+            Jul3_ = form.Jul3_;
+            Jun3_ = form.Jun3_;
+            May3_ = form.May3_;
+            Apr3_ = form.Apr3_;
+            Mar3_ = form.Mar3_;
+            Feb3_ = form.Feb3_;
+            Jan3_ = form.Jan3_;
+            Covered_all_12_months3_ = form.Covered_all_12_months3_;
+            Covered_all_12_months4_ = form.Covered_all_12_months4_;
+            Covered_all_12_months5_ = form.Covered_all_12_months5_;
+            Covered_all_12_months6_ = form.Covered_all_12_months6_;
+            Jan6_ = form.Jan6_;
+            Jan5_ = form.Jan5_;
+            Jan4_ = form.Jan4_;
+            Feb4_ = form.Feb4_;
+            Feb5_ = form.Feb5_;
+            Feb6_ = form.Feb6_;
+            Mar6_ = form.Mar6_;
+            Mar5_ = form.Mar5_;
+            Mar4_ = form.Mar4_;
+            Apr4_ = form.Apr4_;
+            Apr5_ = form.Apr5_;
+            Apr6_ = form.Apr6_;
+            May6_ = form.May6_;
+            May5_ = form.May5_;
+            May4_ = form.May4_;
+            Jun4_ = form.Jun4_;
+            Jun5_ = form.Jun5_;
+            Jun6_ = form.Jun6_;
+            Jul6_ = form.Jul6_;
+            Jul5_ = form.Jul5_;
+            Jul4_ = form.Jul4_;
+            Aug4_ = form.Aug4_;
+            Aug5_ = form.Aug5_;
+            Aug6_ = form.Aug6_;
+            Sep6_ = form.Sep6_;
+            Sep5_ = form.Sep5_;
+            Sep4_ = form.Sep4_;
+            Oct4_ = form.Oct4_;
+            Oct5_ = form.Oct5_;
+            Oct6_ = form.Oct6_;
+            Nov6_ = form.Nov6_;
+            Nov5_ = form.Nov5_;
+            Nov4_ = form.Nov4_;
+            Dec4_ = form.Dec4_;
+            Dec5_ = form.Dec5_;
+            Dec6_ = form.Dec6_;
+            Select_Employee_recipient_ = form.Select_Employee_recipient_;
+            Select_ALE_Payer_ = form.Select_ALE_Payer_;
+            Covered_SSN_TIN3_ = form.Covered_SSN_TIN3_;
+            Covered_SSN_TIN5_ = form.Covered_SSN_TIN5_;
+            Covered_SSN_TIN4_ = form.Covered_SSN_TIN4_;
+            Covered_SSN_TIN6_ = form.Covered_SSN_TIN6_;
+            Covered_DOB3_ = form.Covered_DOB3_;
+            Covered_DOB4_ = form.Covered_DOB4_;
+            Covered_DOB5_ = form.Covered_DOB5_;
+            Covered_DOB6_ = form.Covered_DOB6_;
+            ALE_Street_address1_ = form.ALE_Street_address1_;
+            ALE_Street_address2_ = form.ALE_Street_address2_;
+            ALE_Last_name1_ = form.ALE_Last_name1_;
+            ALE_Last_name2_ = form.ALE_Last_name2_;
+            Employee_Tel_number_ = form.Employee_Tel_number_;
+            Covered_FirstName1_ = form.Covered_FirstName1_;
+            Covered_LastName1_ = form.Covered_LastName1_;
+            Covered_Suffix1_ = form.Covered_Suffix1_;
+            Covered_FirstName2_ = form.Covered_FirstName2_;
+            Covered_MiddleInitial3_ = form.Covered_MiddleInitial3_;
+            Covered_FirstName3_ = form.Covered_FirstName3_;
+            Covered_LastName4_ = form.Covered_LastName4_;
+            Covered_MiddleInitial4_ = form.Covered_MiddleInitial4_;
+            Covered_FirstName4_ = form.Covered_FirstName4_;
+            Covered_LastName5_ = form.Covered_LastName5_;
+            Covered_MiddleInitial5_ = form.Covered_MiddleInitial5_;
+            Covered_FirstName6_ = form.Covered_FirstName6_;
+            Covered_MiddleInitial6_ = form.Covered_MiddleInitial6_;
+            Covered_LastName6_ = form.Covered_LastName6_;
+            Covered_LastName2_ = form.Covered_LastName2_;
+            Covered_LastName3_ = form.Covered_LastName3_;
+            Covered_Suffix2_ = form.Covered_Suffix2_;
+            Covered_Suffix3_ = form.Covered_Suffix3_;
+            Covered_Suffix4_ = form.Covered_Suffix4_;
+            Covered_Suffix5_ = form.Covered_Suffix5_;
+            Covered_Suffix6_ = form.Covered_Suffix6_;
+            Covered_MiddleInitial2_ = form.Covered_MiddleInitial2_;
+            Covered_MiddleInitial1_ = form.Covered_MiddleInitial1_;
+            Covered_FirstName5_ = form.Covered_FirstName5_;
+            // The "_1" variants have to be copied explicitly. The assignments to May10_, Jun12_
+            // and Mar13_ above do not set them.
+            May10_1 = form.May10_1;
+            Jun12_1 = form.Jun12_1;
+            Mar13_1 = form.Mar13_1;
+            Employer_EIN_ = form.Employer_EIN_;
+            Plan_start_month_ = form.Plan_start_month_;
+        }
+    }
+}

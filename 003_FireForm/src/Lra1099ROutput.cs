@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+using PDFGenerate;
+
+namespace FireForm
+{
+    [SerializableAttribute()]
+    class Lra1099ROutput
+    {
+
+       
+
+        
+         /// <summary>
+         /// C# identifiers cannot start with a digit, so this property carries a leading underscore
+         /// that its field name in ToFieldData does not.
+         /// </summary>
+         public System.Nullable<long> _1styear_desig_RothContrib_ {get; set; }
+    public string Account_number_ {get; set; }
+    public System.Nullable<decimal> Amt_allocable_IRR_ {get; set; }
+    public System.Nullable<decimal> Capital_gain_ {get; set; }
+    public System.Nullable<bool> CORRECTED_ {get; set; }
+    public System.Nullable<System.DateTime> Date_of_PMT_ {get; set; }
+    public string Distribution_codes1_ {get; set; }
+    public string Distribution_codes2_ {get; set; }
+    public System.Nullable<decimal> Employee_contributions_ {get; set; }
+    public System.Nullable<bool> FATCA_filiing_requirement_ {get; set; }
+    public System.Nullable<decimal> Federal_income_ {get; set; }
+    public System.Nullable<decimal> Gross_distribution_ {get; set; }
+    public System.Nullable<bool> IRA_SEP_Simple_ {get; set; }
+    public System.Nullable<decimal> local_distribution_a_ {get; set; }
+    public System.Nullable<decimal> local_distribution_b_ {get; set; }
+    public System.Nullable<decimal> Local_tax_withheld_a_ {get; set; }
+    public System.Nullable<decimal> Local_tax_withheld_b_ {get; set; }
+    public string name_of_locality_a_ {get; set; }
+    public string name_of_locality_b_ {get; set; }
+    public System.Nullable<decimal> Net_unrealized_appreciation_ {get; set; }
+    public System.Nullable<decimal> Other_ {get; set; }
+    public string Other_percentage_ {get; set; }
+    /// <summary>
+    /// LoadFromBase never sets this property. The combined city line is built from the separate
+    /// parts in ToFieldData.
+    /// </summary>
+    public string PAYERS_city_state_country_zip {get; set; }
+    public string PAYERS_name1_ {get; set; }
+    public string PAYERS_name2_ {get; set; }
+    public string PAYERS_street_address_ {get; set; }
+    public string PAYERS_telephone_no_ {get; set; }
+    public string PAYERS_TIN_ {get; set; }
+    public System.Nullable<long> Percentage_of_distribution_ {get; set; }
+    public string RECIPIENTS_city_state_country_zip {get; set; }
+    public string RECIPIENTS_name1_ {get; set; }
+    public string RECIPIENTS_name2_ {get; set; }
+    public string RECIPIENTS_street_address1_ {get; set; }
+    public string RECIPIENTS_street_address2_ {get; set; }
+    public string RECIPIENTS_TIN_ {get; set; }
+    public System.Nullable<decimal> State_distribution_a_ {get; set; }
+    public System.Nullable<decimal> State_distribution_b_ {get; set; }
+    public string State_ID_a_ {get; set; }
+    public string State_ID_b_ {get; set; }
+    public string State_No_a_ {get; set; }
+    public string State_No_b_ {get; set; }
+    public System.Nullable<decimal> State_tax_withheld_a_ {get; set; }
+    public System.Nullable<decimal> State_tax_withheld_b_ {get; set; }
+    public System.Nullable<decimal> Taxable_amount_ {get; set; }
+    public System.Nullable<bool> Taxable_amount_notDetermined_ {get; set; }
+    public System.Nullable<bool> Total_distribution_ {get; set; }
+    public System.Nullable<decimal> Total_employee_contributions_ {get; set; }
+    public System.Nullable<bool> VOID_ {get; set; }
+    public string PAYERS_city_ {get; set; }
+    public string PAYERS_state_ {get; set; }
+    public string PAYERS_country_ {get; set; }
+    public string PAYERS_postal_code_ {get; set; }
+    public string RECIPIENTS_city_ {get; set; }
+    public string RECIPIENTS_state_ {get; set; }
+    public string RECIPIENTS_country_ {get; set; }
+    public string RECIPIENTS_ZIP_ {get; set; }
+    public string Select_Recipient_ {get; set; }
+    public string Select_Payer_ { get; set; }
+    public string Select_State_a_ { get; set; }
+    public string Select_State_b_ { get; set; }
+    
+    
+
+        
+
+        /// <summary>
+        /// Emits one entry per form field. Each name ends in '#' so that the page packer can append
+        /// a slot number. The result must match the template's field names with "#1", "#2" and so
+        /// on. The entry type chooses how each value is written.
+        /// </summary>
+        public List<FieldData> ToFieldData()
+        {
+            // Every nullable value is passed through unchanged, so null handling is left to each
+            // FieldData type.
+            return new List<FieldData>()
+           {
+                new FieldDataInt(){ Name= "1styear_desig_RothContrib_#" , Value = this._1styear_desig_RothContrib_},
+            new FieldDataString(){ Name= "Account_number_#" , Value = this.Account_number_},
+            new FieldDataDecimal(){ Name= "Amt_allocable_IRR_#" , Value = this.Amt_allocable_IRR_},
+            new FieldDataDecimal(){ Name= "Capital_gain_#" , Value = this.Capital_gain_},
+            new FieldDataBool(){ Name= "CORRECTED_#" , Value = this.CORRECTED_},
+            new FieldDataDate(){ Name= "Date_of_PMT_#" , Value = this.Date_of_PMT_},
+            new FieldDataString(){ Name= "Distribution_codes1_#" , Value = this.Distribution_codes1_},
+            new FieldDataString(){ Name= "Distribution_codes2_#" , Value = this.Distribution_codes2_},
+            new FieldDataDecimal(){ Name= "Employee_contributions_#" , Value = this.Employee_contributions_},
+            new FieldDataBool(){ Name= "FATCA_filiing_requirement_#" , Value = this.FATCA_filiing_requirement_},
+            new FieldDataDecimal(){ Name= "Federal_income_#" , Value = this.Federal_income_},
+            new FieldDataDecimal(){ Name= "Gross_distribution_#" , Value = this.Gross_distribution_},
+            new FieldDataBool(){ Name= "IRA_SEP_Simple_#" , Value = this.IRA_SEP_Simple_},
+            new FieldDataDecimal(){ Name= "local_distribution_a_#" , Value = this.local_distribution_a_},
+            new FieldDataDecimal(){ Name= "local_distribution_b_#" , Value = this.local_distribution_b_},
+            new FieldDataDecimal(){ Name= "Local_tax_withheld_a_#" , Value = this.Local_tax_withheld_a_},
+            new FieldDataDecimal(){ Name= "Local_tax_withheld_b_#" , Value = this.Local_tax_withheld_b_},
+            new FieldDataString(){ Name= "name_of_locality_a_#" , Value = this.name_of_locality_a_},
+            new FieldDataString(){ Name= "name_of_locality_b_#" , Value = this.name_of_locality_b_},
+            new FieldDataDecimal(){ Name= "Net_unrealized_appreciation_#" , Value = this.Net_unrealized_appreciation_},
+            new FieldDataDecimal(){ Name= "Other_#" , Value = this.Other_},
+            new FieldDataString(){ Name= "Other_percentage_#" , Value = this.Other_percentage_},
+            new FieldDataString(){ Name= "PAYERS_name1_#" , Value = this.PAYERS_name1_},
+            new FieldDataString(){ Name= "PAYERS_name2_#" , Value = this.PAYERS_name2_},
+            new FieldDataString(){ Name= "PAYERS_street_address_#" , Value = this.PAYERS_street_address_},
+            new FieldDataString(){ Name= "PAYERS_telephone_no_#" , Value = this.PAYERS_telephone_no_},
+            new FieldDataString(){ Name= "PAYERS_TIN_#" , Value = this.PAYERS_TIN_},
+            new FieldDataInt(){ Name= "Percentage_of_distribution_#" , Value = this.Percentage_of_distribution_},
+            new FieldDataString(){ Name= "RECIPIENTS_name1_#" , Value = this.RECIPIENTS_name1_},
+            new FieldDataString(){ Name= "RECIPIENTS_name2_#" , Value = this.RECIPIENTS_name2_},
+            new FieldDataString(){ Name= "RECIPIENTS_street_address1_#" , Value = this.RECIPIENTS_street_address1_},
+            new FieldDataString(){ Name= "RECIPIENTS_street_address2_#" , Value = this.RECIPIENTS_street_address2_},
+            new FieldDataString(){ Name= "RECIPIENTS_TIN_#" , Value = this.RECIPIENTS_TIN_},
+            new FieldDataDecimal(){ Name= "State_distribution_a_#" , Value = this.State_distribution_a_},
+            new FieldDataDecimal(){ Name= "State_distribution_b_#" , Value = this.State_distribution_b_},
+            new FieldDataString(){ Name= "State_ID_a_#" , Value = this.State_ID_a_},
+            new FieldDataString(){ Name= "State_ID_b_#" , Value = this.State_ID_b_},
+            new FieldDataString(){ Name= "State_No_a_#" , Value = this.State_No_a_},
+            new FieldDataString(){ Name= "State_No_b_#" , Value = this.State_No_b_},
+            new FieldDataDecimal(){ Name= "State_tax_withheld_a_#" , Value = this.State_tax_withheld_a_},
+            new FieldDataDecimal(){ Name= "State_tax_withheld_b_#" , Value = this.State_tax_withheld_b_},
+            new FieldDataDecimal(){ Name= "Taxable_amount_#" , Value = this.Taxable_amount_},
+            new FieldDataBool(){ Name= "Taxable_amount_notDetermined_#" , Value = this.Taxable_amount_notDetermined_},
+            new FieldDataBool(){ Name= "Total_distribution_#" , Value = this.Total_distribution_},
+            new FieldDataDecimal(){ Name= "Total_employee_contributions_#" , Value = this.Total_employee_contributions_},
+            new FieldDataBool(){ Name= "VOID_#" , Value = this.VOID_},
+            new FieldDataString() { Name="PAYERS_city_state_country_zip#", Value=$"{PAYERS_city_}, {PAYERS_state_} {PAYERS_postal_code_} {PAYERS_country_}"},
+            new FieldDataString() { Name="RECIPIENTS_city_state_country_zip#", Value=$"{RECIPIENTS_city_}, {RECIPIENTS_state_} {RECIPIENTS_ZIP_} {RECIPIENTS_country_}"}
+        };
+        }
+
+        /// <summary>
+        /// Removes a leading underscore only when a digit follows it. "_1styear" becomes "1styear",
+        /// while "_abc" and "_" are returned unchanged. A null value throws.
+        /// </summary>
+        private string StripLeadingUnderscore(string value)
+        {
+            if (value.Length >= 2 && value[0] == '_' && char.IsDigit(value[1]))
+                return value.Substring(1);
+            else
+                return value;
+        }
+
+        /// <summary>
+        /// Copies every value from the source form with no checks or conversion. Nulls and empty
+        /// strings carry through as they are.
+        /// </summary>
+        public void LoadFromBase(IForm1099Retirement form)
+        {
+            VOID_ = form.VOID_;
+            CORRECTED_ = form.CORRECTED_;
+            PAYERS_name1_ = form.PAYERS_name1_;
+            Gross_distribution_ = form.Gross_distribution_;
+            PAYERS_name2_ = form.PAYERS_name2_;
+            PAYERS_street_address_ = form.PAYERS_street_address_;
+            Taxable_amount_ = form.Taxable_amount_;
+            PAYERS_telephone_no_ = form.PAYERS_telephone_no_;
+            Taxable_amount_notDetermined_ = form.Taxable_amount_notDetermined_;
+            Total_distribution_ = form.Total_distribution_;
+            PAYERS_TIN_ = form.PAYERS_TIN_;
+            RECIPIENTS_TIN_ = form.RECIPIENTS_TIN_;
+            Capital_gain_ = form.Capital_gain_;
+            Federal_income_ = form.Federal_income_;
+            RECIPIENTS_name1_ = form.RECIPIENTS_name1_;
+            RECIPIENTS_name2_ = form.RECIPIENTS_name2_;
+            Employee_contributions_ = form.Employee_contributions_;
+            Net_unrealized_appreciation_ = form.Net_unrealized_appreciation_;
+            RECIPIENTS_street_address1_ = form.RECIPIENTS_street_address1_;
+            RECIPIENTS_street_address2_ = form.RECIPIENTS_street_address2_;
+            Distribution_codes2_ = form.Distribution_codes2_;
+            IRA_SEP_Simple_ = form.IRA_SEP_Simple_;
+            Distribution_codes1_ = form.Distribution_codes1_;
+            Other_ = form.Other_;
+            Other_percentage_ = form.Other_percentage_;
+            Percentage_of_distribution_ = form.Percentage_of_distribution_;
+            Total_employee_contributions_ = form.Total_employee_contributions_;
+            _1styear_desig_RothContrib_ = form._1styear_desig_RothContrib_;
+            FATCA_filiing_requirement_ = form.FATCA_filiing_requirement_;
+            Amt_allocable_IRR_ = form.Amt_allocable_IRR_;
+            Account_number_ = form.Account_number_;
+            Date_of_PMT_ = form.Date_of_PMT_;
+            State_ID_a_ = form.State_ID_a_;
+            State_No_a_ = form.State_No_a_;
+            State_No_b_ = form.State_No_b_;
+            State_tax_withheld_a_ = form.State_tax_withheld_a_;
+            State_tax_withheld_b_ = form.State_tax_withheld_b_;
+            Local_tax_withheld_a_ = form.Local_tax_withheld_a_;
+            Local_tax_withheld_b_ = form.Local_tax_withheld_b_;
+            name_of_locality_a_ = form.name_of_locality_a_;
+            name_of_locality_b_ = form.name_of_locality_b_;
+            State_ID_b_ = form.State_ID_b_;
+            State_distribution_a_ = form.State_distribution_a_;
+            State_distribution_b_ = form.State_distribution_b_;
+            local_distribution_a_ = form.local_distribution_a_;
+            local_distribution_b_ = form.local_distribution_b_;
+            PAYERS_city_ = form.PAYERS_city_;
+            PAYERS_state_ = form.PAYERS_state_;
+            PAYERS_country_ = form.PAYERS_country_;
+            PAYERS_postal_code_ = form.PAYERS_postal_code_;
+            RECIPIENTS_city_ = form.RECIPIENTS_city_;
+            RECIPIENTS_state_ = form.RECIPIENTS_state_;
+            RECIPIENTS_country_ = form.RECIPIENTS_country_;
+            RECIPIENTS_ZIP_ = form.RECIPIENTS_ZIP_;
+            Select_Recipient_ = form.Select_Recipient_;
+            Select_Payer_ = form.Select_Payer_;
+            Select_State_a_ = form.Select_State_a_;
+            Select_State_b_ = form.Select_State_b_;
+        }
+    }
+
+    }

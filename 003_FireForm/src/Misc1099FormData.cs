@@ -1,0 +1,280 @@
+using System;
+using System.Collections.Generic;
+using iTextSharp;
+
+namespace FireForm
+{
+    /// <summary>
+    /// Flattened copy of one 1099-MISC record, shaped to match the bundled PDF's field names. It is
+    /// serializable so a record can be stored or passed on as a whole.
+    /// </summary>
+    [Serializable]
+    class Misc1099FormData
+    {
+        /// <summary>
+        /// Each property name is the PDF field name with "#" dropped. A leading digit is not
+        /// allowed in a C# identifier, so this one gets an extra underscore; ToFieldData writes the
+        /// real name "2nd_TIN_not_#".
+        /// </summary>
+        public bool? _2nd_TIN_not_ { get; set; }
+
+        public String Account_number_ { get; set; }
+
+        public bool? CORRECTED_ { get; set; }
+
+        public decimal? Crop_insurance_proceeds_ { get; set; }
+
+        public decimal? Excess_golden_parachute_ { get; set; }
+
+        public bool? FATCA_filing_requirement_ { get; set; }
+
+        public decimal? Federal_tax_withheld_ { get; set; }
+
+        public decimal? Fishing_boat_proceeds_ { get; set; }
+
+        public decimal? Gross_proceeds_paid_ { get; set; }
+
+        public decimal? Medical_and_health_ { get; set; }
+
+        public decimal? Nonemployee_compensation_ { get; set; }
+
+        public decimal? Other_income_ { get; set; }
+
+        public bool? Payer_made_direct_ { get; set; }
+
+        /// <summary>
+        /// Not read by ToFieldData. The combined city line on the form is built from PAYERS_city_,
+        /// PAYERS_state_, PAYERS_country_ and PAYERS_postal_code_, so values set here do not reach
+        /// the PDF.
+        /// </summary>
+        public String PAYERS_city_state_country_zip_ { get; set; }
+
+        public String PAYERS_name_1_ { get; set; }
+
+        public String PAYERS_name_2_ { get; set; }
+
+        public String PAYERS_street_address_ { get; set; }
+
+        public String PAYERS_telephone_no_ { get; set; }
+
+        public String PAYERS_TIN_ { get; set; }
+
+        /// <summary>
+        /// Not read by ToFieldData. The combined line comes from the separate RECIPIENTS_ city,
+        /// state, country and postal code properties.
+        /// </summary>
+        public String RECIPIENTS_city_state_country_zip_ { get; set; }
+
+        public String RECIPIENTS_name_1_ { get; set; }
+
+        public String RECIPIENTS_name_2_ { get; set; }
+
+        public String RECIPIENTS_street_address_1_ { get; set; }
+
+        public String RECIPIENTS_street_address_2_ { get; set; }
+
+        public String RECIPIENTS_TIN_ { get; set; }
+
+        public decimal? Rents_ { get; set; }
+
+        public decimal? Royalties_ { get; set; }
+
+        public decimal? Section_409A_deferrals_ { get; set; }
+
+        public decimal? Section_409A_income_ { get; set; }
+
+        public decimal? State_income_A_ { get; set; }
+
+        public decimal? State_income_B_ { get; set; }
+
+        public decimal? State_tax_withheld_A_ { get; set; }
+
+        public decimal? State_tax_withheld_B_ { get; set; }
+
+        public String StatePayers_state_a1_ { get; set; }
+
+        public String StatePayers_state_b1_ { get; set; }
+
+        public String StatePayers_state_no_A_ { get; set; }
+
+        public String StatePayers_state_no_B_ { get; set; }
+
+        public decimal? Substitute_payments_ { get; set; }
+
+        public bool? VOID_ { get; set; }
+
+        public String PAYERS_city_ { get; set; }
+
+        public String PAYERS_state_ { get; set; }
+
+        public String PAYERS_country_ { get; set; }
+
+        public String PAYERS_postal_code_ { get; set; }
+
+        public String RECIPIENTS_state_ { get; set; }
+
+        public String RECIPIENTS_city_ { get; set; }
+
+        public String RECIPIENTS_country_ { get; set; }
+
+        public String RECIPIENTS_postal_code_ { get; set; }
+
+        /// <summary>
+        /// The C and D state rows, File_Direct_*, Select_* and State_income_C_/D_ are copied in by
+        /// LoadFromBase but left out of ToFieldData, so they never appear on this form.
+        /// </summary>
+        public decimal? State_tax_withheld_C_ { get; set; }
+
+        public decimal? State_tax_withheld_D_ { get; set; }
+
+        public String StatePayers_state_c1_ { get; set; }
+
+        public String StatePayers_state_d1_ { get; set; }
+
+        public String StatePayers_state_no_C_ { get; set; }
+
+        public String StatePayers_state_no_D_ { get; set; }
+
+        public bool? File_Direct_c3_ { get; set; }
+
+        public bool? File_Direct_d3_ { get; set; }
+
+        public String Select_Payer_ { get; set; }
+
+        public String Select_Recipient_ { get; set; }
+
+        public decimal? State_income_C_ { get; set; }
+
+        public decimal? State_income_D_ { get; set; }
+
+        /// <summary>
+        /// Builds one record's field list. Every name ends in "#", which FillFormsData later
+        /// replaces with a slot number on the page. A name must match a field in the PDF resource
+        /// exactly. Null values are passed through as they are and left to the FieldData types.
+        /// </summary>
+        public System.Collections.Generic.List<PDFGenerate.FieldData> ToFieldData() {
+            // Order here only sets the order fields are applied in. Adding a property to the class
+            // does nothing on the form until an entry is added to this list.
+            return new System.Collections.Generic.List<PDFGenerate.FieldData>() {
+
+                new PDFGenerate.FieldDataBool() { Name = "2nd_TIN_not_#", Value = _2nd_TIN_not_ },
+                new PDFGenerate.FieldDataString() { Name = "Account_number_#", Value = Account_number_ },
+                new PDFGenerate.FieldDataBool() { Name = "CORRECTED_#", Value = CORRECTED_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Crop_insurance_proceeds_#", Value = Crop_insurance_proceeds_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Excess_golden_parachute_#", Value = Excess_golden_parachute_ },
+                new PDFGenerate.FieldDataBool() { Name = "FATCA_filing_requirement_#", Value = FATCA_filing_requirement_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Federal_tax_withheld_#", Value = Federal_tax_withheld_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Fishing_boat_proceeds_#", Value = Fishing_boat_proceeds_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Gross_proceeds_paid_#", Value = Gross_proceeds_paid_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Medical_and_health_#", Value = Medical_and_health_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Nonemployee_compensation_#", Value = Nonemployee_compensation_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Other_income_#", Value = Other_income_ },
+                new PDFGenerate.FieldDataBool() { Name = "Payer_made_direct_#", Value = Payer_made_direct_ },
+                new PDFGenerate.FieldDataString() { Name = "PAYERS_name_1_#", Value = PAYERS_name_1_ },
+                new PDFGenerate.FieldDataString() { Name = "PAYERS_name_2_#", Value = PAYERS_name_2_ },
+                new PDFGenerate.FieldDataString() { Name = "PAYERS_street_address_#", Value = PAYERS_street_address_ },
+                new PDFGenerate.FieldDataString() { Name = "PAYERS_telephone_no_#", Value = PAYERS_telephone_no_ },
+                new PDFGenerate.FieldDataString() { Name = "PAYERS_TIN_#", Value = PAYERS_TIN_ },
+                new PDFGenerate.FieldDataString() { Name = "RECIPIENTS_name_1_#", Value = RECIPIENTS_name_1_ },
+                new PDFGenerate.FieldDataString() { Name = "RECIPIENTS_name_2_#", Value = RECIPIENTS_name_2_ },
+                new PDFGenerate.FieldDataString() { Name = "RECIPIENTS_street_address_1_#", Value = RECIPIENTS_street_address_1_ },
+                new PDFGenerate.FieldDataString() { Name = "RECIPIENTS_street_address_2_#", Value = RECIPIENTS_street_address_2_ },
+                new PDFGenerate.FieldDataString() { Name = "RECIPIENTS_TIN_#", Value = RECIPIENTS_TIN_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Rents_#", Value = Rents_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Royalties_#", Value = Royalties_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Section_409A_deferrals_#", Value = Section_409A_deferrals_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Section_409A_income_#", Value = Section_409A_income_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "State_income_A_#", Value = State_income_A_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "State_income_B_#", Value = State_income_B_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "State_tax_withheld_A_#", Value = State_tax_withheld_A_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "State_tax_withheld_B_#", Value = State_tax_withheld_B_ },
+                new PDFGenerate.FieldDataString() { Name = "StatePayers_state_a1_#", Value = StatePayers_state_a1_ },
+                new PDFGenerate.FieldDataString() { Name = "StatePayers_state_b1_#", Value = StatePayers_state_b1_ },
+                new PDFGenerate.FieldDataString() { Name = "StatePayers_state_no_A_#", Value = StatePayers_state_no_A_ },
+                new PDFGenerate.FieldDataString() { Name = "StatePayers_state_no_B_#", Value = StatePayers_state_no_B_ },
+                new PDFGenerate.FieldDataDecimal() { Name = "Substitute_payments_#", Value = Substitute_payments_ },
+                new PDFGenerate.FieldDataBool() { Name = "VOID_#", Value = VOID_ },
+                new PDFGenerate.FieldDataString() { Name = "PAYERS_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(PAYERS_city_, PAYERS_state_, PAYERS_country_, PAYERS_postal_code_) },
+                new PDFGenerate.FieldDataString() { Name = "RECIPIENTS_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(RECIPIENTS_city_, RECIPIENTS_state_, RECIPIENTS_country_, RECIPIENTS_postal_code_) }
+            };
+        }
+
+        /// <summary>
+        /// Turns "_2nd" into "2nd". It changes a value only when an underscore is followed by a
+        /// digit, and strings shorter than two characters come back unchanged. A null value would
+        /// throw on Length.
+        /// </summary>
+        private String StripLeadingUnderscore(String value) {
+            if (value.Length >= 2 && value[0] == '_' && Char.IsDigit(value[1])) {
+                return value.Substring(1);
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// Copies every field of the source record one to one, with no conversion or checks. A
+        /// property added to I_1099_MISC must also be added here and in ToFieldData, or it is
+        /// silently dropped.
+        /// </summary>
+        public void LoadFromBase(I_1099_MISC form)
+        {
+            this.VOID_ = form.VOID_;
+            this.CORRECTED_ = form.CORRECTED_;
+            this.PAYERS_name_1_ = form.PAYERS_name_1_;
+            this.Rents_ = form.Rents_;
+            this.PAYERS_name_2_ = form.PAYERS_name_2_;
+            this.Royalties_ = form.Royalties_;
+            this.PAYERS_street_address_ = form.PAYERS_street_address_;
+            this.PAYERS_telephone_no_ = form.PAYERS_telephone_no_;
+            this.Other_income_ = form.Other_income_;
+            this.Federal_tax_withheld_ = form.Federal_tax_withheld_;
+            this.PAYERS_TIN_ = form.PAYERS_TIN_;
+            this.RECIPIENTS_TIN_ = form.RECIPIENTS_TIN_;
+            this.Fishing_boat_proceeds_ = form.Fishing_boat_proceeds_;
+            this.Medical_and_health_ = form.Medical_and_health_;
+            this.RECIPIENTS_name_1_ = form.RECIPIENTS_name_1_;
+            this.RECIPIENTS_name_2_ = form.RECIPIENTS_name_2_;
+            this.RECIPIENTS_street_address_1_ = form.RECIPIENTS_street_address_1_;
+            this.Nonemployee_compensation_ = form.Nonemployee_compensation_;
+            this.Substitute_payments_ = form.Substitute_payments_;
+            this.RECIPIENTS_street_address_2_ = form.RECIPIENTS_street_address_2_;
+            this.Payer_made_direct_ = form.Payer_made_direct_;
+            this.Crop_insurance_proceeds_ = form.Crop_insurance_proceeds_;
+            this.Account_number_ = form.Account_number_;
+            this._2nd_TIN_not_ = form._2nd_TIN_not_;
+            this.Excess_golden_parachute_ = form.Excess_golden_parachute_;
+            this.Gross_proceeds_paid_ = form.Gross_proceeds_paid_;
+            this.State_tax_withheld_A_ = form.State_tax_withheld_A_;
+            this.StatePayers_state_a1_ = form.StatePayers_state_a1_;
+            this.Section_409A_deferrals_ = form.Section_409A_deferrals_;
+            this.Section_409A_income_ = form.Section_409A_income_;
+            this.State_tax_withheld_B_ = form.State_tax_withheld_B_;
+            this.StatePayers_state_no_A_ = form.StatePayers_state_no_A_;
+            this.StatePayers_state_b1_ = form.StatePayers_state_b1_;
+            this.StatePayers_state_no_B_ = form.StatePayers_state_no_B_;
+            this.FATCA_filing_requirement_ = form.FATCA_filing_requirement_;
+            this.State_income_A_ = form.State_income_A_;
+            this.State_income_B_ = form.State_income_B_;
+            this.PAYERS_city_ = form.PAYERS_city_;
+            this.PAYERS_state_ = form.PAYERS_state_;
+            this.PAYERS_country_ = form.PAYERS_country_;
+            this.PAYERS_postal_code_ = form.PAYERS_postal_code_;
+            this.RECIPIENTS_state_ = form.RECIPIENTS_state_;
+            this.RECIPIENTS_city_ = form.RECIPIENTS_city_;
+            this.RECIPIENTS_country_ = form.RECIPIENTS_country_;
+            this.RECIPIENTS_postal_code_ = form.RECIPIENTS_postal_code_;
+            this.State_tax_withheld_C_ = form.State_tax_withheld_C_;
+            this.State_tax_withheld_D_ = form.State_tax_withheld_D_;
+            this.StatePayers_state_c1_ = form.StatePayers_state_c1_;
+            this.StatePayers_state_d1_ = form.StatePayers_state_d1_;
+            this.StatePayers_state_no_C_ = form.StatePayers_state_no_C_;
+            this.StatePayers_state_no_D_ = form.StatePayers_state_no_D_;
+            this.File_Direct_c3_ = form.File_Direct_c3_;
+            this.File_Direct_d3_ = form.File_Direct_d3_;
+            this.Select_Payer_ = form.Select_Payer_;
+            this.Select_Recipient_ = form.Select_Recipient_;
+            this.State_income_C_ = form.State_income_C_;
+            this.State_income_D_ = form.State_income_D_;
+        }
+    }
+}

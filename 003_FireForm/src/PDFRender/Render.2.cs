@@ -1,0 +1,68 @@
+namespace PDFRender {
+using System.IO;
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.Drawing;
+using System.Windows.Forms;
+using NReco.PdfRenderer;
+
+		public partial class Render
+		{
+			/// <summary>
+			/// Renders each PDF file to an image and prints the images as consecutive pages of one
+			/// preview document.
+			/// </summary>
+			public Render (List<string> paths, System.Drawing.PointF printPaperOffsets, double scale)
+			{
+				PrintDocument printDocument = new PrintDocument ();
+				for (int index = 0; index < paths.Count; index++) {
+					var path = paths [index];
+					// Copied to a loop-local so each print handler keeps its own page number
+					// instead of sharing the loop variable.
+					int pageIndex = index;
+					PdfDocumentView pdfViewer = new PdfDocumentView ();
+					pdfViewer.Load (path);
+					PdfRenderer pr = new PdfRenderer ();
+					MemoryStream ms = new MemoryStream ();
+					pr.Source = pdfViewer.DocumentStream;
+					pr.Render (ms);
+					Image img = Image.FromStream (ms);
+					// Handlers are attached in page order, yet every handler fires on every page
+					// event, so all images are drawn on each printed page.
+					printDocument.PrintPage += delegate(object sender, PrintPageEventArgs e) {
+						Rectangle imageRect;
+						if (printPaperOffsets != null) {
+							imageRect = new Rectangle ();
+							// One pixel is added after truncation so scaling never makes the image
+							// slightly smaller, e.g. 850 x 0.5 gives 426.
+							var scaledWidth = (int)(img.Width * scale) + 1;
+							var scaledHeight = (int)(img.Height * scale) + 1;
+							imageRect.Width = (int)(scaledWidth);
+							imageRect.Height = (int)(scaledHeight);
+							imageRect.X = (int)printPaperOffsets.X;
+							imageRect.Y = (int)printPaperOffsets.Y;
+						} else {
+							// Without offsets the image is stretched to the whole page.
+							imageRect = new Rectangle (e.PageBounds.Location, e.PageBounds.Size);
+						}
+							
+						if (pageIndex == paths.Count - 1) {
+							e.HasMorePages = false;
+						} else {
+							e.HasMorePages = true;
+						}
+
+						e.Graphics.DrawImage (img, imageRect);
+					};
+					// The image was decoded from this stream, and GDI+ may need it kept open for
+					// the image to stay usable.
+					ms.Dispose ();
+					pdfViewer.Dispose ();
+				}
+
+				var printPreview = new PrintPreviewDialog();
+				printPreview.Document = printDocument;
+				printPreview.ShowDialog();
+			}
+		}
+}

@@ -1,0 +1,332 @@
+using System;
+using System.Collections.Generic;
+using PDFGenerate;
+using PDFRender;
+
+namespace FireForm
+{
+    /// <summary>
+    /// Flat holder for one employee's statement values, copied from an IW2Form and then turned into
+    /// named template fields by ToFieldData.
+    /// </summary>
+    [Serializable()]
+    internal class W2BackerFormData
+    {
+        /// <summary>
+        /// Each box 12 amount pairs with the code of the same letter; LoadFromBase fills these from
+        /// the BoxNN-style names on IW2Form, not from matching property names.
+        /// </summary>
+        public decimal? _12_amt_a_ { get; set; }
+        public decimal? _12_amt_b_ { get; set; }
+        public decimal? _12_amt_c_ { get; set; }
+        public decimal? _12_amt_d_ { get; set; }
+        /// <summary>
+        /// Box 12 codes are passed through as given; nothing here checks them against the amounts
+        /// or restricts their form.
+        /// </summary>
+        public string _12_code_a_ { get; set; }
+        public string _12_code_b_ { get; set; }
+        public string _12_code_c_ { get; set; }
+        public string _12_code_d_ { get; set; }
+        public decimal? Allocated_tips_ { get; set; }
+        public string Control_number_ { get; set; }
+        public decimal? Dependent_care_benefits_ { get; set; }
+        public string Employee_social_number_ { get; set; }
+        public string Employees_address_1_ { get; set; }
+        public string Employees_address_2_ { get; set; }
+        /// <summary>
+        /// This combined line is never filled by LoadFromBase or read by ToFieldData; the printed
+        /// city line is built from the separate city, state, ZIP and country properties below.
+        /// </summary>
+        public string Employees_City_State_Zip_ { get; set; }
+        public string Employees_first_name_ { get; set; }
+        public string Employees_initial_ { get; set; }
+        public string Employees_last_name_ { get; set; }
+        public string Employees_suffix_ { get; set; }
+        public string Employer_ID_number_ { get; set; }
+        public string Employers_address_1_ { get; set; }
+        public string Employers_address_2_ { get; set; }
+        /// <summary>
+        /// Like the employee version, this is not used for output; ToFieldData composes the
+        /// employer line from Employers_city_, Employers_state_, Employers_ZIP_code_ and
+        /// Employers_country_code_.
+        /// </summary>
+        public string Employers_City_State_Zip_ { get; set; }
+        public string Employers_Name_ { get; set; }
+        public string Employers_state_ID_no_a_ { get; set; }
+        public string Employers_state_ID_no_b_ { get; set; }
+        public decimal? Federal_tax_withheld_ { get; set; }
+        public decimal? Local_income_tax_a_ { get; set; }
+        public decimal? Local_income_tax_b_ { get; set; }
+        public decimal? Local_wages_tips_a_ { get; set; }
+        public decimal? Local_wages_tips_b_ { get; set; }
+        public string Locality_name_a_ { get; set; }
+        public string Locality_name_b_ { get; set; }
+        public decimal? Medicare_tax_withheld_ { get; set; }
+        public decimal? Medicare_wages_tips_ { get; set; }
+        public decimal? Nonqualified_457_ { get; set; }
+        public string Other_a_ { get; set; }
+        public decimal? Other_amt_a_ { get; set; }
+        public decimal? Other_amt_b_ { get; set; }
+        public decimal? Other_amt_c_ { get; set; }
+        public string Other_b_ { get; set; }
+        public string Other_c_ { get; set; }
+        /// <summary>
+        /// Nullable flags stay null when the source has no value and are handed to FieldDataBool as
+        /// null.
+        /// </summary>
+        public bool? Retirement_plan_ { get; set; }
+        public decimal? Social_security_tips_ { get; set; }
+        public decimal? Social_security_wages_ { get; set; }
+        public decimal? Social_security_withheld_ { get; set; }
+        public string State_a_ { get; set; }
+        public string State_b_ { get; set; }
+        public decimal? State_income_tax_a_ { get; set; }
+        public decimal? State_income_tax_b_ { get; set; }
+        public decimal? State_wages_tips_a_ { get; set; }
+        public decimal? State_wages_tips_b_ { get; set; }
+        public bool? Statutory_employee_ { get; set; }
+        public bool? Thirdparty_sick_pay_ { get; set; }
+        public string Verification_code_ { get; set; }
+        public decimal? Wages_tips_other_ { get; set; }
+        /// <summary>
+        /// Void_ is loaded from the source but not emitted by ToFieldData, so it never reaches the
+        /// template.
+        /// </summary>
+        public bool? Void_ { get; set; }
+        public string Employers_city_ { get; set; }
+        public string Employers_state_ { get; set; }
+        public string Employers_country_code_ { get; set; }
+        public string Employers_ZIP_code_ { get; set; }
+        public string Employees_city_ { get; set; }
+        public string Employees_state_ { get; set; }
+        public string Employees_country_ { get; set; }
+        public string Employees_ZIP_code_ { get; set; }
+        /// <summary>
+        /// The c and d state and local slots, along with the selection, filing and payer-kind
+        /// values below, are loaded but not emitted by ToFieldData.
+        /// </summary>
+        public decimal? State_wages_tips_c_ { get; set; }
+        public decimal? State_wages_tips_d_ { get; set; }
+        public decimal? State_income_tax_c_ { get; set; }
+        public decimal? State_income_tax_d_ { get; set; }
+        public decimal? Local_wages_tips_c_ { get; set; }
+        public decimal? Local_wages_tips_d_ { get; set; }
+        public decimal? Local_income_tax_c_ { get; set; }
+        public decimal? Local_income_tax_d_ { get; set; }
+        public string Locality_name_c_ { get; set; }
+        public string Locality_name_d_ { get; set; }
+        public string Select_Payer_ { get; set; }
+        public string Select_Recipient_Employee_ { get; set; }
+        public string Kind_of_Payer_ { get; set; }
+        public string Kind_of_Employer_ { get; set; }
+        public bool? Terminating_Business_ { get; set; }
+        public string Select_State_a_ { get; set; }
+        public string Select_State_b_ { get; set; }
+        public string State_c_ { get; set; }
+        public string State_d_ { get; set; }
+        public string Select_State_c_ { get; set; }
+        public string Select_State_d_ { get; set; }
+        public string Employers_state_ID_no_c_ { get; set; }
+        public string Employers_state_ID_no_d_ { get; set; }
+        public bool? File_Direct_a_ { get; set; }
+        public bool? File_Direct_b_ { get; set; }
+        public bool? File_Direct_c_ { get; set; }
+        public bool? File_Direct_d_ { get; set; }
+        
+        /// <summary>
+        /// Maps each emitted property to a template field whose name ends in '#'. FillFormsData
+        /// later appends a slot number to every name containing '#', so "Wages_tips_other_#"
+        /// becomes "Wages_tips_other_#1" for the first statement on a page. A new field only
+        /// reaches the template if it keeps that marker and its name matches a field in the PDF.
+        /// </summary>
+        public List<FieldData> ToFieldData()
+        {
+            // Template names drop the leading underscore of the C# names, so "12_amt_a_#"
+            // corresponds to property _12_amt_a_, which needs the underscore because an identifier
+            // cannot begin with a digit.
+            return new List<FieldData>
+            {
+                new FieldDataDecimal() {Name  = "12_amt_a_#", Value= _12_amt_a_},
+                new FieldDataDecimal() {Name = "12_amt_b_#", Value= _12_amt_b_},
+                new FieldDataDecimal() {Name = "12_amt_c_#", Value= _12_amt_c_},
+                new FieldDataDecimal() {Name = "12_amt_d_#", Value= _12_amt_d_},
+                new FieldDataString() {Name = "12_code_a_#", Value= _12_code_a_},
+                new FieldDataString() {Name = "12_code_b_#", Value= _12_code_b_},
+                new FieldDataString() {Name = "12_code_c_#", Value= _12_code_c_},
+                new FieldDataString() {Name = "12_code_d_#", Value= _12_code_d_},
+                new FieldDataDecimal() {Name = "Allocated_tips_#", Value= Allocated_tips_},
+                new FieldDataString() {Name = "Control_number_#", Value= Control_number_},
+                new FieldDataDecimal() {Name = "Dependent_care_benefits_#", Value= Dependent_care_benefits_},
+                new FieldDataString() {Name = "Employee_social_number_#", Value= Employee_social_number_},
+                new FieldDataString() {Name = "Employees_address_1_#", Value= Employees_address_1_},
+                new FieldDataString() {Name = "Employees_address_2_#", Value= Employees_address_2_},
+                new FieldDataString() {Name = "Employees_first_name_#", Value= Employees_first_name_},
+                new FieldDataString() {Name = "Employees_initial_#", Value= Employees_initial_},
+                new FieldDataString() {Name = "Employees_last_name_#", Value= Employees_last_name_},
+                new FieldDataString() {Name = "Employees_suffix_#", Value= Employees_suffix_},
+                new FieldDataString() {Name = "Employer_ID_number_#", Value= Employer_ID_number_},
+                new FieldDataString() {Name = "Employers_address_1_#", Value= Employers_address_1_},
+                new FieldDataString() {Name = "Employers_address_2_#", Value= Employers_address_2_},
+                new FieldDataString() {Name = "Employers_Name_#", Value= Employers_Name_},
+                new FieldDataString() {Name = "Employers_state_ID_no_a_#", Value= Employers_state_ID_no_a_},
+                new FieldDataString() {Name = "Employers_state_ID_no_b_#", Value= Employers_state_ID_no_b_},
+                new FieldDataDecimal() {Name = "Federal_tax_withheld_#", Value= Federal_tax_withheld_},
+                new FieldDataDecimal() {Name = "Local_income_tax_a_#", Value= Local_income_tax_a_},
+                new FieldDataDecimal() {Name = "Local_income_tax_b_#", Value= Local_income_tax_b_},
+                new FieldDataDecimal() {Name = "Local_wages_tips_a_#", Value= Local_wages_tips_a_},
+                new FieldDataDecimal() {Name = "Local_wages_tips_b_#", Value= Local_wages_tips_b_},
+                new FieldDataString() {Name = "Locality_name_a_#", Value= Locality_name_a_},
+                new FieldDataString() {Name = "Locality_name_b_#", Value= Locality_name_b_},
+                new FieldDataDecimal() {Name = "Medicare_tax_withheld_#", Value= Medicare_tax_withheld_},
+                new FieldDataDecimal() {Name = "Medicare_wages_tips_#", Value= Medicare_wages_tips_},
+                new FieldDataDecimal() {Name = "Nonqualified_457_#", Value= Nonqualified_457_},
+                new FieldDataString() {Name = "Other_a_#", Value= Other_a_},
+                new FieldDataDecimal() {Name = "Other_amt_a_#", Value= Other_amt_a_},
+                new FieldDataDecimal() {Name = "Other_amt_b_#", Value= Other_amt_b_},
+                new FieldDataDecimal() {Name = "Other_amt_c_#", Value= Other_amt_c_},
+                new FieldDataString() {Name = "Other_b_#", Value= Other_b_},
+                new FieldDataString() {Name = "Other_c_#", Value= Other_c_},
+                new FieldDataBool() {Name = "Retirement_plan_#", Value= Retirement_plan_},
+                new FieldDataDecimal() {Name = "Social_security_tips_#", Value= Social_security_tips_},
+                new FieldDataDecimal() {Name = "Social_security_wages_#", Value= Social_security_wages_},
+                new FieldDataDecimal() {Name = "Social_security_withheld_#", Value= Social_security_withheld_},
+                new FieldDataString() {Name = "State_a_#", Value= State_a_},
+                new FieldDataString() {Name = "State_b_#", Value= State_b_},
+                new FieldDataDecimal() {Name = "State_income_tax_a_#", Value= State_income_tax_a_},
+                new FieldDataDecimal() {Name = "State_income_tax_b_#", Value= State_income_tax_b_},
+                new FieldDataDecimal() {Name = "State_wages_tips_a_#", Value= State_wages_tips_a_},
+                new FieldDataDecimal() {Name = "State_wages_tips_b_#", Value= State_wages_tips_b_},
+                new FieldDataBool() {Name = "Statutory_employee_#", Value= Statutory_employee_},
+                new FieldDataBool() {Name = "Thirdparty_sick_pay_#", Value= Thirdparty_sick_pay_},
+                new FieldDataString() {Name = "Verification_code_#", Value= Verification_code_},
+                new FieldDataDecimal() {Name = "Wages_tips_other_#", Value= Wages_tips_other_},
+                new FieldDataString()
+                {
+                    Name = "Employers_City_State_Zip_#", 
+                    Value = $"{Employers_city_}, {Employers_state_} {Employers_ZIP_code_} {Employers_country_code_}"
+                },
+                new FieldDataString()
+                {
+                    Name = "Employees_City_State_Zip_#",
+                    Value = $"{Employees_city_}, {Employees_state_} {Employees_ZIP_code_} {Employees_country_}"
+                },
+            };
+        }
+
+        /// <summary>
+        /// Strips one leading underscore only when a digit follows, turning "_12_code_a_" into
+        /// "12_code_a_". Strings shorter than two characters and all other names come back
+        /// unchanged. A null value throws on Length.
+        /// </summary>
+        private string StripLeadingUnderscore(string value)
+        {
+            if (value.Length >= 2 && value[0] == '_' && Char.IsDigit(value[1]))
+            {
+                return value.Substring(1);
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// Copies the source form field by field. The combined city/state/ZIP properties are not
+        /// copied because ToFieldData builds them from their parts. A null form throws on the first
+        /// access.
+        /// </summary>
+        public void LoadFromBase(IW2Form form)
+        {
+            Employee_social_number_ = form.Employee_social_number_;
+            Employer_ID_number_ = form.Employer_ID_number_;
+            Wages_tips_other_ = form.Wages_tips_other_;
+            Federal_tax_withheld_ = form.Federal_tax_withheld_;
+            Employers_Name_ = form.Employers_Name_;
+            Social_security_wages_ = form.Social_security_wages_;
+            Social_security_withheld_ = form.Social_security_withheld_;
+            Employers_address_1_ = form.Employers_address_1_;
+            Employers_address_2_ = form.Employers_address_2_;
+            Medicare_wages_tips_ = form.Medicare_wages_tips_;
+            Medicare_tax_withheld_ = form.Medicare_tax_withheld_;
+            Social_security_tips_ = form.Social_security_tips_;
+            Allocated_tips_ = form.Allocated_tips_;
+            Control_number_ = form.Control_number_;
+            Verification_code_ = form.Verification_code_;
+            Dependent_care_benefits_ = form.Dependent_care_benefits_;
+            Employees_initial_ = form.Employees_initial_;
+            Employees_first_name_ = form.Employees_first_name_;
+            Employees_last_name_ = form.Employees_last_name_;
+            Employees_suffix_ = form.Employees_suffix_;
+            Nonqualified_457_ = form.Nonqualified_457_;
+            Employees_address_1_ = form.Employees_address_1_;
+            Statutory_employee_ = form.Statutory_employee_;
+            Retirement_plan_ = form.Retirement_plan_;
+            Thirdparty_sick_pay_ = form.Thirdparty_sick_pay_;
+            Employees_address_2_ = form.Employees_address_2_;
+            Other_b_ = form.Other_b_;
+            Other_a_ = form.Other_a_;
+            Other_c_ = form.Other_c_;
+            State_wages_tips_a_ = form.State_wages_tips_a_;
+            State_income_tax_a_ = form.State_income_tax_a_;
+            Local_wages_tips_a_ = form.Local_wages_tips_a_;
+            Local_income_tax_a_ = form.Local_income_tax_a_;
+            Locality_name_a_ = form.Locality_name_a_;
+            State_wages_tips_b_ = form.State_wages_tips_b_;
+            State_income_tax_b_ = form.State_income_tax_b_;
+            Local_wages_tips_b_ = form.Local_wages_tips_b_;
+            Local_income_tax_b_ = form.Local_income_tax_b_;
+            Locality_name_b_ = form.Locality_name_b_;
+            _12_code_a_ = form._12_code_a_;
+            _12_code_b_ = form._12_code_b_;
+            _12_code_c_ = form._12_code_c_;
+            _12_code_d_ = form._12_code_d_;
+            // The source exposes box 12 amounts under different names from the codes, so these
+            // four lines do not follow the name-for-name pattern used elsewhere.
+            _12_amt_a_ = form.Box12AmountA;
+            _12_amt_b_ = form.Box12AmountB;
+            _12_amt_c_ = form.Box12AmountC;
+            _12_amt_d_ = form.Box12AmountD;
+            Other_amt_a_ = form.Other_amt_a_;
+            Other_amt_b_ = form.Other_amt_b_;
+            Other_amt_c_ = form.Other_amt_c_;
+            State_a_ = form.State_a_;
+            State_b_ = form.State_b_;
+            Employers_state_ID_no_a_ = form.Employers_state_ID_no_a_;
+            Employers_state_ID_no_b_ = form.Employers_state_ID_no_b_;
+            Void_ = form.Void_;
+            Employers_city_ = form.Employers_city_;
+            Employers_state_ = form.Employers_state_;
+            Employers_country_code_ = form.Employers_country_code_;
+            Employers_ZIP_code_ = form.Employers_ZIP_code_;
+            Employees_city_ = form.Employees_city_;
+            Employees_state_ = form.Employees_state_;
+            Employees_country_ = form.Employees_country_;
+            Employees_ZIP_code_ = form.Employees_ZIP_code_;
+            State_wages_tips_c_ = form.State_wages_tips_c_;
+            State_wages_tips_d_ = form.State_wages_tips_d_;
+            State_income_tax_c_ = form.State_income_tax_c_;
+            State_income_tax_d_ = form.State_income_tax_d_;
+            Local_wages_tips_c_ = form.Local_wages_tips_c_;
+            Local_wages_tips_d_ = form.Local_wages_tips_d_;
+            Local_income_tax_c_ = form.Local_income_tax_c_;
+            Local_income_tax_d_ = form.Local_income_tax_d_;
+            Locality_name_c_ = form.Locality_name_c_;
+            Locality_name_d_ = form.Locality_name_d_;
+            Select_Payer_ = form.Select_Payer_;
+            Select_Recipient_Employee_ = form.Select_Recipient_Employee_;
+            Kind_of_Payer_ = form.Kind_of_Payer_;
+            Kind_of_Employer_ = form.Kind_of_Employer_;
+            Terminating_Business_ = form.Terminating_Business_;
+            Select_State_a_ = form.Select_State_a_;
+            Select_State_b_ = form.Select_State_b_;
+            State_c_ = form.State_c_;
+            State_d_ = form.State_d_;
+            Select_State_c_ = form.Select_State_c_;
+            Select_State_d_ = form.Select_State_d_;
+            Employers_state_ID_no_c_ = form.Employers_state_ID_no_c_;
+            Employers_state_ID_no_d_ = form.Employers_state_ID_no_d_;
+            File_Direct_a_ = form.File_Direct_a_;
+            File_Direct_b_ = form.File_Direct_b_;
+            File_Direct_c_ = form.File_Direct_c_;
+            File_Direct_d_ = form.File_Direct_d_;
+        }
+    }
+}

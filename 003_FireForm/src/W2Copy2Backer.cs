@@ -1,0 +1,391 @@
+using iTextSharp.text.pdf;
+using iTextSharp.text;
+using PDFGenerate;
+
+
+namespace FireForm
+{
+    /// <summary>
+    /// Marked serializable, so with binary serialization the auto-property backing fields take
+    /// their names from the properties. Renaming or removing a property breaks data stored under
+    /// the old names.
+    /// </summary>
+    [System.Serializable]
+    class W2Copy2Backer
+    {
+        public string _12_code_a_corr_ { get; set; }
+        public string _12_code_a_prev_ { get; set; }
+        public string _12_code_b_corr_ { get; set; }
+        public string _12_code_b_prev_ { get; set; }
+        public string _12_code_c_corr_ { get; set; }
+        public string _12_code_c_prev_ { get; set; }
+        public string _12_code_d_corr_ { get; set; }
+        public string _12_code_d_prev_ { get; set; }
+        public decimal? _12_corr_amt_a_ { get; set; }
+        public decimal? _12_corr_amt_b_ { get; set; }
+        public decimal? _12_corr_amt_c_ { get; set; }
+        public decimal? _12_corr_amt_d_ { get; set; }
+        public decimal? _12_prev_amt_a_ { get; set; }
+        public decimal? _12_prev_amt_b_ { get; set; }
+        public decimal? _12_prev_amt_c_ { get; set; }
+        public decimal? _12_prev_amt_d_ { get; set; }
+        public decimal? Allocated_tips_corr_ { get; set; }
+        public decimal? Allocated_tips_prev_ { get; set; }
+        public bool? Corrected_SSN_ { get; set; }
+        public decimal? Dependent_care_corr_ { get; set; }
+        public decimal? Dependent_care_prev_ { get; set; }
+        public string Employees_address_ZIP_ { get; set; }
+        public string Employees_last_ { get; set; }
+        public string Employees_name_initial_ { get; set; }
+        public string Employees_prev_name_ { get; set; }
+        public string Employees_prev_SSN_ { get; set; }
+        public string Employees_SSN_ { get; set; }
+        public string Employers_address_1_ { get; set; }
+        public string Employers_address_2_ { get; set; }
+        public string Employers_City_State_Zip_ { get; set; }
+        public string Employers_FED_EIN_ { get; set; }
+        public string Employers_name_ { get; set; }
+        public string Employers_state_ID_corr_no_a_ { get; set; }
+        public string Employers_state_ID_corr_no_b_ { get; set; }
+        public string Employers_state_ID_prev_no_a_ { get; set; }
+        public string Employers_state_ID_prev_no_b_ { get; set; }
+        public decimal? Federal_tax_withheld_corr_ { get; set; }
+        public decimal? Federal_tax_withheld_prev_ { get; set; }
+        public decimal? Local_income_tax_corr_a_ { get; set; }
+        public decimal? Local_income_tax_corr_b_ { get; set; }
+        public decimal? Local_income_tax_prev_a_ { get; set; }
+        public decimal? Local_income_tax_prev_b_ { get; set; }
+        public decimal? Local_wages_tips_corr_a_ { get; set; }
+        public decimal? Local_wages_tips_corr_b_ { get; set; }
+        public decimal? Local_wages_tips_prev_a_ { get; set; }
+        public decimal? Local_wages_tips_prev_b_ { get; set; }
+        public string Locality_name_corr_a_ { get; set; }
+        public string Locality_name_corr_b_ { get; set; }
+        public string Locality_name_prev_a_ { get; set; }
+        public string Locality_name_prev_b_ { get; set; }
+        public decimal? Medicare_tax_withheld_corr_ { get; set; }
+        public decimal? Medicare_tax_withheld_prev_ { get; set; }
+        public decimal? Medicare_wages_corr_ { get; set; }
+        public decimal? Medicare_wages_prev_ { get; set; }
+        public decimal? Nonqualified_457_corr_ { get; set; }
+        public decimal? Nonqualified_457_prev_ { get; set; }
+        public decimal? Other_amt_corr_a_ { get; set; }
+        public decimal? Other_amt_corr_b_ { get; set; }
+        public decimal? Other_amt_corr_c_ { get; set; }
+        public decimal? Other_amt_prev_a_ { get; set; }
+        public decimal? Other_amt_prev_b_ { get; set; }
+        public decimal? Other_amt_prev_c_ { get; set; }
+        public string Other_corr_a_ { get; set; }
+        public string Other_corr_b_ { get; set; }
+        public string Other_corr_c_ { get; set; }
+        public string Other_prev_a_ { get; set; }
+        public string Other_prev_b_ { get; set; }
+        public string Other_prev_c_ { get; set; }
+        public bool? Retirement_plan_corr_ { get; set; }
+        public bool? Retirement_plan_prev_ { get; set; }
+        public string Select_State_corr_a_ { get; set; }
+        public string Select_State_corr_b_ { get; set; }
+        public string Select_State_prev_a_ { get; set; }
+        public string Select_State_prev_b_ { get; set; }
+        public decimal? Social_security_tips_corr_ { get; set; }
+        public decimal? Social_security_tips_prev_ { get; set; }
+        public decimal? Social_security_wages_corr_ { get; set; }
+        public decimal? Social_security_wages_prev_ { get; set; }
+        public decimal? Social_security_withheld_corr_ { get; set; }
+        public decimal? Social_security_withheld_prev_ { get; set; }
+        public string State_corr_a_ { get; set; }
+        public string State_corr_b_ { get; set; }
+        public decimal? State_income_tax_corr_a_ { get; set; }
+        public decimal? State_income_tax_corr_b_ { get; set; }
+        public decimal? State_income_tax_prev_a_ { get; set; }
+        public decimal? State_income_tax_prev_b_ { get; set; }
+        public string State_prev_a_ { get; set; }
+        public string State_prev_b_ { get; set; }
+        public decimal? State_wages_tips_corr_a_ { get; set; }
+        public decimal? State_wages_tips_corr_b_ { get; set; }
+        public decimal? State_wages_tips_prev_a_ { get; set; }
+        public decimal? State_wages_tips_prev_b_ { get; set; }
+        public bool? Statutory_employee_corr_ { get; set; }
+        public bool? Statutory_employee_prev_ { get; set; }
+        public string Suff_ { get; set; }
+        public string Tax_year_ { get; set; }
+        public bool? Thirdparty_sick_pay_corr_ { get; set; }
+        public bool? Thirdparty_sick_pay_prev_ { get; set; }
+        public decimal? Wages_tips_corr_ { get; set; }
+        public decimal? Wages_tips_prev_ { get; set; }
+        public string Employers_city_ { get; set; }
+        public string Employers_state_ { get; set; }
+        public string Employers_country_ { get; set; }
+        public string Employers_code_ { get; set; }
+        public string Select_Recipient_Employee_ { get; set; }
+        public string Select_Payer_ { get; set; }
+        public string Kind_of_Payer_ { get; set; }
+        public string Kind_of_Employer_ { get; set; }
+
+        /// <summary>
+        /// Builds one entry per page field, pairing each PDF field name with the matching property
+        /// value. The list is rebuilt on every call, so later changes to the properties show up in
+        /// the next call.
+        /// </summary>
+        public System.Collections.Generic.List<PDFGenerate.FieldData> ToFieldData()
+        {
+            // Each name is the property name with its leading underscore dropped when a digit
+            // follows, plus "#". Example: _12_code_a_corr_ becomes "12_code_a_corr_#". Names must
+            // match the PDF field names exactly, so renaming a property does not rename its field.
+            // Null values are passed through unchanged, as null strings, decimals or bools, and
+            // unset entries are left to the FieldData types.
+            return new System.Collections.Generic.List<PDFGenerate.FieldData>()
+            {
+                new PDFGenerate.FieldDataString { Name = "12_code_a_corr_#", Value = _12_code_a_corr_ },
+                new PDFGenerate.FieldDataString { Name = "12_code_a_prev_#", Value = _12_code_a_prev_ },
+                new PDFGenerate.FieldDataString { Name = "12_code_b_corr_#", Value = _12_code_b_corr_ },
+                new PDFGenerate.FieldDataString { Name = "12_code_b_prev_#", Value = _12_code_b_prev_ },
+                new PDFGenerate.FieldDataString { Name = "12_code_c_corr_#", Value = _12_code_c_corr_ },
+                new PDFGenerate.FieldDataString { Name = "12_code_c_prev_#", Value = _12_code_c_prev_ },
+                new PDFGenerate.FieldDataString { Name = "12_code_d_corr_#", Value = _12_code_d_corr_ },
+                new PDFGenerate.FieldDataString { Name = "12_code_d_prev_#", Value = _12_code_d_prev_ },
+                new PDFGenerate.FieldDataDecimal { Name = "12_corr_amt_a_#", Value = _12_corr_amt_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "12_corr_amt_b_#", Value = _12_corr_amt_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "12_corr_amt_c_#", Value = _12_corr_amt_c_ },
+                new PDFGenerate.FieldDataDecimal { Name = "12_corr_amt_d_#", Value = _12_corr_amt_d_ },
+                new PDFGenerate.FieldDataDecimal { Name = "12_prev_amt_a_#", Value = _12_prev_amt_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "12_prev_amt_b_#", Value = _12_prev_amt_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "12_prev_amt_c_#", Value = _12_prev_amt_c_ },
+                new PDFGenerate.FieldDataDecimal { Name = "12_prev_amt_d_#", Value = _12_prev_amt_d_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Allocated_tips_corr_#", Value = Allocated_tips_corr_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Allocated_tips_prev_#", Value = Allocated_tips_prev_ },
+                new PDFGenerate.FieldDataBool { Name = "Corrected_SSN_#", Value = Corrected_SSN_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Dependent_care_corr_#", Value = Dependent_care_corr_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Dependent_care_prev_#", Value = Dependent_care_prev_ },
+                new PDFGenerate.FieldDataString { Name = "Employees_address_ZIP_#", Value = Employees_address_ZIP_ },
+                new PDFGenerate.FieldDataString { Name = "Employees_last_#", Value = Employees_last_ },
+                new PDFGenerate.FieldDataString { Name = "Employees_name_initial_#", Value = Employees_name_initial_ },
+                new PDFGenerate.FieldDataString { Name = "Employees_prev_name_#", Value = Employees_prev_name_ },
+                new PDFGenerate.FieldDataString { Name = "Employees_prev_SSN_#", Value = Employees_prev_SSN_ },
+                new PDFGenerate.FieldDataString { Name = "Employees_SSN_#", Value = Employees_SSN_ },
+                new PDFGenerate.FieldDataString { Name = "Employers_address_1_#", Value = Employers_address_1_ },
+                new PDFGenerate.FieldDataString { Name = "Employers_address_2_#", Value = Employers_address_2_ },
+                new PDFGenerate.FieldDataString { Name = "Employers_FED_EIN_#", Value = Employers_FED_EIN_ },
+                new PDFGenerate.FieldDataString { Name = "Employers_name_#", Value = Employers_name_ },
+                new PDFGenerate.FieldDataString { Name = "Employers_state_ID_corr_no_a_#", Value = Employers_state_ID_corr_no_a_ },
+                new PDFGenerate.FieldDataString { Name = "Employers_state_ID_corr_no_b_#", Value = Employers_state_ID_corr_no_b_ },
+                new PDFGenerate.FieldDataString { Name = "Employers_state_ID_prev_no_a_#", Value = Employers_state_ID_prev_no_a_ },
+                new PDFGenerate.FieldDataString { Name = "Employers_state_ID_prev_no_b_#", Value = Employers_state_ID_prev_no_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Federal_tax_withheld_corr_#", Value = Federal_tax_withheld_corr_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Federal_tax_withheld_prev_#", Value = Federal_tax_withheld_prev_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Local_income_tax_corr_a_#", Value = Local_income_tax_corr_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Local_income_tax_corr_b_#", Value = Local_income_tax_corr_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Local_income_tax_prev_a_#", Value = Local_income_tax_prev_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Local_income_tax_prev_b_#", Value = Local_income_tax_prev_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Local_wages_tips_corr_a_#", Value = Local_wages_tips_corr_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Local_wages_tips_corr_b_#", Value = Local_wages_tips_corr_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Local_wages_tips_prev_a_#", Value = Local_wages_tips_prev_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Local_wages_tips_prev_b_#", Value = Local_wages_tips_prev_b_ },
+                new PDFGenerate.FieldDataString { Name = "Locality_name_corr_a_#", Value = Locality_name_corr_a_ },
+                new PDFGenerate.FieldDataString { Name = "Locality_name_corr_b_#", Value = Locality_name_corr_b_ },
+                new PDFGenerate.FieldDataString { Name = "Locality_name_prev_a_#", Value = Locality_name_prev_a_ },
+                new PDFGenerate.FieldDataString { Name = "Locality_name_prev_b_#", Value = Locality_name_prev_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Medicare_tax_withheld_corr_#", Value = Medicare_tax_withheld_corr_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Medicare_tax_withheld_prev_#", Value = Medicare_tax_withheld_prev_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Medicare_wages_corr_#", Value = Medicare_wages_corr_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Medicare_wages_prev_#", Value = Medicare_wages_prev_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Nonqualified_457_corr_#", Value = Nonqualified_457_corr_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Nonqualified_457_prev_#", Value = Nonqualified_457_prev_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Other_amt_corr_a_#", Value = Other_amt_corr_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Other_amt_corr_b_#", Value = Other_amt_corr_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Other_amt_corr_c_#", Value = Other_amt_corr_c_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Other_amt_prev_a_#", Value = Other_amt_prev_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Other_amt_prev_b_#", Value = Other_amt_prev_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Other_amt_prev_c_#", Value = Other_amt_prev_c_ },
+                new PDFGenerate.FieldDataString { Name = "Other_corr_a_#", Value = Other_corr_a_ },
+                new PDFGenerate.FieldDataString { Name = "Other_corr_b_#", Value = Other_corr_b_ },
+                new PDFGenerate.FieldDataString { Name = "Other_corr_c_#", Value = Other_corr_c_ },
+                new PDFGenerate.FieldDataString { Name = "Other_prev_a_#", Value = Other_prev_a_ },
+                new PDFGenerate.FieldDataString { Name = "Other_prev_b_#", Value = Other_prev_b_ },
+                new PDFGenerate.FieldDataString { Name = "Other_prev_c_#", Value = Other_prev_c_ },
+                new PDFGenerate.FieldDataBool { Name = "Retirement_plan_corr_#", Value = Retirement_plan_corr_ },
+                new PDFGenerate.FieldDataBool { Name = "Retirement_plan_prev_#", Value = Retirement_plan_prev_ },
+                new PDFGenerate.FieldDataString { Name = "Select_State_corr_a_#", Value = Select_State_corr_a_ },
+                new PDFGenerate.FieldDataString { Name = "Select_State_corr_b_#", Value = Select_State_corr_b_ },
+                new PDFGenerate.FieldDataString { Name = "Select_State_prev_a_#", Value = Select_State_prev_a_ },
+                new PDFGenerate.FieldDataString { Name = "Select_State_prev_b_#", Value = Select_State_prev_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Social_security_tips_corr_#", Value = Social_security_tips_corr_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Social_security_tips_prev_#", Value = Social_security_tips_prev_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Social_security_wages_corr_#", Value = Social_security_wages_corr_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Social_security_wages_prev_#", Value = Social_security_wages_prev_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Social_security_withheld_corr_#", Value = Social_security_withheld_corr_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Social_security_withheld_prev_#", Value = Social_security_withheld_prev_ },
+                new PDFGenerate.FieldDataString { Name = "State_corr_a_#", Value = State_corr_a_ },
+                new PDFGenerate.FieldDataString { Name = "State_corr_b_#", Value = State_corr_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "State_income_tax_corr_a_#", Value = State_income_tax_corr_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "State_income_tax_corr_b_#", Value = State_income_tax_corr_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "State_income_tax_prev_a_#", Value = State_income_tax_prev_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "State_income_tax_prev_b_#", Value = State_income_tax_prev_b_ },
+                new PDFGenerate.FieldDataString { Name = "State_prev_a_#", Value = State_prev_a_ },
+                new PDFGenerate.FieldDataString { Name = "State_prev_b_#", Value = State_prev_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "State_wages_tips_corr_a_#", Value = State_wages_tips_corr_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "State_wages_tips_corr_b_#", Value = State_wages_tips_corr_b_ },
+                new PDFGenerate.FieldDataDecimal { Name = "State_wages_tips_prev_a_#", Value = State_wages_tips_prev_a_ },
+                new PDFGenerate.FieldDataDecimal { Name = "State_wages_tips_prev_b_#", Value = State_wages_tips_prev_b_ },
+                new PDFGenerate.FieldDataBool { Name = "Statutory_employee_corr_#", Value = Statutory_employee_corr_ },
+                new PDFGenerate.FieldDataBool { Name = "Statutory_employee_prev_#", Value = Statutory_employee_prev_ },
+                new PDFGenerate.FieldDataString { Name = "Suff_#", Value = Suff_ },
+                new PDFGenerate.FieldDataString { Name = "Tax_year_#", Value = Tax_year_ },
+                new PDFGenerate.FieldDataBool { Name = "Thirdparty_sick_pay_corr_#", Value = Thirdparty_sick_pay_corr_ },
+                new PDFGenerate.FieldDataBool { Name = "Thirdparty_sick_pay_prev_#", Value = Thirdparty_sick_pay_prev_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Wages_tips_corr_#", Value = Wages_tips_corr_ },
+                new PDFGenerate.FieldDataDecimal { Name = "Wages_tips_prev_#", Value = Wages_tips_prev_ },
+                new PDFGenerate.FieldDataString { Name = "Employers_City_State_Zip_#", Value = $"{Employers_city_}, {Employers_state_} {Employers_code_} {Employers_country_}" },
+            };
+        }
+
+        /// <summary>
+        /// Drops one leading underscore only when a digit follows it. This matches the rule used
+        /// for the field names in ToFieldData. Example: "_12_code_a_prev_" becomes
+        /// "12_code_a_prev_", while "_a" and "Tax_year_" come back unchanged.
+        /// </summary>
+        private string StripLeadingUnderscore(string value)
+        {
+            // The length check keeps value[1] in range, so "" and "_" are returned as they are. A
+            // null value fails on value.Length with a NullReferenceException.
+            if (value.Length >= 2 && value[0] == '_' && char.IsDigit(value[1]))
+            {
+                // Removes only the first character, so "__12" keeps its second underscore.
+                return value.Substring(1);
+            }
+            return value;
+        }
+
+
+        /// <summary>
+        /// Copies every entry from the correction form onto this page, one assignment per property.
+        /// Strings are copied by reference, and nullable decimals and bools by value. A null form
+        /// throws on the first access. The assignment order carries no meaning, because no
+        /// assignment reads another.
+        /// </summary>
+        public void LoadFromBase(IW2CorrectionForm form)
+        {
+            // The employer name and address lines go straight to their own fields. The city,
+            // state, code and country are copied separately further down and are only joined in
+            // ToFieldData.
+            Employers_name_ = form.Employers_name_;
+            Employers_address_1_ = form.Employers_address_1_;
+            Employers_address_2_ = form.Employers_address_2_;
+            Tax_year_ = form.Tax_year_;
+            Employees_SSN_ = form.Employees_SSN_;
+            Employers_FED_EIN_ = form.Employers_FED_EIN_;
+            // Corrected_SSN_ is a nullable bool, so null stays distinct from false when it reaches
+            // the field list.
+            Corrected_SSN_ = form.Corrected_SSN_;
+            Employees_prev_SSN_ = form.Employees_prev_SSN_;
+            Employees_prev_name_ = form.Employees_prev_name_;
+            Employees_name_initial_ = form.Employees_name_initial_;
+            Employees_last_ = form.Employees_last_;
+            Suff_ = form.Suff_;
+            Employees_address_ZIP_ = form.Employees_address_ZIP_;
+            Wages_tips_prev_ = form.Wages_tips_prev_;
+            Wages_tips_corr_ = form.Wages_tips_corr_;
+            Social_security_wages_prev_ = form.Social_security_wages_prev_;
+            Social_security_wages_corr_ = form.Social_security_wages_corr_;
+            Medicare_wages_prev_ = form.Medicare_wages_prev_;
+            Medicare_wages_corr_ = form.Medicare_wages_corr_;
+            Social_security_tips_prev_ = form.Social_security_tips_prev_;
+            Social_security_tips_corr_ = form.Social_security_tips_corr_;
+            Allocated_tips_prev_ = form.Allocated_tips_prev_;
+            Dependent_care_prev_ = form.Dependent_care_prev_;
+            Allocated_tips_corr_ = form.Allocated_tips_corr_;
+            Dependent_care_corr_ = form.Dependent_care_corr_;
+            Nonqualified_457_prev_ = form.Nonqualified_457_prev_;
+            Nonqualified_457_corr_ = form.Nonqualified_457_corr_;
+            // The box 12 code and amount pairs are copied as four previous and four corrected
+            // slots, a to d. Each code and its amount stay in the same letter slot.
+            _12_code_a_prev_ = form._12_code_a_prev_;
+            _12_prev_amt_a_ = form._12_prev_amt_a_;
+            _12_code_b_prev_ = form._12_code_b_prev_;
+            _12_prev_amt_b_ = form._12_prev_amt_b_;
+            _12_prev_amt_c_ = form._12_prev_amt_c_;
+            _12_prev_amt_d_ = form._12_prev_amt_d_;
+            _12_code_c_prev_ = form._12_code_c_prev_;
+            _12_code_d_prev_ = form._12_code_d_prev_;
+            _12_code_a_corr_ = form._12_code_a_corr_;
+            _12_code_b_corr_ = form._12_code_b_corr_;
+            _12_code_c_corr_ = form._12_code_c_corr_;
+            _12_code_d_corr_ = form._12_code_d_corr_;
+            _12_corr_amt_a_ = form._12_corr_amt_a_;
+            _12_corr_amt_b_ = form._12_corr_amt_b_;
+            _12_corr_amt_c_ = form._12_corr_amt_c_;
+            _12_corr_amt_d_ = form._12_corr_amt_d_;
+            Statutory_employee_prev_ = form.Statutory_employee_prev_;
+            Retirement_plan_prev_ = form.Retirement_plan_prev_;
+            Thirdparty_sick_pay_prev_ = form.Thirdparty_sick_pay_prev_;
+            Statutory_employee_corr_ = form.Statutory_employee_corr_;
+            Retirement_plan_corr_ = form.Retirement_plan_corr_;
+            Thirdparty_sick_pay_corr_ = form.Thirdparty_sick_pay_corr_;
+            // The three "other" text and amount pairs, a to c, keep the same letter so that each
+            // text stays beside its amount.
+            Other_amt_prev_a_ = form.Other_amt_prev_a_;
+            Other_prev_a_ = form.Other_prev_a_;
+            Other_prev_b_ = form.Other_prev_b_;
+            Other_amt_prev_b_ = form.Other_amt_prev_b_;
+            Other_prev_c_ = form.Other_prev_c_;
+            Other_amt_prev_c_ = form.Other_amt_prev_c_;
+            Federal_tax_withheld_prev_ = form.Federal_tax_withheld_prev_;
+            Social_security_withheld_prev_ = form.Social_security_withheld_prev_;
+            Medicare_tax_withheld_prev_ = form.Medicare_tax_withheld_prev_;
+            Federal_tax_withheld_corr_ = form.Federal_tax_withheld_corr_;
+            Social_security_withheld_corr_ = form.Social_security_withheld_corr_;
+            Medicare_tax_withheld_corr_ = form.Medicare_tax_withheld_corr_;
+            // The state and local entries come in two rows, a and b, each with a previous and a
+            // corrected value. Keep the letters consistent across Select_State_, State_,
+            // Employers_state_ID_, State_wages_tips_, State_income_tax_, Local_wages_tips_,
+            // Local_income_tax_ and Locality_name_, or the row entries end up mixed on the page.
+            Select_State_prev_a_ = form.Select_State_prev_a_;
+            Select_State_corr_a_ = form.Select_State_corr_a_;
+            Select_State_prev_b_ = form.Select_State_prev_b_;
+            Select_State_corr_b_ = form.Select_State_corr_b_;
+            State_prev_a_ = form.State_prev_a_;
+            State_corr_a_ = form.State_corr_a_;
+            State_prev_b_ = form.State_prev_b_;
+            State_corr_b_ = form.State_corr_b_;
+            Employers_state_ID_prev_no_a_ = form.Employers_state_ID_prev_no_a_;
+            Employers_state_ID_corr_no_a_ = form.Employers_state_ID_corr_no_a_;
+            Employers_state_ID_prev_no_b_ = form.Employers_state_ID_prev_no_b_;
+            Employers_state_ID_corr_no_b_ = form.Employers_state_ID_corr_no_b_;
+            State_wages_tips_prev_a_ = form.State_wages_tips_prev_a_;
+            State_wages_tips_corr_a_ = form.State_wages_tips_corr_a_;
+            State_wages_tips_prev_b_ = form.State_wages_tips_prev_b_;
+            State_wages_tips_corr_b_ = form.State_wages_tips_corr_b_;
+            State_income_tax_prev_a_ = form.State_income_tax_prev_a_;
+            State_income_tax_corr_a_ = form.State_income_tax_corr_a_;
+            State_income_tax_prev_b_ = form.State_income_tax_prev_b_;
+            State_income_tax_corr_b_ = form.State_income_tax_corr_b_;
+            Local_wages_tips_prev_a_ = form.Local_wages_tips_prev_a_;
+            Local_wages_tips_corr_a_ = form.Local_wages_tips_corr_a_;
+            Local_wages_tips_prev_b_ = form.Local_wages_tips_prev_b_;
+            Local_wages_tips_corr_b_ = form.Local_wages_tips_corr_b_;
+            Other_amt_corr_a_ = form.Other_amt_corr_a_;
+            Other_corr_a_ = form.Other_corr_a_;
+            Other_corr_b_ = form.Other_corr_b_;
+            Other_amt_corr_b_ = form.Other_amt_corr_b_;
+            Other_corr_c_ = form.Other_corr_c_;
+            Other_amt_corr_c_ = form.Other_amt_corr_c_;
+            Local_income_tax_prev_a_ = form.Local_income_tax_prev_a_;
+            Local_income_tax_corr_a_ = form.Local_income_tax_corr_a_;
+            Local_income_tax_prev_b_ = form.Local_income_tax_prev_b_;
+            Local_income_tax_corr_b_ = form.Local_income_tax_corr_b_;
+            Locality_name_prev_a_ = form.Locality_name_prev_a_;
+            Locality_name_corr_a_ = form.Locality_name_corr_a_;
+            Locality_name_prev_b_ = form.Locality_name_prev_b_;
+            Locality_name_corr_b_ = form.Locality_name_corr_b_;
+            // These four parts feed the composed Employers_City_State_Zip_# field in ToFieldData.
+            Employers_city_ = form.Employers_city_;
+            Employers_state_ = form.Employers_state_;
+            Employers_country_ = form.Employers_country_;
+            Employers_code_ = form.Employers_code_;
+            Select_Recipient_Employee_ = form.Select_Recipient_Employee_;
+            Select_Payer_ = form.Select_Payer_;
+            Kind_of_Payer_ = form.Kind_of_Payer_;
+            Kind_of_Employer_ = form.Kind_of_Employer_;
+        }
+    }
+}

@@ -1,0 +1,425 @@
+using System;
+namespace FireForm
+{
+	/// <summary>
+	/// Form-level attributes: the import name and the 2018 form registration must stay in step with
+	/// ITaxYear2018, or the record is matched to the wrong year or form.
+	/// </summary>
+	[ImportFieldName(Name ="1094-C")]
+	[Form(Year = 2018, Name = "1094-C")]
+	public class _1094_C : SerializableRoot, IForm1094C, ITaxForm, IForm, ITaxYear2018
+	{
+		/// <summary>
+		/// Every value is nullable, so null means the field was left blank, which is distinct from
+		/// false, zero or an enum member.
+		/// </summary>
+		public e_1094_C_12Month_MEC_? _12Month_MEC_ { get; set; }
+
+		/// <summary>
+		/// The "_12Months_" fields hold the all-year figures; the Jan to Dec fields below hold the
+		/// same three or four values month by month.
+		/// </summary>
+		public bool? _12Months_Aggregated_Group_Ind_ { get; set; }
+
+		public long? _12Months_ALE_Member_FTE_Cnt_ { get; set; }
+
+		public long? _12Months_Total_Employee_Cnt_ { get; set; }
+
+		public bool? _98percent_Offer_Method_ { get; set; }
+
+		public string ALE_address1_ { get; set; }
+
+		public string ALE_address2_ { get; set; }
+
+		public string ALE_City_ { get; set; }
+
+		public string ALE_Country_ { get; set; }
+
+		public e_1094_CALE_member_of_AggALE_Group_? ALE_member_of_AggALE_Group_ { get; set; }
+
+		public string ALE_name1_ { get; set; }
+
+		public string ALE_name2_ { get; set; }
+
+		public string ALE_zipcode_ { get; set; }
+
+		/// <summary>
+		/// Apr and Aug spell this indicator with a trailing "1" where the other months use "_";
+		/// code that builds property names from a month prefix has to allow for both spellings.
+		/// </summary>
+		public bool? Apr_Aggregated_Group_Ind_1 { get; set; }
+
+		public long? Apr_ALE_Member_FTE_Cnt_ { get; set; }
+
+		/// <summary>
+		/// Each month has its own enum type, so a value from one month cannot be assigned to
+		/// another month's property without conversion.
+		/// </summary>
+		public e_1094_CApr_MEC_Offer_? Apr_MEC_Offer_ { get; set; }
+
+		public long? Apr_Total_Employee_Cnt_ { get; set; }
+
+		public bool? Aug_Aggregated_Group_Ind_1 { get; set; }
+
+		public long? Aug_ALE_Member_FTE_Cnt_ { get; set; }
+
+		public e_1094_CAug_MEC_Offer_? Aug_MEC_Offer_ { get; set; }
+
+		public long? Aug_Total_Employee_Cnt_ { get; set; }
+
+		/// <summary>
+		/// A tri-state flag; null is kept apart from false so an unanswered box stays unanswered.
+		/// </summary>
+		public bool? Authoritative_ { get; set; }
+
+		public string Contact_First_name_ { get; set; }
+
+		public string Contact_Last_name_ { get; set; }
+
+		public string Contact_Middle_name_ { get; set; }
+
+		public string Contact_Suffix_ { get; set; }
+
+		public string Contact_telephone_number_ { get; set; }
+
+		public bool? Corrected_ { get; set; }
+
+		/// <summary>
+		/// Nullable DateTime, so a return with no date carries null rather than DateTime.MinValue.
+		/// </summary>
+		public DateTime? Date_ { get; set; }
+
+		public bool? Dec_Aggregated_Group_Ind_ { get; set; }
+
+		public long? Dec_ALE_Member_FTE_Cnt_ { get; set; }
+
+		public e_1094_CDec_MEC_Offer_? Dec_MEC_Offer_ { get; set; }
+
+		public long? Dec_Total_Employee_Cnt_ { get; set; }
+
+		public string Designated_Contact_phone_ { get; set; }
+
+		public string Designated_EIN_ { get; set; }
+
+		public string Designated_Govt_Entity_City_Town_ { get; set; }
+
+		public string Designated_Govt_Entity_Country_code_ { get; set; }
+
+		public string Designated_Govt_Entity_State_Province_ { get; set; }
+
+		public string Designated_Govt_Entity1_ { get; set; }
+
+		public string Designated_Govt_Entity2_ { get; set; }
+
+		public string Designated_Govt_Street_address1_ { get; set; }
+
+		public string Designated_Govt_Street_address2_ { get; set; }
+
+		/// <summary>
+		/// Identification numbers are strings, so leading zeros and any separators are kept as
+		/// entered.
+		/// </summary>
+		public string Employer_identification_number_ { get; set; }
+
+		public bool? Feb_Aggregated_Group_Ind_ { get; set; }
+
+		public long? Feb_ALE_Member_FTE_Cnt_ { get; set; }
+
+		public e_1094_CFeb_MEC_Offer_? Feb_MEC_Offer_ { get; set; }
+
+		public long? Feb_Total_Employee_Cnt_ { get; set; }
+
+		public string Govt_Entity_First_name_ { get; set; }
+
+		public string Govt_Entity_Last_name_ { get; set; }
+
+		public string Govt_Entity_Middle_name_ { get; set; }
+
+		/// <summary>
+		/// "Sufix" is spelled this way in the property name; any lookup by name has to use this
+		/// spelling.
+		/// </summary>
+		public string Govt_Entity_Sufix_ { get; set; }
+
+		public bool? Jan_Aggregated_Group_Ind_ { get; set; }
+
+		public long? Jan_ALE_Member_FTE_Cnt_ { get; set; }
+
+		public e_1094_CJan_MEC_Offer_? Jan_MEC_Offer_ { get; set; }
+
+		public long? Jan_Total_Employee_Cnt_ { get; set; }
+
+		public bool? Jul_Aggregated_Group_Ind_ { get; set; }
+
+		public long? Jul_ALE_Member_FTE_Cnt_ { get; set; }
+
+		public e_1094_CJul_MEC_Offer_? Jul_MEC_Offer_ { get; set; }
+
+		public long? Jul_Total_Employee_Cnt_ { get; set; }
+
+		public bool? Jun_Aggregated_Group_Ind_ { get; set; }
+
+		public long? Jun_ALE_Member_FTE_Cnt_ { get; set; }
+
+		/// <summary>
+		/// This is the one month where the enum and property use "June" while the count and
+		/// indicator fields use "Jun"; name-based mapping must take both.
+		/// </summary>
+		public e_1094_CJune_MEC_Offer_? June_MEC_Offer_ { get; set; }
+
+		public long? Jun_Total_Employee_Cnt_ { get; set; }
+
+		public bool? Mar_Aggregated_Group_Ind_ { get; set; }
+
+		public long? Mar_ALE_Member_FTE_Cnt_ { get; set; }
+
+		public e_1094_CMar_MEC_Offer_? Mar_MEC_Offer_ { get; set; }
+
+		public long? Mar_Total_Employee_Cnt_ { get; set; }
+
+		public bool? May_Aggregated_Group_Ind_ { get; set; }
+
+		public long? May_ALE_Member_FTE_Cnt_ { get; set; }
+
+		public e_1094_CMay_MEC_Offer_? May_MEC_Offer_ { get; set; }
+
+		public long? May_Total_Employee_Cnt_ { get; set; }
+
+		public bool? Nov_Aggregated_Group_Ind_ { get; set; }
+
+		public long? Nov_ALE_Member_FTE_Cnt_ { get; set; }
+
+		public e_1094_CNov_MEC_Offer_? Nov_MEC_Offer_ { get; set; }
+
+		public long? Nov_Total_Employee_Cnt_ { get; set; }
+
+		/// <summary>
+		/// Form counts are strings, not numbers, so a blank entry is kept as entered and no numeric
+		/// check happens here.
+		/// </summary>
+		public string Number_forms_transmittal_ { get; set; }
+
+		public bool? Oct_Aggregated_Group_Ind_ { get; set; }
+
+		public long? Oct_ALE_Member_FTE_Cnt_ { get; set; }
+
+		public e_1094_COct_MEC_Offer_? Oct_MEC_Offer_ { get; set; }
+
+		public long? Oct_Total_Employee_Cnt_ { get; set; }
+
+		/// <summary>
+		/// Other group members occupy slots 36 to 65, thirty in all; each slot's EIN matches the
+		/// Other_NameNN_1_/_2_ pair with the same number.
+		/// </summary>
+		public string Other_EIN_36_ { get; set; }
+
+		public string Other_EIN_37_ { get; set; }
+
+		public string Other_EIN_38_ { get; set; }
+
+		public string Other_EIN_39_ { get; set; }
+
+		public string Other_EIN_40_ { get; set; }
+
+		public string Other_EIN_41_ { get; set; }
+
+		public string Other_EIN_42_ { get; set; }
+
+		public string Other_EIN_43_ { get; set; }
+
+		public string Other_EIN_44_ { get; set; }
+
+		public string Other_EIN_45_ { get; set; }
+
+		public string Other_EIN_46_ { get; set; }
+
+		public string Other_EIN_47_ { get; set; }
+
+		public string Other_EIN_48_ { get; set; }
+
+		public string Other_EIN_49_ { get; set; }
+
+		public string Other_EIN_50_ { get; set; }
+
+		public string Other_EIN_51_ { get; set; }
+
+		public string Other_EIN_52_ { get; set; }
+
+		public string Other_EIN_53_ { get; set; }
+
+		public string Other_EIN_54_ { get; set; }
+
+		public string Other_EIN_55_ { get; set; }
+
+		public string Other_EIN_56_ { get; set; }
+
+		public string Other_EIN_57_ { get; set; }
+
+		public string Other_EIN_58_ { get; set; }
+
+		public string Other_EIN_59_ { get; set; }
+
+		public string Other_EIN_60_ { get; set; }
+
+		public string Other_EIN_61_ { get; set; }
+
+		public string Other_EIN_62_ { get; set; }
+
+		public string Other_EIN_63_ { get; set; }
+
+		public string Other_EIN_64_ { get; set; }
+
+		public string Other_EIN_65_ { get; set; }
+
+		/// <summary>
+		/// Each member name is split over two lines, _1_ and _2_, for that slot number.
+		/// </summary>
+		public string Other_Name36_1_ { get; set; }
+
+		public string Other_Name36_2_ { get; set; }
+
+		public string Other_Name37_1_ { get; set; }
+
+		public string Other_Name37_2_ { get; set; }
+
+		public string Other_Name38_1_ { get; set; }
+
+		public string Other_Name38_2_ { get; set; }
+
+		public string Other_Name39_1_ { get; set; }
+
+		public string Other_Name39_2_ { get; set; }
+
+		public string Other_Name40_1_ { get; set; }
+
+		public string Other_Name40_2_ { get; set; }
+
+		public string Other_Name41_1_ { get; set; }
+
+		public string Other_Name41_2_ { get; set; }
+
+		public string Other_Name42_1_ { get; set; }
+
+		public string Other_Name42_2_ { get; set; }
+
+		public string Other_Name43_1_ { get; set; }
+
+		public string Other_Name43_2_ { get; set; }
+
+		public string Other_Name44_1_ { get; set; }
+
+		public string Other_Name44_2_ { get; set; }
+
+		public string Other_Name45_1_ { get; set; }
+
+		public string Other_Name45_2_ { get; set; }
+
+		public string Other_Name46_1_ { get; set; }
+
+		public string Other_Name46_2_ { get; set; }
+
+		public string Other_Name47_1_ { get; set; }
+
+		public string Other_Name47_2_ { get; set; }
+
+		public string Other_Name48_1_ { get; set; }
+
+		public string Other_Name48_2_ { get; set; }
+
+		public string Other_Name49_1_ { get; set; }
+
+		public string Other_Name49_2_ { get; set; }
+
+		public string Other_Name50_1_ { get; set; }
+
+		public string Other_Name50_2_ { get; set; }
+
+		public string Other_Name51_1_ { get; set; }
+
+		public string Other_Name51_2_ { get; set; }
+
+		public string Other_Name52_1_ { get; set; }
+
+		public string Other_Name52_2_ { get; set; }
+
+		public string Other_Name53_1_ { get; set; }
+
+		public string Other_Name53_2_ { get; set; }
+
+		public string Other_Name54_1_ { get; set; }
+
+		public string Other_Name54_2_ { get; set; }
+
+		public string Other_Name55_1_ { get; set; }
+
+		public string Other_Name55_2_ { get; set; }
+
+		public string Other_Name56_1_ { get; set; }
+
+		public string Other_Name56_2_ { get; set; }
+
+		public string Other_Name57_1_ { get; set; }
+
+		public string Other_Name57_2_ { get; set; }
+
+		public string Other_Name58_1_ { get; set; }
+
+		public string Other_Name58_2_ { get; set; }
+
+		public string Other_Name59_1_ { get; set; }
+
+		public string Other_Name59_2_ { get; set; }
+
+		public string Other_Name60_1_ { get; set; }
+
+		public string Other_Name60_2_ { get; set; }
+
+		public string Other_Name61_1_ { get; set; }
+
+		public string Other_Name61_2_ { get; set; }
+
+		public string Other_Name62_1_ { get; set; }
+
+		public string Other_Name62_2_ { get; set; }
+
+		public string Other_Name63_1_ { get; set; }
+
+		public string Other_Name63_2_ { get; set; }
+
+		public string Other_Name64_1_ { get; set; }
+
+		public string Other_Name64_2_ { get; set; }
+
+		public string Other_Name65_1_ { get; set; }
+
+		public string Other_Name65_2_ { get; set; }
+
+		public bool? Qualifying_Offer_Method_ { get; set; }
+
+		public string Select_ALE_Payer_ { get; set; }
+
+		/// <summary>
+		/// September uses "Sept" in its property names while every other month uses three letters.
+		/// </summary>
+		public bool? Sept_Aggregated_Group_Ind_ { get; set; }
+
+		public long? Sept_ALE_Member_FTE_Cnt_ { get; set; }
+
+		public e_1094_CSept_MEC_Offer_? Sept_MEC_Offer_ { get; set; }
+
+		public long? Sept_Total_Employee_Cnt_ { get; set; }
+
+		public string Signature_ { get; set; }
+
+		public string State_province_ { get; set; }
+
+		public string Title_ { get; set; }
+
+		/// <summary>
+		/// Kept as a string like Number_forms_transmittal_.
+		/// </summary>
+		public string Total_forms_on_behalf_ { get; set; }
+
+		public string ZIP_code_ { get; set; }
+	}
+}

@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+
+namespace FireForm
+{
+   /// <summary>
+   /// Holds the values for one W-2G record as shown on the form. Every property is nullable or a
+   /// string, so an absent value stays null and is passed to the field writer as is.
+   /// </summary>
+   [Serializable]
+   class _5233_LW2GD_W2G_2018_FrVwng
+   {
+
+      public string Cashier_ { get; set; }
+      /// <summary>
+      /// CORRECTED_ and VOID_ are nullable. The writer tells an unset box apart from false.
+      /// </summary>
+      public Boolean? CORRECTED_ { get; set; }
+      public DateTime? Date_won_ { get; set; }
+      public decimal? Federal_income_tax_withheld_ { get; set; }
+      public string First_ID_ { get; set; }
+      public decimal? Local_income_tax_withheld_ { get; set; }
+      public decimal? Local_winnings_ { get; set; }
+      public string Name_of_Locality_ { get; set; }
+      /// <summary>
+      /// This property is never filled from the record. The matching output field is built from the
+      /// separate payer city, state, postal code and country values instead.
+      /// </summary>
+      public string PAYERS_city_state_country_zip { get; set; }
+      public string PAYERS_Federal_TIN_ { get; set; }
+      public string PAYERS_name1_ { get; set; }
+      public string PAYERS_name2_ { get; set; }
+      public string PAYERS_state_ { get; set; }
+      public string PAYERS_street_address_ { get; set; }
+      public string PAYERS_Telephone_number_ { get; set; }
+      public string Race_ { get; set; }
+      public decimal? Reportable_winnings_ { get; set; }
+      public string Second_ID_ { get; set; }
+      public string State_ { get; set; }
+      public string State_identification_no_ { get; set; }
+      public decimal? State_income_tax_withheld_ { get; set; }
+      public decimal? State_winnings_ { get; set; }
+      public string Transaction_ { get; set; }
+      public string Type_of_wager_ { get; set; }
+      public Boolean? VOID_ { get; set; }
+      public string Window_ { get; set; }
+      public string WINNERS_City_State_Zip_ { get; set; }
+      public string WINNERS_name1_ { get; set; }
+      public string WINNERS_name2_ { get; set; }
+      public string WINNERS_street_address_ { get; set; }
+      public string Winners_TIN_ { get; set; }
+      public decimal? Winnings_identical_wagers_ { get; set; }
+
+      /// <summary>
+      /// The address parts below are kept separately because ToFieldData joins them into the single
+      /// address lines the template expects.
+      /// </summary>
+      public string WINNERS_city_ { get; set; }
+      public string WINNERS_state_ { get; set; }
+      public string WINNERS_country_ { get; set; }
+      public string WINNERS_ZIP_ { get; set; }
+      public string Select_Recipient_ { get; set; }
+      public string Select_Payer_ { get; set; }
+      public string PAYERS_city_ { get; set; }
+      public string PAYERS_country_ { get; set; }
+      public string PAYERS_postal_code_ { get; set; }
+      
+
+      /// <summary>
+      /// Maps each property to a template field. The "#" in each name is a placeholder that
+      /// FillFormsData replaces with the slot number, so names must keep it and must match the
+      /// template's fields.
+      /// </summary>
+      public List<PDFGenerate.FieldData> ToFieldData()
+      {
+         return new List<PDFGenerate.FieldData>
+         {
+            new PDFGenerate.FieldDataString{ Name="Cashier_#", Value=Cashier_},
+            new PDFGenerate.FieldDataBool{ Name="CORRECTED_#", Value=CORRECTED_},
+            new PDFGenerate.FieldDataDate{ Name="Date_won_#", Value=Date_won_},
+            new PDFGenerate.FieldDataDecimal { Name = "Federal_income_tax_withheld_#", Value = Federal_income_tax_withheld_ },
+            new PDFGenerate.FieldDataString{ Name="First_ID_#", Value=First_ID_},
+            new PDFGenerate.FieldDataDecimal { Name = "Local_income_tax_withheld_#", Value = Local_income_tax_withheld_ },
+            new PDFGenerate.FieldDataDecimal { Name = "Local_winnings_#", Value = Local_winnings_ },
+            new PDFGenerate.FieldDataString{ Name="Name_of_Locality_#", Value=Name_of_Locality_},
+            new PDFGenerate.FieldDataString{ Name="PAYERS_Federal_TIN_#", Value=PAYERS_Federal_TIN_},
+            new PDFGenerate.FieldDataString{ Name="PAYERS_name1_#", Value=PAYERS_name1_},
+            new PDFGenerate.FieldDataString{ Name="PAYERS_name2_#", Value=PAYERS_name2_},
+            new PDFGenerate.FieldDataString{ Name="PAYERS_state_#", Value=PAYERS_state_},
+            new PDFGenerate.FieldDataString{ Name="PAYERS_street_address_#", Value=PAYERS_street_address_},
+            new PDFGenerate.FieldDataString{ Name="PAYERS_Telephone_number_#", Value=PAYERS_Telephone_number_},
+            new PDFGenerate.FieldDataString{ Name="Race_#", Value=Race_},
+            new PDFGenerate.FieldDataDecimal { Name = "Reportable_winnings_#", Value = Reportable_winnings_ },
+            new PDFGenerate.FieldDataString{ Name="Second_ID_#", Value=Second_ID_},
+            new PDFGenerate.FieldDataString{ Name="State_#", Value=State_},
+            new PDFGenerate.FieldDataString{ Name="State_identification_no_#", Value=State_identification_no_},
+            new PDFGenerate.FieldDataDecimal { Name = "State_income_tax_withheld_#", Value = State_income_tax_withheld_ },
+            new PDFGenerate.FieldDataDecimal { Name = "State_winnings_#", Value = State_winnings_ },
+            new PDFGenerate.FieldDataString{ Name="Transaction_#", Value=Transaction_},
+            new PDFGenerate.FieldDataString{ Name="Type_of_wager_#", Value=Type_of_wager_},
+            new PDFGenerate.FieldDataBool{ Name="VOID_#", Value=VOID_},
+            new PDFGenerate.FieldDataString{ Name="Window_#", Value=Window_},
+            new PDFGenerate.FieldDataString{ Name="WINNERS_name1_#", Value=WINNERS_name1_},
+            new PDFGenerate.FieldDataString{ Name="WINNERS_name2_#", Value=WINNERS_name2_},
+            new PDFGenerate.FieldDataString{ Name="WINNERS_street_address_#", Value=WINNERS_street_address_},
+            new PDFGenerate.FieldDataString{ Name="Winners_TIN_#", Value=Winners_TIN_},
+            new PDFGenerate.FieldDataDecimal { Name = "Winnings_identical_wagers_#", Value = Winnings_identical_wagers_ },
+            new PDFGenerate.FieldDataString{ Name="PAYERS_city_state_country_zip#", Value= $"{PAYERS_city_}, {PAYERS_state_} {PAYERS_postal_code_} {PAYERS_country_}" },
+            new PDFGenerate.FieldDataString{ Name="WINNERS_City_State_Zip_#", Value= $"{WINNERS_city_}, {WINNERS_state_} {WINNERS_ZIP_} {WINNERS_country_}" }
+         };
+      }
+
+      /// <summary>
+      /// Removes a leading underscore only when a digit follows it: "_5x" becomes "5x", while "_a"
+      /// and "_" are returned unchanged. A null value throws.
+      /// </summary>
+      private string StripLeadingUnderscore(string value)
+      {
+         if (value.Length >= 2 && value[0] == '_' && char.IsDigit(value[1])) return value.Substring(1);
+         return value;
+      }
+
+      /// <summary>
+      /// Copies the record field by field. Select_Recipient_ and Select_Payer_ are loaded but not
+      /// written out by ToFieldData.
+      /// </summary>
+      public void LoadFromBase(IW2GWagerForm form)
+      {
+         VOID_ = form.VOID_;
+         CORRECTED_ = form.CORRECTED_;
+         WINNERS_name1_ = form.WINNERS_name1_;
+         WINNERS_name2_ = form.WINNERS_name2_;
+         Type_of_wager_ = form.Type_of_wager_;
+         Federal_income_tax_withheld_ = form.Federal_income_tax_withheld_;
+         Race_ = form.Race_;
+         Transaction_ = form.Transaction_;
+         Winners_TIN_ = form.Winners_TIN_;
+         Cashier_ = form.Cashier_;
+         Window_ = form.Window_;
+         Second_ID_ = form.Second_ID_;
+         First_ID_ = form.First_ID_;
+         Winnings_identical_wagers_ = form.Winnings_identical_wagers_;
+         State_winnings_ = form.State_winnings_;
+         Local_winnings_ = form.Local_winnings_;
+         Name_of_Locality_ = form.Name_of_Locality_;
+         State_income_tax_withheld_ = form.State_income_tax_withheld_;
+         Local_income_tax_withheld_ = form.Local_income_tax_withheld_;
+         Reportable_winnings_ = form.Reportable_winnings_;
+         Date_won_ = form.Date_won_;
+         PAYERS_Federal_TIN_ = form.PAYERS_Federal_TIN_;
+         PAYERS_Telephone_number_ = form.PAYERS_Telephone_number_;
+         WINNERS_street_address_ = form.WINNERS_street_address_;
+         PAYERS_name1_ = form.PAYERS_name1_;
+         PAYERS_name2_ = form.PAYERS_name2_;
+         PAYERS_street_address_ = form.PAYERS_street_address_;
+         PAYERS_state_ = form.PAYERS_state_;
+         State_ = form.State_;
+         State_identification_no_ = form.State_identification_no_;
+         WINNERS_city_ = form.WINNERS_city_;
+         WINNERS_state_ = form.WINNERS_state_;
+         WINNERS_country_ = form.WINNERS_country_;
+         WINNERS_ZIP_ = form.WINNERS_ZIP_;
+         Select_Recipient_ = form.Select_Recipient_;
+         Select_Payer_ = form.Select_Payer_;
+         PAYERS_city_ = form.PAYERS_city_;
+         PAYERS_country_ = form.PAYERS_country_;
+         PAYERS_postal_code_ = form.PAYERS_postal_code_;
+      }
+   }
+}
