@@ -1,6 +1,6 @@
 namespace LanraNix.Utilities {
     // This class has all queries or references to result sets
-    public class QueryBuilder {
+    public partial class QueryBuilder {
 
         #region QueryBuilder.Ltc
         /// <summary>
