@@ -6,9 +6,7 @@ namespace FireForm
     using iTextSharp.text.pdf;
     using System.IO;
     using System.Reflection;
-    using Printing;
     using PDFGenerate;
-    using PDFInfo;
     using PDFRender;
 	using System.Xml.Serialization;
     

@@ -155,7 +155,7 @@ namespace FireForm {
           if(i >= numberOfFormsPerPage) {
             result.Add(page);
             i = 0;
-            page = new List<FireForm.PDFGenerate.FieldData>();
+            page = new List<PDFGenerate.FieldData>();
           }
           i += 1;
         }
@@ -374,7 +374,7 @@ namespace FireForm {
           if(i >= numberOfFormsPerPage) {
             result.Add(page);
             i = 0;
-            page = new List<FireForm.PDFGenerate.FieldData>();
+            page = new List<PDFGenerate.FieldData>();
           }
           i += 1;
         }
@@ -633,7 +633,7 @@ namespace FireForm {
           if(i >= numberOfFormsPerPage) {
             result.Add(page);
             i = 0;
-            page = new List<FireForm.PDFGenerate.FieldData>();
+            page = new List<PDFGenerate.FieldData>();
           }
           i += 1;
         }

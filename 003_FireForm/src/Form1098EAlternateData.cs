@@ -4,7 +4,6 @@ namespace FireForm
 	using System.Collections.Generic;
 	using PDFGenerate;
 	using PDFRender;
-	using PDFPrintHelper;
 
 	/// <summary>
 	/// The field names and the combined address layout are the same as in Form1098EOutputData. A

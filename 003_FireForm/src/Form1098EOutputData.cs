@@ -7,7 +7,6 @@ namespace FireForm
 	using System.IO;
 	using PDFGenerate;
 	using PDFRender;
-	using PDFPrintHelper;
 
 	[Serializable]
 	internal class Form1098EOutputData

@@ -1,7 +1,3 @@
-using QUARELIX.Common.Abstract;
-using QUARELIX.Common.Enums;
-using QUARELIX.Common.Forms;
-using QUARELIX.Common.Registration;
 using System;
 
 namespace FireForm

@@ -1,6 +1,5 @@
 using FireForm;
 using PDFGenerate;
-using QUARELIX.Common.Forms;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,5 @@
 using FireForm;
 using PDFGenerate;
-using QUARELIX.Common.Forms;
-using QUARELIX.Common.Utility;
 using System;
 using System.Collections.Generic;
 

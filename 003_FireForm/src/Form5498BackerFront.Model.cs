@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FireFormKind;
-using PDFGenerate.Support;
-using FireFormInterface;
 using PDFGenerate;
 using System.Drawing.Printing;
 using PDFRender;

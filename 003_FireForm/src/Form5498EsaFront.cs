@@ -1,4 +1,3 @@
-using FieldDisplayModel;
 using PDFGenerate;
 using PDFRender;
 using System;

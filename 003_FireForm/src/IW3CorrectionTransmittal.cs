@@ -3,7 +3,6 @@ using System;
 
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.parser;
 #endregion
 
 namespace FireForm

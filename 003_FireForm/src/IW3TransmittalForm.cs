@@ -2,7 +2,6 @@
 
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.parser;
 #endregion
 
 namespace FireForm

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FireForm.forms;
 using PDFGenerate;
 using PDFRender;
 using System.Reflection;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using PDFGenerate;
 using PDFRender;
-using Attributes;
 
 namespace FireForm
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using FireForm;
 using PDFGenerate;
-using QUARELIX.Common.Forms;
-using QUARELIX.Common.Models;
 using PDFRender;
 using System.IO;
 using System.Reflection;

@@ -190,9 +190,6 @@ namespace FireForm
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
-	using Compliance.Imaging.Model;
-    using FireForm.Form;
-    using FormFlat.Domain;
 	
 		
 		[Serializable]
@@ -434,9 +431,6 @@ namespace FireForm
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
-	using Compliance.Imaging.Model;
-    using FireForm.Form;
-    using FormFlat.Domain;
 		
 		
 		/// <summary>

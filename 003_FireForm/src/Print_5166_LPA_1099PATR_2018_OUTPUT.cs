@@ -8,8 +8,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
-using FireForm.PDFRender;
-using FireForm.PDFGenerate;
+using PDFRender;
+using PDFGenerate;
 using FireForm;
 
 namespace FireForm
@@ -36,7 +36,7 @@ namespace FireForm
 				}
 
 				
-				List<List<List<FieldData>>> groupedData = FillFormsData(dataForms, FORMS_PER_PAGE,parameters.FormKind==PrintParameters.FormKindEnum.OneRecipientPerPage);
+				List<List<FieldData>> groupedData = FillFormsData(dataForms, FORMS_PER_PAGE,parameters.FormKind==PrintParameters.FormKindEnum.OneRecipientPerPage);
 			
 				Assembly assembly = Assembly.GetExecutingAssembly();
 				using (Stream resFilestream = assembly.GetManifestResourceStream(RESOURCE_NAME))
@@ -84,7 +84,7 @@ namespace FireForm
 				}
 
 
-				List<List<List<FieldData>>> groupedData = FillFormsData(dataForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+				List<List<FieldData>> groupedData = FillFormsData(dataForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 				Assembly assembly = Assembly.GetExecutingAssembly();
 				using (Stream resFilestream = assembly.GetManifestResourceStream(RESOURCE_NAME))
@@ -115,10 +115,10 @@ namespace FireForm
 			/// 1..numberOfFormsPerPage appended, so each copy lands in its own field set on the
 			/// template page.
 			/// </summary>
-			private List<List<List<FieldData>>> FillFormsData(List<List<FieldData>> data, int numberOfFormsPerPage, bool sameRecipientPerPage)
+			private List<List<FieldData>> FillFormsData(List<List<FieldData>> data, int numberOfFormsPerPage, bool sameRecipientPerPage)
 			{
 
-				List<List<List<FieldData>>> result = new List<List<List<FieldData>>>();
+				List<List<FieldData>> result = new List<List<FieldData>>();
 
 
 				// In one-recipient mode every record fills all slots of its own page, so three

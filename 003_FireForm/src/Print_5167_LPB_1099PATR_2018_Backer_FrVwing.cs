@@ -8,8 +8,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
-using FireForm.PDFRender;
-using FireForm.PDFGenerate;
+using PDFRender;
+using PDFGenerate;
 using FireForm;
 
 namespace FireForm
@@ -38,7 +38,7 @@ namespace FireForm
 				
 				// With FORMS_PER_PAGE equal to 1, the one-recipient flag does not change the
 				// output.
-				List<List<List<FieldData>>> groupedData = FillFormsData(dataForms, FORMS_PER_PAGE,parameters.FormKind==PrintParameters.FormKindEnum.OneRecipientPerPage);
+				List<List<FieldData>> groupedData = FillFormsData(dataForms, FORMS_PER_PAGE,parameters.FormKind==PrintParameters.FormKindEnum.OneRecipientPerPage);
 			
 				Assembly assembly = Assembly.GetExecutingAssembly();
 				using (Stream resFilestream = assembly.GetManifestResourceStream(RESOURCE_NAME))
@@ -88,7 +88,7 @@ namespace FireForm
 				}
 
 
-				List<List<List<FieldData>>> groupedData = FillFormsData(dataForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+				List<List<FieldData>> groupedData = FillFormsData(dataForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 				Assembly assembly = Assembly.GetExecutingAssembly();
 				using (Stream resFilestream = assembly.GetManifestResourceStream(RESOURCE_NAME))
@@ -117,10 +117,10 @@ namespace FireForm
 			/// A field name containing '#' gets its slot number appended. With one slot per page
 			/// every such name ends in "1".
 			/// </summary>
-			private List<List<List<FieldData>>> FillFormsData(List<List<FieldData>> data, int numberOfFormsPerPage, bool sameRecipientPerPage)
+			private List<List<FieldData>> FillFormsData(List<List<FieldData>> data, int numberOfFormsPerPage, bool sameRecipientPerPage)
 			{
 
-				List<List<List<FieldData>>> result = new List<List<List<FieldData>>>();
+				List<List<FieldData>> result = new List<List<FieldData>>();
 
 
 				if (sameRecipientPerPage == true)

@@ -30,7 +30,7 @@ namespace FireForm
 			// own page.
 			formsData = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(RESOURCE_NAME))
-			using (PDFGenerate.Generate generate = new PDFGenerate.Generate(stream, isDraft: parameters.IsDraft, isPrePrintedForm: parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))
+			using (PDFGenerate.Generate generate = new PDFGenerate.Generate(stream, isDraft: parameters.IsDraft, isPrePrinted: parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))
 			{
 				foreach (var fields in formsData)
 				{
@@ -68,7 +68,7 @@ namespace FireForm
             }
             formsData = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(RESOURCE_NAME))
-            using (PDFGenerate.Generate generate = new PDFGenerate.Generate(stream, isDraft: parameters.IsDraft, isPrePrintedForm: parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))
+            using (PDFGenerate.Generate generate = new PDFGenerate.Generate(stream, isDraft: parameters.IsDraft, isPrePrinted: parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))
             {
                 foreach (var fields in formsData)
                 {

@@ -37,7 +37,7 @@ namespace FireForm
 			Assembly currentAsm = Assembly.GetExecutingAssembly();
 			using (var stream = currentAsm.GetManifestResourceStream(RESOURCE_NAME))
 			{
-				var gen = new PDFGenerate.Generate(stream, isDraft: parameters.IsDraft, isPreprinted: parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+				var gen = new PDFGenerate.Generate(stream, isDraft: parameters.IsDraft, isPrePrinted: parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 				foreach (var form in filledFormData)
 				{
 					gen.ApplyDataToPage(form);
@@ -72,7 +72,7 @@ namespace FireForm
 			Assembly currentAsm = Assembly.GetExecutingAssembly();
 			using (var stream = currentAsm.GetManifestResourceStream(RESOURCE_NAME))
 			{
-				var gen = new PDFGenerate.Generate(stream, isDraft: parameters.IsDraft, isPreprinted: parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+				var gen = new PDFGenerate.Generate(stream, isDraft: parameters.IsDraft, isPrePrinted: parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 				foreach (var form in filledFormData)
 				{
 					gen.ApplyDataToPage(form);

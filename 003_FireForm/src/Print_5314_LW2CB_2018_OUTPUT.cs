@@ -82,14 +82,14 @@ namespace FireForm
 			return stream;
 		}
 
-		private List<List<FireForm.PDFGenerate.FieldData>> FillFormsData(List<List<PDFGenerate.FieldData>> data, int numberOfFormsPerPage, bool sameRecipientPerPage)
+		private List<List<PDFGenerate.FieldData>> FillFormsData(List<List<PDFGenerate.FieldData>> data, int numberOfFormsPerPage, bool sameRecipientPerPage)
 		{
 			var ret = new List<List<PDFGenerate.FieldData>>();
 			if (sameRecipientPerPage)
 			{
 				foreach (var page in data)
 				{
-					var newData = new List<FireForm.PDFGenerate.FieldData>();
+					var newData = new List<PDFGenerate.FieldData>();
 					// Every slot on the page is filled with the same form's fields, so one input
 					// form yields one page.
 					for (int i = 1; i <= numberOfFormsPerPage; ++i)
@@ -113,7 +113,7 @@ namespace FireForm
 			else
 			{
 				var count = 1;
-				var newData = new List<FireForm.PDFGenerate.FieldData>();
+				var newData = new List<PDFGenerate.FieldData>();
 				foreach (var page in data)
 				{
 					foreach (var field in page)
@@ -131,7 +131,7 @@ namespace FireForm
 					{
 						ret.Add(newData);
 						count = 0;
-						newData = new List<FireForm.PDFGenerate.FieldData>();
+						newData = new List<PDFGenerate.FieldData>();
 					}
 					++count;
 				}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Linq;
-using Utils;
 using PDFGenerate;
 using PDFRender;
 using System.IO;

@@ -1,4 +1,4 @@
-using FireForm.PDFGenerate;
+using PDFGenerate;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -337,11 +337,11 @@ namespace FireForm
             // stays inside the using block.
             using (var fs = assembly.GetManifestResourceStream(RESOURCE_NAME))
             {
-                FireForm.PDFGenerate.Generate instance;
+                PDFGenerate.Generate instance;
                 // The last argument tells the generator whether the output is laid over preprinted
                 // paper rather than printed in full on blank paper. The draft flag is passed
                 // through unchanged.
-                instance = new FireForm.PDFGenerate.Generate(fs, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+                instance = new PDFGenerate.Generate(fs, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
                 foreach (var form in filledData)
                 {
                     instance.ApplyDataToPage(form);
@@ -350,7 +350,7 @@ namespace FireForm
                 // and returns its bytes.
                 var files = instance.SaveToFiles();
                 // The offsets move and scale the output to line up with preprinted paper.
-                var printer = new FireForm.PDFRender.Render(files, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
+                var printer = new PDFRender.Render(files, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
                 printer.PrintPdf();
             }
         }
@@ -388,8 +388,8 @@ namespace FireForm
             var assembly = Assembly.GetExecutingAssembly();
             using (var fs = assembly.GetManifestResourceStream(RESOURCE_NAME))
             {
-                FireForm.PDFGenerate.Generate instance;
-                instance = new FireForm.PDFGenerate.Generate(fs, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+                PDFGenerate.Generate instance;
+                instance = new PDFGenerate.Generate(fs, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
                 foreach (var form in filledData)
                 {
                     instance.ApplyDataToPage(form);

@@ -4,7 +4,6 @@ using iTextSharp.text.pdf;
 
 
 using System.Xml.Serialization;
-using RadiologyReportExtensions;
 
 
 namespace FireForm

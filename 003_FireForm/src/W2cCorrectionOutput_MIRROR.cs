@@ -6,7 +6,6 @@ using iTextSharp.text.pdf;
 
 
 using System.Xml.Serialization;
-using RadiologyReportExtensions;
 
 
 namespace FireForm

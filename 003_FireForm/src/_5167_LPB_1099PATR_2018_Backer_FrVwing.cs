@@ -2,7 +2,7 @@
 //this code is generated and should never be changet manualy
 //##########################################################
 using System.Collections.Generic;
-using FireForm.PDFGenerate;
+using PDFGenerate;
 using System;
 
 namespace FireForm

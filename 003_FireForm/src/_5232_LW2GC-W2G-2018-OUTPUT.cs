@@ -379,7 +379,7 @@ namespace FireForm
                 var pdfFiles = generator.SaveToFiles();
                 // The pre-printed offsets shift the rendered output so that it lines up on
                 // pre-printed paper.
-                PDFRender.Render render = new PDFRender.Render(pdfFiles, linesOffset: parameters.PrePrintedOffset , sizeOffset: parameters.PrePrintedSizeOffset);
+                PDFRender.Render render = new PDFRender.Render(pdfFiles, offset: parameters.PrePrintedOffset , pixelSizeOffset: parameters.PrePrintedSizeOffset);
                 render.PrintPdf();
             }
         }

@@ -97,7 +97,7 @@ namespace PDFGenerate
         protected override FieldData CreateInstanceForClone() => new FieldDataDate();
     }
 
-    public class Generate
+    public class Generate : IDisposable
     {
 
          private readonly MemoryStream _inputStream;
@@ -149,7 +149,7 @@ namespace PDFGenerate
                 Rectangle pageRect = pdfReader.GetPageSize(1);
                 PdfContentByte cb = pdfFormFileStampeder.GetOverContent(1);
                 cb.SaveState();
-                pageRect.BackgroundColor = Color.WHITE;
+                pageRect.BackgroundColor = BaseColor.White;
                 cb.Rectangle(pageRect);
                 cb.RestoreState();
             }
@@ -172,7 +172,7 @@ namespace PDFGenerate
             var fields = pdfFormFileStampeder.AcroFields.Fields;
             // Only fields present in both the template and the data are touched. Data with no
             // matching field is ignored.
-            foreach (DictionaryEntry pdfFormField in fields)
+            foreach (var pdfFormField in fields)
             {
                 var name = pdfFormField.Key.ToString();
                 if (dict.ContainsKey(name))
@@ -249,6 +249,14 @@ namespace PDFGenerate
         public List<string> SaveToFiles()
         {
             return _flattenedForms;
+        }
+
+        /// <summary>
+        /// Releases the in-memory copy of the template.
+        /// </summary>
+        public void Dispose()
+        {
+            _inputStream.Dispose();
         }
 
         /// <summary>

@@ -15,6 +15,9 @@ using NReco.PdfRenderer;
 			public Render (List<string> paths, System.Drawing.PointF printPaperOffsets, double scale)
 			{
 				PrintDocument printDocument = new PrintDocument ();
+				// The page being printed; each job starts from the first.
+				int printingPage = 0;
+				printDocument.BeginPrint += delegate { printingPage = 0; };
 				for (int index = 0; index < paths.Count; index++) {
 					var path = paths [index];
 					// Copied to a loop-local so each print handler keeps its own page number
@@ -27,9 +30,11 @@ using NReco.PdfRenderer;
 					pr.Source = pdfViewer.DocumentStream;
 					pr.Render (ms);
 					Image img = Image.FromStream (ms);
-					// Handlers are attached in page order, yet every handler fires on every page
-					// event, so all images are drawn on each printed page.
+					// Handlers are attached in page order and every handler fires on every page
+					// event; only the handler of the page being printed draws.
 					printDocument.PrintPage += delegate(object sender, PrintPageEventArgs e) {
+						if (pageIndex != printingPage)
+							return;
 						Rectangle imageRect;
 						if (printPaperOffsets != null) {
 							imageRect = new Rectangle ();
@@ -59,6 +64,7 @@ using NReco.PdfRenderer;
 					ms.Dispose ();
 					pdfViewer.Dispose ();
 				}
+				printDocument.PrintPage += delegate { printingPage++; };
 
 				var printPreview = new PrintPreviewDialog();
 				printPreview.Document = printDocument;

@@ -20,7 +20,7 @@ namespace PDFRender
         private List<string> _imageFileNames = new List<string>();
         public List<string> ImageFilenames { get => _imageFileNames; set => _imageFileNames = value; }
     }
-    public class Render
+    public partial class Render : IDisposable
     {
         /// <summary>
         /// Page sizes in points are scaled by Dpi / Pts. For example, 612 pt becomes 612 * 300 / 72
@@ -125,6 +125,7 @@ namespace PDFRender
             var orderedSourceList = dictorionary.OrderBy(q => q.Key).Select(q => q.Value.ImageFilenames).ToList();
             foreach (var sourcePage in orderedSourceList) {
                 _sourcePdfFiles.AddRange(sourcePage);
+                _cleanup.AddRange(sourcePage);
             }
         }
 
@@ -156,6 +157,9 @@ namespace PDFRender
             }
 
             var _printDocument = new PrintDocument();
+            _printDocument.DefaultPageSettings.Landscape = printerSettingManipulator.GetPrinterOrientation(printerName, out error) == 2;
+            var paperSize = PaperKindToPaperSize(_isLegal ? PaperKind.Legal : PaperKind.Letter, printerName);
+            _printDocument.DefaultPageSettings.PaperSize = _printDocument.PrinterSettings.PaperSizes.Cast<PaperSize>().First(psz => psz.RawKind == paperSize);
             _pagesToPrint.Clear();
             foreach (var pattern in pagesToPrint)
             {
@@ -209,7 +213,7 @@ namespace PDFRender
 
         /// <summary>
         /// Called once per printed page. HasMorePages set at the end decides whether it is called
-        /// again. Preprocessed images are taken in sequence from the front of the list.
+        /// again. Preprocessed images are taken by page number.
         /// </summary>
         private void PdPrintPage(object sender, PrintPageEventArgs e)
         {
@@ -218,9 +222,7 @@ namespace PDFRender
             Image img;
             if (preProcessed)
             {
-                var file = _sourcePdfFiles[0];
-                _sourcePdfFiles.RemoveAt(0);
-                _cleanup.Add(file);
+                var file = _sourcePdfFiles[pageNumber - 1];
                 img = Image.FromFile(file);
             }
             else
@@ -304,6 +306,14 @@ namespace PDFRender
             else
                 ratio = (double) point.Y/point.X;
             return ratio > 1.64 && ratio < 1.66;
+        }
+
+        /// <summary>
+        /// Deletes what a job left behind (its images and source files) if it did not end.
+        /// </summary>
+        public void Dispose()
+        {
+            CleanupAfterPrint(this, null);
         }
 
         private void SetLicense()

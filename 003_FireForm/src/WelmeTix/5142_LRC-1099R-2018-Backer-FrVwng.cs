@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using PDFGenerate;
 using PDFRender;
+using FireForm;
 
 namespace WelmeTix
 {

@@ -4,6 +4,7 @@ using PDFGenerate;
 using PDFRender;
 using System.IO;
 using System.Reflection;
+using FireForm;
 
 namespace WelmeTix
 {

@@ -1,6 +1,7 @@
 using PDFGenerate;
 using System;
 using System.Collections.Generic;
+using FireForm;
 #pragma warning disable CS1591
 namespace WelmeTix
 {

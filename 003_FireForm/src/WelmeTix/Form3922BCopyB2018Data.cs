@@ -1,6 +1,7 @@
 using PDFGenerate;
 using System;
 using System.Collections.Generic;
+using FireForm;
 
 namespace WelmeTix
 {

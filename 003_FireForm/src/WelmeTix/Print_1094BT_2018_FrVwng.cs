@@ -6,6 +6,7 @@ using PDFGenerate;
 using PDFRender;
 using System.IO;
 using iTextSharp.text.pdf;
+using FireForm;
 
 namespace WelmeTix
 {

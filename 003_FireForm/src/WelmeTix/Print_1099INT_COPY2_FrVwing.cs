@@ -5,6 +5,7 @@ using System.Reflection;
 using iTextSharp.text.pdf;
 using PDFGenerate;
 using PDFRender;
+using FireForm;
 
 [Serializable]
 class Form1099IntCopy2Data

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.IO;
 using PDFGenerate;
 using PDFRender;
+using FireForm;
 
 namespace WelmeTix
 {

@@ -1,5 +1,4 @@
 using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.parser;
 using PDFGenerate;
 using PDFRender;
 using System;
@@ -10,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
+using FireForm;
 
 namespace WelmeTix
 {

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Collections.Generic;
 using System.Linq;
 using PDFGenerate;
+using FireForm;
 
 namespace WelmeTix
 {
