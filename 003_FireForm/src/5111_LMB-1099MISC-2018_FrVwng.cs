@@ -323,6 +323,7 @@ namespace FireForm
             StatePayers_state_b1_ = form.StatePayers_state_b1_;
             StatePayers_state_no_B_ = form.StatePayers_state_no_B_;
             FATCA_filing_requirement_ = form.FATCA_filing_requirement_;
+            FATCA_filiing_requirement = form.FATCA_filing_requirement_;
             State_income_A_ = form.State_income_A_;
             State_income_B_ = form.State_income_B_;
             VOID_ = form.VOID_;

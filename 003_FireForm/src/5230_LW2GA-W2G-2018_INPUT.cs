@@ -624,11 +624,6 @@ namespace FireForm
 				},
 				new FieldDataString()
 				{
-					Name = "PAYERS_city_state_country_zip_#",
-					Value = PAYERS_city_state_country_zip_
-				},
-				new FieldDataString()
-				{
 					Name = "PAYERS_Federal_TIN_#",
 					Value = PAYERS_Federal_TIN_
 				},
@@ -734,7 +729,7 @@ namespace FireForm
 				},
 				new FieldDataString()
 				{
-					Name = "PAYERS_city_state_country_zip#",
+					Name = "PAYERS_city_state_country_zip_#",
 					Value = Extension.Format("{0}, {1} {3} {2}", new object[] {
                         PAYERS_city_,
                         PAYERS_state_,

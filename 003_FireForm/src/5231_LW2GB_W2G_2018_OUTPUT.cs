@@ -73,7 +73,6 @@ namespace FireForm
                 new PDFGenerate.FieldDataDecimal {Name = "Local_income_tax_withheld_#", Value = Local_income_tax_withheld_},
                 new PDFGenerate.FieldDataDecimal {Name = "Local_winnings_#", Value = Local_winnings_},
                 new PDFGenerate.FieldDataString {Name = "Name_of_Locality_#", Value = Name_of_Locality_},
-                new PDFGenerate.FieldDataString {Name = "PAYERS_city_state_country_zip_#", Value = PAYERS_city_state_country_zip_},
                 new PDFGenerate.FieldDataString {Name = "PAYERS_Federal_TIN_#", Value = PAYERS_Federal_TIN_},
                 new PDFGenerate.FieldDataString {Name = "PAYERS_name1_#", Value = PAYERS_name1_},
                 new PDFGenerate.FieldDataString {Name = "PAYERS_name2_#", Value = PAYERS_name2_},
@@ -95,7 +94,7 @@ namespace FireForm
                 new PDFGenerate.FieldDataString {Name = "Winners_TIN_#", Value = Winners_TIN_},
                 new PDFGenerate.FieldDataDecimal {Name = "Winnings_identical_wagers_#", Value = Winnings_identical_wagers_},
 
-                new PDFGenerate.FieldDataString {Name = "PAYERS_city_state_country_zip#", Value = Extension.Format("{0}, {1} {3} {2}", new object[] {PAYERS_city_, PAYERS_state_, PAYERS_country_, PAYERS_postal_code_})},
+                new PDFGenerate.FieldDataString {Name = "PAYERS_city_state_country_zip_#", Value = Extension.Format("{0}, {1} {3} {2}", new object[] {PAYERS_city_, PAYERS_state_, PAYERS_country_, PAYERS_postal_code_})},
                 new PDFGenerate.FieldDataString {Name = "WINNERS_City_State_Zip_#", Value = Extension.Format("{0}, {1} {3} {2}", new object[] {WINNERS_city_, WINNERS_state_, WINNERS_country_, WINNERS_ZIP_})}
             };
 

@@ -859,6 +859,7 @@ namespace FireForm
 					ALE_State_province_   = form.ALE_State_province_;
 					Employee_SSN_   = form.Employee_SSN_;
 					ALE_Last_name1_   = form.ALE_Last_name1_;
+					ALE_Last_name_   = form.ALE_Last_name1_;
 					Employee_First_name_   = form.Employee_First_name_;
 					Employee_Middle_name_   = form.Employee_Middle_name_;
 					Employee_Last_name_   = form.Employee_Last_name_;

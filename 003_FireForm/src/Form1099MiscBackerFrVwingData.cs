@@ -20,7 +20,7 @@ namespace FireForm
 
         /// <summary>
         /// Maps to the template field "FATCA_filiing_requirement", which has no "#". LoadFromBase
-        /// never assigns it, so on a fresh instance it is sent as null.
+        /// fills it from the form's FATCA_filing_requirement_.
         /// </summary>
         public Boolean? FATCA_filiing_requirement { get; set; }
 
@@ -193,8 +193,8 @@ namespace FireForm
 
         /// <summary>
         /// Copies the shared fields from form, which must not be null. Every property is
-        /// overwritten except FATCA_filiing_requirement and the two ..._city_state_country_zip_
-        /// properties, which keep their current values.
+        /// overwritten except the two ..._city_state_country_zip_ properties, which keep their
+        /// current values.
         /// </summary>
         public void LoadFromBase(I_1099_MISC form)
         {
@@ -231,6 +231,7 @@ namespace FireForm
             StatePayers_state_b1_ = form.StatePayers_state_b1_;
             StatePayers_state_no_B_ = form.StatePayers_state_no_B_;
             FATCA_filing_requirement_ = form.FATCA_filing_requirement_;
+            FATCA_filiing_requirement = form.FATCA_filing_requirement_;
             State_income_A_ = form.State_income_A_;
             State_income_B_ = form.State_income_B_;
             VOID_ = form.VOID_;

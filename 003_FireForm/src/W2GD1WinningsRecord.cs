@@ -224,10 +224,8 @@ namespace FireForm
         /// </summary>
         public List<FieldData> ToFieldData()
         {
-            // Both "PAYERS_city_state_country_zip_#" (the stored combined value) and
-            // "PAYERS_city_state_country_zip#" (built from the separate parts) are emitted, each
-            // matching a differently named template field. The format puts the postal code before
-            // the country, so "Reno", "NV", "US", "89501" becomes "Reno, NV 89501 US".
+            // The address lines are built from the separate parts. The format puts the postal code
+            // before the country, so "Reno", "NV", "US", "89501" becomes "Reno, NV 89501 US".
             return new List<FieldData>
             {
                  new FieldDataString{ Name = "Cashier_#", Value = Cashier_ },
@@ -238,7 +236,6 @@ namespace FireForm
 				 new FieldDataDecimal{ Name = "Local_income_tax_withheld_#", Value = Local_income_tax_withheld_ },
 				 new FieldDataDecimal{ Name = "Local_winnings_#", Value = Local_winnings_ },
 				 new FieldDataString{ Name = "Name_of_Locality_#", Value = Name_of_Locality_ },
-				 new FieldDataString{ Name = "PAYERS_city_state_country_zip_#", Value = PAYERS_city_state_country_zip_ },
 				 new FieldDataString{ Name = "PAYERS_Federal_TIN_#", Value = PAYERS_Federal_TIN_ },
 				 new FieldDataString{ Name = "PAYERS_name1_#", Value = PAYERS_name1_ },
 				 new FieldDataString{ Name = "PAYERS_name2_#", Value = PAYERS_name2_ },
@@ -260,7 +257,7 @@ namespace FireForm
 				 new FieldDataString{ Name = "WINNERS_street_address_#", Value = WINNERS_street_address_ },
 				 new FieldDataString{ Name = "Winners_TIN_#", Value = Winners_TIN_ },
 				 new FieldDataDecimal{ Name = "Winnings_identical_wagers_#", Value = Winnings_identical_wagers_ },
-				 new FieldDataString{ Name = "PAYERS_city_state_country_zip#", Value = "{0}, {1} {3} {2}".Format(PAYERS_city_ , PAYERS_state_ , PAYERS_country_ ,PAYERS_postal_code_ ) },
+				 new FieldDataString{ Name = "PAYERS_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(PAYERS_city_ , PAYERS_state_ , PAYERS_country_ ,PAYERS_postal_code_ ) },
 				 new FieldDataString{ Name = "WINNERS_City_State_Zip_#", Value = "{0}, {1} {3} {2}".Format(WINNERS_city_ , WINNERS_state_ , WINNERS_country_ ,WINNERS_ZIP_ ) }
 };
         }

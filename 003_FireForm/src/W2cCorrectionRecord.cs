@@ -180,8 +180,8 @@ namespace FireForm
         /// </summary>
         public string Tax_year_ { get; set; }
         /// <summary>
-        /// Only this property is sent to the form; LoadFromBase fills the underscored twin below
-        /// instead, so the form field gets whatever value this one already holds.
+        /// Only this property is sent to the form; LoadFromBase fills it and the underscored twin
+        /// below from the form's ThirdParty_sick_pay_.
         /// </summary>
         public bool? ThirdParty_sick_pay { get; set; }
         /// <summary>
@@ -343,9 +343,10 @@ namespace FireForm
             this.Employers_country_code_ = form.Employers_country_code_;
             this.Employers_ZIP_code_ = form.Employers_ZIP_code_;
             // Select_Payer_ and ThirdParty_sick_pay_ are stored here but are not read by
-            // ToFieldData.
+            // ToFieldData, which sends the sick-pay box from ThirdParty_sick_pay.
             this.Select_Payer_ = form.Select_Payer_;
             this.ThirdParty_sick_pay_ = form.ThirdParty_sick_pay_;
+            this.ThirdParty_sick_pay = form.ThirdParty_sick_pay_;
         }
     }
 }

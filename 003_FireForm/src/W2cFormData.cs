@@ -12,8 +12,7 @@ namespace FireForm
     {
 
         /// <summary>
-        /// The Box12 prior code/amount pairs are not set by LoadFromBase. They are written to the
-        /// template only with whatever the caller assigns before ToFieldData.
+        /// The Box12 code/amount pairs go to the template's 12_a1_/12_a2_ ... 12_d1_/12_d2_ fields.
         /// </summary>
         public string Box12aPriorCode { get; set; }
 
@@ -447,6 +446,21 @@ namespace FireForm
             _12_amt_b_ = form.Box12AmountB;
             _12_amt_c_ = form.Box12AmountC;
             _12_amt_d_ = form.Box12AmountD;
+            Box12aPriorCode = form._12_code_a_;
+            Box12aPriorAmount = form.Box12AmountA;
+            Box12bPriorCode = form._12_code_b_;
+            Box12bPriorAmount = form.Box12AmountB;
+            Box12cPriorCode = form._12_code_c_;
+            Box12cPriorAmount = form.Box12AmountC;
+            Box12dPriorCode = form._12_code_d_;
+            Box12dPriorAmount = form.Box12AmountD;
+            Other_amt_a2_ = form.Other_amt_a_;
+            Other_amt_b2_ = form.Other_amt_b_;
+            Other_amt_c2_ = form.Other_amt_c_;
+            State_a2_ = form.State_a_;
+            State_b2_ = form.State_b_;
+            Employers_state_a4_ = form.Employers_state_ID_no_a_;
+            Employers_state_b4_ = form.Employers_state_ID_no_b_;
             Select_State_a_ = form.Select_State_a_;
             Select_State_b_ = form.Select_State_b_;
             State_a_ = form.State_a_;

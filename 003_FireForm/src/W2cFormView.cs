@@ -133,9 +133,8 @@ namespace FireForm
 		public string   Employers_code_    { get; set; }
 
 		/// <summary>
-		/// These four hold the same kind of code as the _12_code_prev_ set above but carry a
-		/// different name order. Each set is its own storage, and writing to one does not change
-		/// the other.
+		/// These four hold the same codes as the _12_code_prev_ set above under the form's name
+		/// order; LoadFromBase copies the form's values into both sets.
 		/// </summary>
 		public string _12_code_a_prev_ { get; set; }
 		public string _12_code_b_prev_ { get; set; }
@@ -397,6 +396,10 @@ namespace FireForm
 			_12_code_b_prev_ = form._12_code_b_prev_;
 			_12_code_c_prev_ = form._12_code_c_prev_;
 			_12_code_d_prev_ = form._12_code_d_prev_;
+			_12_code_prev_a_ = form._12_code_a_prev_;
+			_12_code_prev_b_ = form._12_code_b_prev_;
+			_12_code_prev_c_ = form._12_code_c_prev_;
+			_12_code_prev_d_ = form._12_code_d_prev_;
 			State_wages_tips_corr_b_ = form.State_wages_tips_corr_b_;
 			// These four selector values are loaded and kept on the view. They are not among the
 			// fields that ToFieldData emits.

@@ -229,10 +229,6 @@ namespace FireForm
         /// </summary>
         public List<FieldData> ToFieldData()
         {
-            // Two entries differ only by the underscore before "#":
-            // "PAYERS_city_state_country_zip_#" takes the stored combined value and
-            // "PAYERS_city_state_country_zip#" takes the text built from the separate parts. Each
-            // fills whichever template field has that exact name.
             return new List<FieldData>
             {
                  new FieldDataString{ Name = "Cashier_#", Value = Cashier_ },
@@ -243,7 +239,6 @@ namespace FireForm
 				 new FieldDataDecimal{ Name = "Local_income_tax_withheld_#", Value = Local_income_tax_withheld_ },
 				 new FieldDataDecimal{ Name = "Local_winnings_#", Value = Local_winnings_ },
 				 new FieldDataString{ Name = "Name_of_Locality_#", Value = Name_of_Locality_ },
-				 new FieldDataString{ Name = "PAYERS_city_state_country_zip_#", Value = PAYERS_city_state_country_zip_ },
 				 new FieldDataString{ Name = "PAYERS_Federal_TIN_#", Value = PAYERS_Federal_TIN_ },
 				 new FieldDataString{ Name = "PAYERS_name1_#", Value = PAYERS_name1_ },
 				 new FieldDataString{ Name = "PAYERS_name2_#", Value = PAYERS_name2_ },
@@ -264,7 +259,7 @@ namespace FireForm
 				 new FieldDataString{ Name = "WINNERS_street_address_#", Value = WINNERS_street_address_ },
 				 new FieldDataString{ Name = "Winners_TIN_#", Value = Winners_TIN_ },
 				 new FieldDataDecimal{ Name = "Winnings_identical_wagers_#", Value = Winnings_identical_wagers_ },
-				 new FieldDataString{ Name = "PAYERS_city_state_country_zip#", Value = "{0}, {1} {3} {2}".Format(PAYERS_city_ , PAYERS_state_ , PAYERS_country_ ,PAYERS_postal_code_ ) },
+				 new FieldDataString{ Name = "PAYERS_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(PAYERS_city_ , PAYERS_state_ , PAYERS_country_ ,PAYERS_postal_code_ ) },
 				 new FieldDataString{ Name = "WINNERS_City_State_Zip_#", Value = "{0}, {1} {3} {2}".Format(WINNERS_city_ , WINNERS_state_ , WINNERS_country_ ,WINNERS_ZIP_ ) }
 
             };
@@ -286,8 +281,8 @@ namespace FireForm
 
         /// <summary>
         /// Copies every property the record uses, one by one. PAYERS_city_state_country_zip_ and
-        /// WINNERS_City_State_Zip_ are not copied, so the first always goes out null and the
-        /// address line is built from the separate parts.
+        /// WINNERS_City_State_Zip_ are not copied; both address lines are built from the separate
+        /// parts.
         /// </summary>
         public void LoadFromBase(IW2GWagerForm form)
         {

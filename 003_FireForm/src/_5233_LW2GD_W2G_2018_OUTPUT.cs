@@ -163,11 +163,6 @@ namespace FireForm
                   },
                   new PDFGenerate.FieldDataString()
                   {
-                      Name = "PAYERS_city_state_country_zip_#",
-                      Value = PAYERS_city_state_country_zip_
-                  },
-                  new PDFGenerate.FieldDataString()
-                  {
                       Name = "PAYERS_Federal_TIN_#",
                       Value = PAYERS_Federal_TIN_
                   },
@@ -274,7 +269,7 @@ namespace FireForm
 
                 new PDFGenerate.FieldDataString()
                 {
-                  Name = "PAYERS_city_state_country_zip#",
+                  Name = "PAYERS_city_state_country_zip_#",
                   Value = string.Format("{0}, {1} {3} {2}",
                         PAYERS_city_,
                         PAYERS_state_,
