@@ -58,6 +58,30 @@ namespace FireForm.Tests
             Assert.Equal(new[] { width, height }, new[] { (int)Math.Round(size.Width), (int)Math.Round(size.Height) });
         }
 
+        /// <summary>
+        /// F2: a layout's Print sends one job with a page per filled page, landscape for the
+        /// landscape layouts.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void LayoutPrint_PrintsOneJobWithAPagePerForm(bool landscape)
+        {
+            var parameters = new PrintParameters { FormKind = PrintParameters.FormKindEnum.OneRecipientPerForm };
+
+            var printed = PrintedJob(() => {
+                if (landscape)
+                    new Print_1095CIRS_2018_OUTPUT_Lndscp().Print(new List<IForm1095C> { new _1095_c(), new _1095_c() }, parameters);
+                else
+                    new Print_5199_LCAPC_1099CAP_2018_FrVwing().Print(new List<I_1099_CAP> { new _1099_CAP { Aggregate_amount_ = 1 }, new _1099_CAP { Aggregate_amount_ = 2 } }, parameters);
+            });
+
+            var reader = new PdfReader(printed);
+            Assert.Equal(2, reader.NumberOfPages);
+            var size = reader.GetPageSizeWithRotation(1);
+            Assert.Equal(landscape, size.Width > size.Height);
+        }
+
         [Fact]
         public void PageSizeNotInWholePoints_IsRefused()
         {
