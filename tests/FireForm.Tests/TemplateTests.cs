@@ -18,7 +18,7 @@ namespace FireForm.Tests
         private static readonly Assembly FireFormAssembly = typeof(PrintParameters).Assembly;
 
         private static IEnumerable<Type> Layouts() => FireFormAssembly.GetTypes()
-            .Where(t => t.IsPublic && t.Name.StartsWith("Print_") && t.GetField("RESOURCE_NAME") != null)
+            .Where(t => t.IsPublic && t.Name.StartsWith("Print") && t.GetField("RESOURCE_NAME") != null)
             .OrderBy(t => t.FullName, StringComparer.Ordinal);
 
         public static IEnumerable<object[]> LayoutNames() => Layouts().Select(t => new object[] { t.FullName });

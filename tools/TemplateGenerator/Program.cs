@@ -42,7 +42,7 @@ namespace TemplateGenerator
             var layouts = new SortedDictionary<string, Layout>(StringComparer.Ordinal);
             var failures = 0;
             var printTypes = assembly.GetTypes()
-                .Where(t => t.IsPublic && t.Name.StartsWith("Print_") && t.GetField("RESOURCE_NAME") != null)
+                .Where(t => t.IsPublic && t.Name.StartsWith("Print") && t.GetField("RESOURCE_NAME") != null)
                 .OrderBy(t => t.FullName, StringComparer.Ordinal);
             foreach (var type in printTypes)
             {
