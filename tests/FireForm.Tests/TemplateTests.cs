@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -68,7 +67,7 @@ namespace FireForm.Tests
             {
                 var pdf = (Stream) printToPdf.Invoke(Activator.CreateInstance(layout),
                     new object[] { forms, new PrintParameters { FormKind = kind } });
-                var pages = PdfText(pdf);
+                var pages = Pdf.PageTexts(pdf);
                 var shared = kind == PrintParameters.FormKindEnum.OneRecipientPerForm && formsPerPage >= 2;
                 var expected = shared ? new[] { "AB" } : new[] { "A", "B" };
                 Assert.True(expected.Length == pages.Length, $"{kind}: {pages.Length} pages, not {expected.Length}");
@@ -134,37 +133,5 @@ namespace FireForm.Tests
         /// <summary>Names of the form's properties whose value is on the page.</summary>
         private static List<string> Shown(Type formClass, char form, int offset, string page) =>
             Values(formClass, form, offset).Where(v => v.Text != null && page.Contains(v.Text)).Select(v => v.Property.Name).ToList();
-
-        /// <summary>
-        /// The text of each page, read with pdftotext (poppler-utils); -q hides its note on the
-        /// catalog's /AcroForm reference that PdfCopy leaves unwritten when merging flattened pages.
-        /// </summary>
-        private static string[] PdfText(Stream pdf)
-        {
-            var path = Path.GetTempFileName();
-            try
-            {
-                using (var file = File.Create(path))
-                    pdf.CopyTo(file);
-                var info = new ProcessStartInfo("pdftotext", $"-q \"{path}\" -")
-                {
-                    UseShellExecute = false,
-                    RedirectStandardOutput = true
-                };
-                using (var process = Process.Start(info))
-                {
-                    var text = process.StandardOutput.ReadToEnd();
-                    process.WaitForExit();
-                    Assert.Equal(0, process.ExitCode);
-                    // pdftotext ends every page with a form feed.
-                    var pages = text.Split('\f');
-                    return pages.Take(pages.Length - 1).ToArray();
-                }
-            }
-            finally
-            {
-                File.Delete(path);
-            }
-        }
     }
 }
