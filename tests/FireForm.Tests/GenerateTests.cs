@@ -15,8 +15,9 @@ namespace FireForm.Tests
 {
     /// <summary>
     /// PDFGenerate.Generate used directly on a two-page AcroForm template built here: page 1 holds
-    /// the Helvetica 10 text fields "Text" and "Other" (150 x 14 pt), the checkbox "Check" and a
-    /// black box standing for printed artwork; page 2 holds the word "BACK".
+    /// the Helvetica 10 text fields "Text" and "Other" (150 x 14 pt), the checkboxes "Check" and
+    /// "OffFirst" (whose appearance states list Off first) and a black box standing for printed
+    /// artwork; page 2 holds the word "BACK".
     /// </summary>
     public class GenerateTests
     {
@@ -36,6 +37,7 @@ namespace FireForm.Tests
             { new FieldDataDecimal { Name = "Text", Value = null }, "" },
             { new FieldDataDate { Name = "Text", Value = new DateTime(2018, 3, 9) }, "3/9/2018" },
             { new FieldDataBool { Name = "Check", Value = true }, "\u2714" },
+            { new FieldDataBool { Name = "OffFirst", Value = true }, "\u2714" },
             { new FieldDataBool { Name = "Check", Value = false }, "" },
             { new FieldDataBool { Name = "Check", Value = null }, "" },
         };
@@ -93,6 +95,21 @@ namespace FireForm.Tests
         {
             var pdf = Apply(false, false, Page(Text("Text", "one")), Page(Text("Text", "two")), Page(Text("Text", "three")));
             Assert.Equal(new[] { "one", "BACK", "two", "BACK", "three", "BACK" }, Pdf.PageTexts(pdf));
+        }
+
+        [Fact]
+        public void SaveOverALongerFileLeavesOnlyTheNewPdf()
+        {
+            var path = Path.GetTempFileName();
+            File.WriteAllBytes(path, new byte[100000]);
+            using (var pdf = new Generate(Template(), false, false))
+            {
+                pdf.ApplyDataToPage(Page(Text("Text", "one")));
+                pdf.Save(path);
+            }
+            var saved = File.ReadAllText(path);
+            File.Delete(path);
+            Assert.EndsWith("%%EOF", saved.TrimEnd());
         }
 
         [Theory]
@@ -153,6 +170,13 @@ namespace FireForm.Tests
             writer.AddAnnotation(new TextField(writer, TextBox, "Text") { Font = font, FontSize = 10 }.GetTextField());
             writer.AddAnnotation(new TextField(writer, new Rectangle(50, 650, 200, 664), "Other") { Font = font, FontSize = 10 }.GetTextField());
             writer.AddAnnotation(new RadioCheckField(writer, new Rectangle(50, 600, 64, 614), "Check", "Yes") { CheckType = RadioCheckField.TYPE_CHECK }.CheckField);
+            var offFirst = new RadioCheckField(writer, new Rectangle(100, 600, 114, 614), "OffFirst", "Yes") { CheckType = RadioCheckField.TYPE_CHECK }.CheckField;
+            var states = offFirst.GetAsDict(PdfName.Ap).GetAsDict(PdfName.N);
+            var reordered = new PdfDictionary();
+            reordered.Put(PdfName.Off, states.Get(PdfName.Off));
+            reordered.Put(new PdfName("Yes"), states.Get(new PdfName("Yes")));
+            offFirst.GetAsDict(PdfName.Ap).Put(PdfName.N, reordered);
+            writer.AddAnnotation(offFirst);
             writer.DirectContent.Rectangle(Artwork.Left, Artwork.Bottom, Artwork.Width, Artwork.Height);
             writer.DirectContent.Fill();
             document.NewPage();

@@ -224,7 +224,7 @@ namespace PDFGenerate
             //we create a new document
             var document = new Document();
             //we use the instance of PDfCopy to merge the PDFname
-            PdfCopy pdfCopy = new PdfSmartCopy(document, new FileStream(pathToOutputPdf, FileMode.OpenOrCreate));
+            PdfCopy pdfCopy = new PdfSmartCopy(document, new FileStream(pathToOutputPdf, FileMode.Create));
             //we open the document
             document.Open();
             //for each page we merge in the pdf file 
@@ -364,10 +364,10 @@ namespace PDFGenerate
                 var boolValue = ((FieldDataBool) field).Value;
                 if (boolValue != null && boolValue.Value)
                 {
-                    // True selects the first appearance state the template lists for the checkbox.
-                    // False and null both pass "".
+                    // True selects the first appearance state other than Off that the template lists
+                    // for the checkbox. False and null both pass "".
                     var pdfStates = fields.GetAppearanceStates(field.Name);
-                    var yes = pdfStates[0];
+                    var yes = pdfStates.FirstOrDefault(s => s != "Off") ?? pdfStates[0];
 
                     fieldValue = yes;
                 }
