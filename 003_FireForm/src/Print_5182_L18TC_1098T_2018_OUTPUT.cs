@@ -34,13 +34,17 @@ namespace FireForm
 			// null and the error surfaces inside Generate.
 			using(Stream inputPDF = assembly.GetManifestResourceStream(RESOURCE_NAME))
 			{
-				PDFGenerate.Generate generate = new PDFGenerate.Generate(inputPDF, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+				using(PDFGenerate.Generate generate = new PDFGenerate.Generate(inputPDF, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))
+				{
 				foreach(var item in newData) { generate.ApplyDataToPage(item); }
 
 				var outputs = generate.SaveToFiles();
 
-				var Render = new PDFRender.Render(outputs, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
+				using(var Render = new PDFRender.Render(outputs, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset))
+				{
 				Render.PrintPdf();
+				}
+				}
 			}
 		}
 
@@ -71,7 +75,8 @@ namespace FireForm
 			var assembly = System.Reflection.Assembly.GetExecutingAssembly();
 			using(Stream inputPDF = assembly.GetManifestResourceStream(RESOURCE_NAME))
 			{
-				PDFGenerate.Generate generate = new PDFGenerate.Generate(inputPDF, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+				using(PDFGenerate.Generate generate = new PDFGenerate.Generate(inputPDF, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))
+				{
 				foreach(var item in newData) { generate.ApplyDataToPage(item); }
 
 				// The PDF goes through a temp file and is read fully into memory, so the returned
@@ -83,6 +88,7 @@ namespace FireForm
 				s.Position = 0;
 				File.Delete(tempPath);
 				return s;
+				}
 			}
 		}
 
