@@ -39,9 +39,12 @@ namespace FireForm
             // The generator saves its pages to files, and PDFRender prints those files using the
             // pre-printed offsets.
             var filenames = PDFGenerate.SaveToFiles();
+            PDFGenerate.Dispose();
+            plain.Dispose();
 
             var PDFRender = new PDFRender.Render(filenames, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
             PDFRender.PrintPdf();
+            PDFRender.Dispose();
 
         }
 
@@ -82,6 +85,8 @@ namespace FireForm
             }
             var tempfilename = Path.GetTempFileName();
             PDFGenerate.Save(tempfilename);
+            PDFGenerate.Dispose();
+            resourcename.Dispose();
             var memoryStream = new MemoryStream(File.ReadAllBytes(tempfilename));
             memoryStream.Position = 0;
             File.Delete(tempfilename);
