@@ -40,14 +40,16 @@ namespace FireForm
             {
                 // Draft and pre-printed flags are passed through to the generator; pre-printed
                 // output applies the offsets given to the renderer below.
-                var generate = new Generate(resourceStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
-                foreach (var item in generateFormsData)
+                using (var generate = new Generate(resourceStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))
                 {
-                    generate.ApplyDataToPage(item);
+                    foreach (var item in generateFormsData)
+                    {
+                        generate.ApplyDataToPage(item);
+                    }
+                    List<String> files = generate.SaveToFiles();
+                    var renderer = new Render(files, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
+                    renderer.PrintPdf();
                 }
-                List<String> files = generate.SaveToFiles();
-                var renderer = new Render(files, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
-                renderer.PrintPdf();
             }
         }
         /// <summary>
@@ -82,20 +84,22 @@ namespace FireForm
             Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
             using (Stream resourceStream = assembly.GetManifestResourceStream(RESOURCE_NAME))
             {
-                var generate = new Generate(resourceStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
-                foreach (var item in generateFormsData)
+                using (var generate = new Generate(resourceStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))
                 {
-                    generate.ApplyDataToPage(item);
+                    foreach (var item in generateFormsData)
+                    {
+                        generate.ApplyDataToPage(item);
+                    }
+                    // The generator saves to a path, so the PDF goes through a temp file that is read
+                    // into memory and then deleted.
+                    var mamoryStreamResult = Path.GetTempFileName();
+                    generate.Save(mamoryStreamResult);
+                    var result = new MemoryStream(File.ReadAllBytes(mamoryStreamResult));
+                    // Rewound so the caller reads from the first byte.
+                    result.Position = 0;
+                    File.Delete(mamoryStreamResult);
+                    return result;
                 }
-                // The generator saves to a path, so the PDF goes through a temp file that is read
-                // into memory and then deleted.
-                var mamoryStreamResult = Path.GetTempFileName();
-                generate.Save(mamoryStreamResult);
-                var result = new MemoryStream(File.ReadAllBytes(mamoryStreamResult));
-                // Rewound so the caller reads from the first byte.
-                result.Position = 0;
-                File.Delete(mamoryStreamResult);
-                return result;
             }
         }
 
