@@ -133,8 +133,9 @@ namespace FireForm
 		public string   Employers_code_    { get; set; }
 
 		/// <summary>
-		/// These four hold the same codes as the _12_code_prev_ set above under the form's name
-		/// order; LoadFromBase copies the form's values into both sets.
+		/// These four hold the same kind of code as the _12_code_prev_ set above but carry a
+		/// different name order. Each set is its own storage, and writing to one does not change
+		/// the other.
 		/// </summary>
 		public string _12_code_a_prev_ { get; set; }
 		public string _12_code_b_prev_ { get; set; }
@@ -167,10 +168,10 @@ namespace FireForm
 				new FieldDataString() { Name = "12_code_b_corr_#", Value = _12_code_b_corr_ },
 				new FieldDataString() { Name = "12_code_c_corr_#", Value = _12_code_c_corr_ },
 				new FieldDataString() { Name = "12_code_d_corr_#", Value = _12_code_d_corr_ },
-				new FieldDataString() { Name = "12_code_prev_a_#", Value = _12_code_prev_a_ },
-				new FieldDataString() { Name = "12_code_prev_b_#", Value = _12_code_prev_b_ },
-				new FieldDataString() { Name = "12_code_prev_c_#", Value = _12_code_prev_c_ },
-				new FieldDataString() { Name = "12_code_prev_d_#", Value = _12_code_prev_d_ },
+				new FieldDataString() { Name = "12_code_prev_a_#", Value = _12_code_a_prev_ },
+				new FieldDataString() { Name = "12_code_prev_b_#", Value = _12_code_b_prev_ },
+				new FieldDataString() { Name = "12_code_prev_c_#", Value = _12_code_c_prev_ },
+				new FieldDataString() { Name = "12_code_prev_d_#", Value = _12_code_d_prev_ },
 				new FieldDataDecimal() { Name = "12_corr_amt_a_#", Value = _12_corr_amt_a_ },
 				new FieldDataDecimal() { Name = "12_corr_amt_b_#", Value = _12_corr_amt_b_ },
 				new FieldDataDecimal() { Name = "12_corr_amt_c_#", Value = _12_corr_amt_c_ },
@@ -251,6 +252,7 @@ namespace FireForm
 				new FieldDataString() { Name = "State_prev_a_#", Value = State_prev_a_ },
 				new FieldDataString() { Name = "State_prev_b_#", Value = State_prev_b_ },
 				new FieldDataDecimal() { Name = "State_wages_tips_corr_a_#", Value = State_wages_tips_corr_a_ },
+				new FieldDataDecimal() { Name = "State_wages_tips_corr_b_#", Value = State_wages_tips_corr_b_ },
 				new FieldDataDecimal() { Name = "State_wages_tips_prev_a_#", Value = State_wages_tips_prev_a_ },
 				new FieldDataDecimal() { Name = "State_wages_tips_prev_b_#", Value = State_wages_tips_prev_b_ },
 				new FieldDataBool() { Name = "Statutory_employee_corr_#", Value = Statutory_employee_corr_ },
@@ -396,10 +398,6 @@ namespace FireForm
 			_12_code_b_prev_ = form._12_code_b_prev_;
 			_12_code_c_prev_ = form._12_code_c_prev_;
 			_12_code_d_prev_ = form._12_code_d_prev_;
-			_12_code_prev_a_ = form._12_code_a_prev_;
-			_12_code_prev_b_ = form._12_code_b_prev_;
-			_12_code_prev_c_ = form._12_code_c_prev_;
-			_12_code_prev_d_ = form._12_code_d_prev_;
 			State_wages_tips_corr_b_ = form.State_wages_tips_corr_b_;
 			// These four selector values are loaded and kept on the view. They are not among the
 			// fields that ToFieldData emits.
