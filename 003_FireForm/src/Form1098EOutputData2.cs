@@ -52,6 +52,7 @@ new PDFGenerate.FieldDataString { Name="BORROWERS_Name1_#", Value = this.BORROWE
 new PDFGenerate.FieldDataString { Name="BORROWERS_Name2_#", Value = this.BORROWERS_Name2_} ,
 new PDFGenerate.FieldDataString { Name="BORROWERS_TIN_#", Value = this.BORROWERS_TIN_} ,
 new PDFGenerate.FieldDataBool { Name="CORRECTED_#", Value = this.CORRECTED_} ,
+new PDFGenerate.FieldDataBool { Name="VOID_#", Value = this.VOID_} ,
 new PDFGenerate.FieldDataBool { Name="loan_origination_fees_#", Value = this.loan_origination_fees_} ,
 new PDFGenerate.FieldDataString { Name="RECIPIENTS_address_1_#", Value = this.RECIPIENTS_address_1_} ,
 new PDFGenerate.FieldDataString { Name="RECIPIENTS_address_2_#", Value = this.RECIPIENTS_address_2_} ,
