@@ -602,7 +602,7 @@ namespace FireForm
 			// FillFormsData is called with 1 form per page here, matching FORMS_PER_PAGE and the
 			// FormVariation attribute, so each input form becomes exactly one page whose field
 			// names end in "#1".
-			var processedData = FillFormsData(formsData, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var processedData = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			var a = Assembly.GetExecutingAssembly();
 			// The PDF template is read from a manifest resource with this exact name. The resource
@@ -651,7 +651,7 @@ namespace FireForm
 				formsData.Add(newForm.ToFieldData());
 			}
 
-			var processedData = FillFormsData(formsData, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var processedData = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			var a = Assembly.GetExecutingAssembly();
 			using (var str = a.GetManifestResourceStream(RESOURCE_NAME))

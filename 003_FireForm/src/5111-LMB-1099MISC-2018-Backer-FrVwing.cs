@@ -36,7 +36,7 @@ namespace FireForm
             }
             // With one form per page, both FormKind modes produce identical pages. The flag only
             // changes the result when a page holds more than one form.
-            var gatheredData = FillFormsData(dataList, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var gatheredData = FillFormsData(dataList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var resource = Assembly.GetExecutingAssembly();
             using (Stream stream = resource.GetManifestResourceStream(RESOURCE_NAME))
             {
@@ -81,7 +81,7 @@ namespace FireForm
                 convertedForm.LoadFromBase(f);
                 dataList.Add(convertedForm.ToFieldData());
             }
-            var gatheredData = FillFormsData(dataList, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var gatheredData = FillFormsData(dataList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var resource = Assembly.GetExecutingAssembly();
             using (Stream stream = resource.GetManifestResourceStream(RESOURCE_NAME))
             {

@@ -379,7 +379,7 @@ namespace FireForm
 			// In OneRecipientPerPage mode, each record's fields are copied into all slots on its
 			// own page. With one slot per page, both modes give one page per record, with suffix
 			// 1.
-			List<List<FieldData>> fieldsFormatted = this.FillFormsData(fields, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			List<List<FieldData>> fieldsFormatted = this.FillFormsData(fields, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			Assembly a = Assembly.GetExecutingAssembly();
 			// This literal must equal RESOURCE_NAME and the embedded file name. A null stream here
 			// would reach Generate unchanged.
@@ -430,7 +430,7 @@ namespace FireForm
 				lmb_1099_misc_frvwng.LoadFromBase(form);
 				fields.Add(lmb_1099_misc_frvwng.ToFieldData());
 			}
-			List<List<FieldData>> fieldsFormatted = this.FillFormsData(fields, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			List<List<FieldData>> fieldsFormatted = this.FillFormsData(fields, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			Assembly a = Assembly.GetExecutingAssembly();
 			using (Stream stream = a.GetManifestResourceStream("5111_LMB-1099MISC-2018_FrVwng.pdf"))
 			{

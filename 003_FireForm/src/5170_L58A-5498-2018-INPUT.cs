@@ -204,7 +204,7 @@ namespace FireForm {
             }
             // When FormKind is not OneRecipientPerPage, records are packed into shared pages. With
             // one slot per page both modes give one page per record.
-            List<List<FieldData>> dataToPrint = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> dataToPrint = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly asm = Assembly.GetExecutingAssembly();
             // GetManifestResourceStream returns null when no embedded resource has exactly this
@@ -246,7 +246,7 @@ namespace FireForm {
                 form.LoadFromBase(current);
                 data.Add(form.ToFieldData());
             }
-            List<List<FieldData>> dataToPrint = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> dataToPrint = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly asm = Assembly.GetExecutingAssembly();
             Stream stream = asm.GetManifestResourceStream(RESOURCE_NAME);

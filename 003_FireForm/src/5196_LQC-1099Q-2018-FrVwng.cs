@@ -28,8 +28,8 @@ namespace FireForm
                 data.Add(output.ToFieldData());
             }
 
-            // The literal 1 must agree with FORMS_PER_PAGE and the attribute.
-            var filledData = FillFormsData(data, 1, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
+            // FORMS_PER_PAGE must agree with the attribute.
+            var filledData = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             // Load resource from embedded
@@ -75,7 +75,7 @@ namespace FireForm
 
                 data.Add(output.ToFieldData());
             }
-            var filledData = FillFormsData(data, 1, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
+            var filledData = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             // Load resource from embedded

@@ -30,7 +30,7 @@ namespace FireForm
 
             // In one-recipient-per-page mode, each page holds two copies of the same record (slots
             // 1 and 2). Otherwise records are paired in input order.
-            var filledData = FillFormsData(data, 2, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
+            var filledData = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             // Load resource from embedded
@@ -75,7 +75,7 @@ namespace FireForm
 
                 data.Add(output.ToFieldData());
             }
-            var filledData = FillFormsData(data, 2, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
+            var filledData = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             // Load resource from embedded

@@ -323,7 +323,7 @@ public class Print_5204_LW2D1_2018_FrVwing
       // Each page holds one form, so in either grouping mode every record becomes its own page.
       // The flag then decides whether slots are filled with copies of one record or with
       // consecutive records.
-      var fillData = FillFormsData(dataList, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+      var fillData = FillFormsData(dataList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
       var assembly = Assembly.GetExecutingAssembly();
       var stream = assembly.GetManifestResourceStream(RESOURCE_NAME);
@@ -369,7 +369,7 @@ public class Print_5204_LW2D1_2018_FrVwing
         dataList.Add(transaction.ToFieldData());
       }
 
-      var fillData = FillFormsData(dataList, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+      var fillData = FillFormsData(dataList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
       var assembly = Assembly.GetExecutingAssembly();
       var stream = assembly.GetManifestResourceStream(RESOURCE_NAME);

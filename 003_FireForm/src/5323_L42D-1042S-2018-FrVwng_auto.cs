@@ -520,7 +520,7 @@ namespace FireForm
 			}
 
 			//handle multiple forms in a page, should return a list with the number of forms per page
-			List<List<FieldData>> listAccordingFormsPerPage = FillFormsData(listToPrint, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			List<List<FieldData>> listAccordingFormsPerPage = FillFormsData(listToPrint, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			var assembly = System.Reflection.Assembly.GetExecutingAssembly();
 
@@ -654,7 +654,7 @@ namespace FireForm
 			}
 
 			//handle multiple forms in a page, should return a list with the number of forms per page
-			List<List<FieldData>> listAccordingFormsPerPage = FillFormsData(listToPrint, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			List<List<FieldData>> listAccordingFormsPerPage = FillFormsData(listToPrint, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			var assembly = System.Reflection.Assembly.GetExecutingAssembly();
 

@@ -339,7 +339,7 @@ namespace FireForm
 			}
 
             // If we should be printing multiple copies on a page
-		    var dataCopiesDuplicated = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+		    var dataCopiesDuplicated = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			var assembly = Assembly.GetExecutingAssembly();
 			// The resource name must exactly match a name returned by GetManifestResourceNames;
@@ -394,7 +394,7 @@ namespace FireForm
 			}
 
 		    // If we should be printing multiple copies on a page
-		    var dataCopiesDuplicated = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+		    var dataCopiesDuplicated = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = Assembly.GetExecutingAssembly();
 			using (var stream = assembly.GetManifestResourceStream(RESOURCE_NAME))

@@ -29,7 +29,7 @@ namespace FireForm
             }
 
             // Fill form fields with proper postfixes if need be.
-            List<List<FieldData>> best = FillFormsData(data, 1, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
+            List<List<FieldData>> best = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
             // Get reference to embedded PDF resource
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();
@@ -83,7 +83,7 @@ namespace FireForm
             }
 
             // Fill form fields with proper postfixes if need be.
-            List<List<FieldData>> best = FillFormsData(data, 1, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
+            List<List<FieldData>> best = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
             // Get reference to embedded PDF resource
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();

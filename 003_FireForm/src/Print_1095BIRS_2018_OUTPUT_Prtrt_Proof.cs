@@ -23,7 +23,7 @@ namespace FireForm
                 data.Add(copy.ToFieldData());
 			}
 			// Slot count stays 1 to match FORMS_PER_PAGE.
-			data = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			data = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			Assembly assembly = Assembly.GetExecutingAssembly();
 			var inputStream = assembly.GetManifestResourceStream(RESOURCE_NAME);
@@ -76,7 +76,7 @@ namespace FireForm
                 copy.LoadFromBase(form);
                 data.Add(copy.ToFieldData());
             }
-			data = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			data = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
 			var inputStream = assembly.GetManifestResourceStream(RESOURCE_NAME);

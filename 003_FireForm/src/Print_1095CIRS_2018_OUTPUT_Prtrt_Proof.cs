@@ -26,7 +26,7 @@ namespace FireForm
 			}
 
             // Passes 1 as the slot count, matching FORMS_PER_PAGE for this single-form layout.
-            List<List<FieldData>> formsData = FillFormsData(allData, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> formsData = FillFormsData(allData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			Assembly asm = Assembly.GetExecutingAssembly();
 			Stream pdf = asm.GetManifestResourceStream(RESOURCE_NAME);
@@ -68,7 +68,7 @@ namespace FireForm
 				allData.Add(form.ToFieldData());
 			}
 
-            List<List<FieldData>> formsData = FillFormsData(allData, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> formsData = FillFormsData(allData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			Assembly asm = Assembly.GetExecutingAssembly();
 			Stream pdf = asm.GetManifestResourceStream(RESOURCE_NAME);

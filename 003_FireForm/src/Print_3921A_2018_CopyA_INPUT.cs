@@ -33,7 +33,7 @@ namespace FireForm
 
             // Only one form fits on a page, so both grouping modes give one page per form, with
             // every field suffixed "1".
-            var finalsData = FillFormsData(formsData, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var finalsData = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();
 
@@ -83,7 +83,7 @@ namespace FireForm
                 formsData.Add(dataForm.ToFieldData());
             }
 
-            var finalsData = FillFormsData(formsData, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var finalsData = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();
 

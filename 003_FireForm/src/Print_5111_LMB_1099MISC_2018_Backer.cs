@@ -34,9 +34,9 @@ namespace FireForm
 				lmb_1099_misc_backer.LoadFromBase(form);
 				fields.Add(lmb_1099_misc_backer.ToFieldData());
 			}
-			// The 0 passed here must agree with FORMS_PER_PAGE. FillFormsData's paging and its "#"
+			// The FORMS_PER_PAGE passed here is 0. FillFormsData's paging and its "#"
 			// suffixes both follow from this number.
-			List<List<FieldData>> fieldsFormatted = this.FillFormsData(fields, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			List<List<FieldData>> fieldsFormatted = this.FillFormsData(fields, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			Assembly a = Assembly.GetExecutingAssembly();
 			// This name must match the embedded resource exactly. GetManifestResourceStream
 			// returns null when no resource has that name.
@@ -80,7 +80,7 @@ namespace FireForm
 				lmb_1099_misc_backer.LoadFromBase(form);
 				fields.Add(lmb_1099_misc_backer.ToFieldData());
 			}
-			List<List<FieldData>> fieldsFormatted = this.FillFormsData(fields, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			List<List<FieldData>> fieldsFormatted = this.FillFormsData(fields, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			Assembly a = Assembly.GetExecutingAssembly();
 			using (Stream stream = a.GetManifestResourceStream("5111_LMB-1099MISC-2018-Backer.pdf"))
 			{

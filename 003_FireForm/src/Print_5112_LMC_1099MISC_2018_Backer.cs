@@ -33,7 +33,7 @@ namespace FireForm
             // The suffix number must match the field slots in the template. With 0 forms per page,
             // the shared-page branch ends the page after every record, so each record's "#" fields
             // get suffix 1.
-            List<List<PDFGenerate.FieldData>> printList = this.FillFormsData(list, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<PDFGenerate.FieldData>> printList = this.FillFormsData(list, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
             Stream manifestResourceStream = executingAssembly.GetManifestResourceStream("5112_LMC-1099MISC-2018-Backer.pdf");
             // The third argument is true only for pre-printed stock. The offsets passed to the
@@ -74,7 +74,7 @@ namespace FireForm
                 backer.LoadFromBase(form);
                 list.Add(backer.ToFieldData());
             }
-            List<List<PDFGenerate.FieldData>> printList = this.FillFormsData(list, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<PDFGenerate.FieldData>> printList = this.FillFormsData(list, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
             Stream manifestResourceStream = executingAssembly.GetManifestResourceStream("5112_LMC-1099MISC-2018-Backer.pdf");
             PDFGenerate.Generate g = new PDFGenerate.Generate(manifestResourceStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);

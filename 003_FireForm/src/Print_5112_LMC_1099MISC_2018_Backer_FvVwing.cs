@@ -39,7 +39,7 @@ namespace FireForm
 
             // One form per page means that, in both grouping modes, each record ends up on its own
             // page.
-            var formsData = FillFormsData(formsParsed, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var formsData = FillFormsData(formsParsed, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = Assembly.GetExecutingAssembly();
             using (var formTemplateStream = assembly.GetManifestResourceStream(RESOURCE_NAME))
@@ -91,7 +91,7 @@ namespace FireForm
                 formsParsed.Add(generatedBacker.ToFieldData());
             }
 
-            var formsData = FillFormsData(formsParsed, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var formsData = FillFormsData(formsParsed, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = Assembly.GetExecutingAssembly();
             using (var formTemplateStream = assembly.GetManifestResourceStream(RESOURCE_NAME))

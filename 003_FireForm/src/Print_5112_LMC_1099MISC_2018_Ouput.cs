@@ -32,7 +32,7 @@ namespace FireForm
             // Example: for records A, B, C in shared mode, the pages are [A as 1, B as 2] and [C
             // as 1]. In one-recipient mode, the pages are [A as 1, A as 2], [B as 1, B as 2] and
             // [C as 1, C as 2].
-            List<List<PDFGenerate.FieldData>> printList = this.FillFormsData(list, 2, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<PDFGenerate.FieldData>> printList = this.FillFormsData(list, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
             Stream manifestResourceStream = executingAssembly.GetManifestResourceStream("5112_LMC_1099MISC_2018_Ouput.pdf");
             PDFGenerate.Generate g = new PDFGenerate.Generate(manifestResourceStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
@@ -70,7 +70,7 @@ namespace FireForm
                 ouput.LoadFromBase(form);
                 list.Add(ouput.ToFieldData());
             }
-            List<List<PDFGenerate.FieldData>> printList = this.FillFormsData(list, 2, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<PDFGenerate.FieldData>> printList = this.FillFormsData(list, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
             Stream manifestResourceStream = executingAssembly.GetManifestResourceStream("5112_LMC_1099MISC_2018_Ouput.pdf");
             PDFGenerate.Generate g = new PDFGenerate.Generate(manifestResourceStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);

@@ -25,7 +25,7 @@ namespace FireForm
 
             // 2 matches FORMS_PER_PAGE and the FormVariation attribute; the template needs fields
             // numbered 1 and 2.
-            var preparedData = FillFormsData(formsData, 2, parameters.FormKind== PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var preparedData = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind== PrintParameters.FormKindEnum.OneRecipientPerPage);
             var assembly = Assembly.GetExecutingAssembly();
             // The resource name must match the embedded PDF exactly, or no template stream is
             // found.
@@ -68,7 +68,7 @@ namespace FireForm
                 formsData.Add(form_5120_LIA_1099INT_2018_OUTPUT.ToFieldData());
             }
 
-            var preparedData = FillFormsData(formsData, 2, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var preparedData = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var assembly = Assembly.GetExecutingAssembly();
             using (var resourceStream = assembly.GetManifestResourceStream(RESOURCE_NAME))
             using (var generate = new Generate(resourceStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))

@@ -37,7 +37,7 @@ namespace FireForm
             }
             // With FormKind OneRecipientPerPage, each record gets its own page. Otherwise records
             // are grouped into pages; with one form per page, both paths give one page per record.
-            var formsData = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var formsData = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             using (var resourceStream = assembly.GetManifestResourceStream(RESOURCE_NAME))
@@ -82,7 +82,7 @@ namespace FireForm
                 formData.LoadFromBase(f);
                 data.Add(formData.ToFieldData());
             }
-            var formsData = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var formsData = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             using (var resourceStream = assembly.GetManifestResourceStream(RESOURCE_NAME))

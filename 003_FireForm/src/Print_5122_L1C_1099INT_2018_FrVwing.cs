@@ -27,7 +27,7 @@ namespace FireForm
 
             // Slot count 1 matches FORMS_PER_PAGE, so every field name ends in "#1" and each
             // record fills one page.
-            var forms2 = FillFormsData(fieldForms, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var forms2 = FillFormsData(fieldForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = Assembly.GetExecutingAssembly();
             // The template is looked up by manifest resource name, so RESOURCE_NAME must match the
@@ -77,7 +77,7 @@ namespace FireForm
                 fieldForms.Add(obj.ToFieldData());
             }
 
-            var forms2 = FillFormsData(fieldForms, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var forms2 = FillFormsData(fieldForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = Assembly.GetExecutingAssembly();
             var stream = assembly.GetManifestResourceStream(RESOURCE_NAME);

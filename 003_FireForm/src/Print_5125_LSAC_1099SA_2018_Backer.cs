@@ -37,7 +37,7 @@ namespace FireForm
             }
             // With 0 forms per page, one-recipient-per-page mode produces an empty page list for
             // each record. Any other mode gives each record its own page with the suffix 1.
-            List<List<FieldData>> formsData = FillFormsData(fields, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> formsData = FillFormsData(fields, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly _assembly = Assembly.GetExecutingAssembly();
             // The resource name must match the embedded file name exactly. If it does not,
             // GetManifestResourceStream returns null, and Generate receives that null.
@@ -86,7 +86,7 @@ namespace FireForm
                 form.LoadFromBase(formBase);
                 fields.Add(form.ToFieldData());
             }
-            List<List<FieldData>> formsData = FillFormsData(fields, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> formsData = FillFormsData(fields, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly _assembly = Assembly.GetExecutingAssembly();
             Stream _file = _assembly.GetManifestResourceStream(RESOURCE_NAME);
             Generate generate = new Generate(_file, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);

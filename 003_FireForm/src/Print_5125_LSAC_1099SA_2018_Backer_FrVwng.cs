@@ -36,7 +36,7 @@ namespace FireForm
             }
             // With 1 form per page, both modes give one page per record, and every "#" field gets
             // the suffix 1.
-            List<List<FieldData>> formsData = FillFormsData(fields, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> formsData = FillFormsData(fields, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly _assembly = Assembly.GetExecutingAssembly();
             // The resource name must match the embedded file exactly. If it does not, the stream
             // is null and Generate receives that null.
@@ -84,7 +84,7 @@ namespace FireForm
                 form.LoadFromBase(formBase);
                 fields.Add(form.ToFieldData());
             }
-            List<List<FieldData>> formsData = FillFormsData(fields, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> formsData = FillFormsData(fields, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly _assembly = Assembly.GetExecutingAssembly();
             Stream _file = _assembly.GetManifestResourceStream(RESOURCE_NAME);
             Generate generate = new Generate(_file, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);

@@ -123,7 +123,7 @@ namespace FireForm
             // With n = 0 in per-recipient mode, the slot loop never runs, so each form yields one
             // empty page. In packing mode, counter (1) is already at least 0, so each form is
             // emitted as its own page.
-            var data = FillFormsData(transmitterLevelData, 0, 
+            var data = FillFormsData(transmitterLevelData, FORMS_PER_PAGE, 
                 parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = Assembly.GetExecutingAssembly();
@@ -175,7 +175,7 @@ namespace FireForm
                 transmitterLevelData.Add(source.ToFieldData());
             }
 
-            var data = FillFormsData(transmitterLevelData, 0,
+            var data = FillFormsData(transmitterLevelData, FORMS_PER_PAGE,
                 parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = Assembly.GetExecutingAssembly();

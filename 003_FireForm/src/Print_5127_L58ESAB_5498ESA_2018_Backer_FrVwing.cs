@@ -144,7 +144,7 @@ namespace FireForm
 
             // With OneRecipientPerPage, each form gets its own page. Otherwise forms are packed in
             // groups of the forms-per-page count.
-            var data = FillFormsData(transmitterLevelData, 1, 
+            var data = FillFormsData(transmitterLevelData, FORMS_PER_PAGE, 
                 parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = Assembly.GetExecutingAssembly();
@@ -201,7 +201,7 @@ namespace FireForm
                 transmitterLevelData.Add(source.ToFieldData());
             }
 
-            var data = FillFormsData(transmitterLevelData, 1,
+            var data = FillFormsData(transmitterLevelData, FORMS_PER_PAGE,
                 parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = Assembly.GetExecutingAssembly();

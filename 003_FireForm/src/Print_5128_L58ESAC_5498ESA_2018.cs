@@ -28,7 +28,7 @@ namespace FireForm {
       }
 
       // OneRecipientPerPage selects the mode where each record fills a page on its own.
-      var filledFormsData = FillFormsData(fd, 1, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
+      var filledFormsData = FillFormsData(fd, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
       var a = Assembly.GetExecutingAssembly();
 
@@ -81,7 +81,7 @@ namespace FireForm {
         fd.Add(f.ToFieldData());
       }
 
-      var filledFormsData = FillFormsData(fd, 1, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
+      var filledFormsData = FillFormsData(fd, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
       var a = Assembly.GetExecutingAssembly();
 
@@ -270,7 +270,7 @@ namespace FireForm {
         fd.Add(f.ToFieldData());
       }
 
-      var filledFormsData = FillFormsData(fd, 0, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
+      var filledFormsData = FillFormsData(fd, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
       var a = Assembly.GetExecutingAssembly();
 
@@ -313,7 +313,7 @@ namespace FireForm {
         fd.Add(f.ToFieldData());
       }
 
-      var filledFormsData = FillFormsData(fd, 0, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
+      var filledFormsData = FillFormsData(fd, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
       var a = Assembly.GetExecutingAssembly();
 
@@ -529,7 +529,7 @@ namespace FireForm {
         fd.Add(f.ToFieldData());
       }
 
-      var filledFormsData = FillFormsData(fd, 1, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
+      var filledFormsData = FillFormsData(fd, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
       var a = Assembly.GetExecutingAssembly();
 
@@ -572,7 +572,7 @@ namespace FireForm {
         fd.Add(f.ToFieldData());
       }
 
-      var filledFormsData = FillFormsData(fd, 1, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
+      var filledFormsData = FillFormsData(fd, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
       var a = Assembly.GetExecutingAssembly();
 

@@ -31,7 +31,7 @@ namespace FireForm
 
 			// With 0 slots per page, iteration >= 0 always holds, so each form becomes its own
 			// page without a "#" suffix count beyond 1.
-			var fields = FillFormsData(data, numberOfFormsPerPage: 0, sameRecipientPerPage: parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var fields = FillFormsData(data, numberOfFormsPerPage: FORMS_PER_PAGE, sameRecipientPerPage: parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			var assembly = System.Reflection.Assembly.GetExecutingAssembly();
 			using (Stream resource = assembly.GetManifestResourceStream(RESOURCE_NAME))
 			{
@@ -84,7 +84,7 @@ namespace FireForm
 
 
 			// Grouping must match Print so printed and saved pages agree.
-			var fields = FillFormsData(data, numberOfFormsPerPage: 0, sameRecipientPerPage: parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var fields = FillFormsData(data, numberOfFormsPerPage: FORMS_PER_PAGE, sameRecipientPerPage: parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			var assembly = System.Reflection.Assembly.GetExecutingAssembly();
 			using (Stream resource = assembly.GetManifestResourceStream(RESOURCE_NAME))

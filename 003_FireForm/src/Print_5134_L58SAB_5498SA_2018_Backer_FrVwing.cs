@@ -32,7 +32,7 @@ namespace FireForm
 
 			// With one form per page, each form lands on its own page either way; only the "#"
 			// suffix and page grouping come from FillFormsData.
-			var fields = FillFormsData(data, numberOfFormsPerPage: 1, sameRecipientPerPage: parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var fields = FillFormsData(data, numberOfFormsPerPage: FORMS_PER_PAGE, sameRecipientPerPage: parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			var assembly = System.Reflection.Assembly.GetExecutingAssembly();
 			using (Stream resource = assembly.GetManifestResourceStream(RESOURCE_NAME))
 			{
@@ -90,7 +90,7 @@ namespace FireForm
 
 			// The grouping here must match Print so the saved PDF has the same pages as the
 			// printed one.
-			var fields = FillFormsData(data, numberOfFormsPerPage: 1, sameRecipientPerPage: parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var fields = FillFormsData(data, numberOfFormsPerPage: FORMS_PER_PAGE, sameRecipientPerPage: parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			var assembly = System.Reflection.Assembly.GetExecutingAssembly();
 			using (Stream resource = assembly.GetManifestResourceStream(RESOURCE_NAME))

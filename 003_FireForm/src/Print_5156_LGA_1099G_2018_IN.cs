@@ -33,7 +33,7 @@ namespace FireForm
             }
             // The page layout is one form per page in both branches. OneRecipientPerPage selects
             // the branch that repeats each form into every slot of its page.
-            var fields = FillFormsData(allFormsData, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var fields = FillFormsData(allFormsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var assembly = Assembly.GetExecutingAssembly();
             var resourceName = RESOURCE_NAME;
             // GetManifestResourceStream returns null when no embedded resource has exactly this
@@ -86,7 +86,7 @@ namespace FireForm
                 List<FieldData> oneFormData = fmi.ToFieldData();
                 allFormsData.Add(oneFormData);
             }
-            var fields = FillFormsData(allFormsData, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var fields = FillFormsData(allFormsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var assembly = Assembly.GetExecutingAssembly();
             var resourceName = RESOURCE_NAME;
             Stream pdfDoc = assembly.GetManifestResourceStream(resourceName);

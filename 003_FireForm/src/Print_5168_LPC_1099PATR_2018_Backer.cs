@@ -33,7 +33,7 @@ namespace FireForm
             // With a count of 0, same-recipient mode produces one empty field list per form,
             // because the slot loop never runs. The other mode still puts each form alone on a
             // page with '#' suffixed by 1, since i >= 0 always holds.
-            var dataArray = FillFormsData(data, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var dataArray = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var assembly = Assembly.GetExecutingAssembly();
             var streamPdfTemplate = assembly.GetManifestResourceStream(RESOURCE_NAME);
             var generate = new Generate(streamPdfTemplate, parameters.IsDraft,
@@ -80,7 +80,7 @@ namespace FireForm
                 data.Add(form.ToFieldData());
             }
 
-            var dataArray = FillFormsData(data, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var dataArray = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var assembly = Assembly.GetExecutingAssembly();
             var streamPdfTemplate = assembly.GetManifestResourceStream(RESOURCE_NAME);
             var generate = new Generate(streamPdfTemplate, parameters.IsDraft,

@@ -31,7 +31,7 @@ namespace FireForm
 
             // With a count of 1, each form gets its own page in both modes, and each '#' field
             // name gets the suffix 1, e.g. "VOID_#" becomes "VOID_#1".
-            var dataArray = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var dataArray = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var assembly = Assembly.GetExecutingAssembly();
             // The template is found by its manifest resource name. GetListOfResources prints the
             // real names when a lookup comes back empty.
@@ -76,7 +76,7 @@ namespace FireForm
                 data.Add(form.ToFieldData());
             }
 
-            var dataArray = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var dataArray = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var assembly = Assembly.GetExecutingAssembly();
             var streamPdfTemplate = assembly.GetManifestResourceStream(RESOURCE_NAME);
             var generate = new Generate(streamPdfTemplate, parameters.IsDraft,

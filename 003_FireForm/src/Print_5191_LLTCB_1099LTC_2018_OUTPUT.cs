@@ -31,9 +31,9 @@ namespace FireForm
                 outputData.Add(output.ToFieldData());
             }
 
-            // Passes the literal 3 where PrintToPDF passes FORMS_PER_PAGE. Both must stay in step
+            // Passes FORMS_PER_PAGE, as PrintToPDF does. It must stay in step
             // with the template.
-            var data = FillFormsData(outputData, 3, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var data = FillFormsData(outputData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var currentAssembly = Assembly.GetExecutingAssembly();
 

@@ -32,7 +32,7 @@ namespace FireForm
 
             // With one form per page, both layouts give one page per record and every form field
             // gets the suffix "1". The flag changes nothing here.
-            var completeDataPerPage = FillFormsData(dataFromForms, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var completeDataPerPage = FillFormsData(dataFromForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             // GetManifestResourceStream returns null when no embedded resource has exactly this
@@ -87,7 +87,7 @@ namespace FireForm
                 dataFromForms.Add(output.ToFieldData());
             }
 
-            var completeDataPerPage = FillFormsData(dataFromForms, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var completeDataPerPage = FillFormsData(dataFromForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             using (Stream resourcePdf = assembly.GetManifestResourceStream(RESOURCE_NAME))

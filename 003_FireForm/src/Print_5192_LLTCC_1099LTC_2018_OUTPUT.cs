@@ -32,7 +32,7 @@ namespace FireForm
 
             // With OneRecipientPerPage, each record fills all three slots of its own page.
             // Otherwise, records are packed three to a page in input order.
-            var completeDataPerPage = FillFormsData(dataFromForms, 3, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var completeDataPerPage = FillFormsData(dataFromForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             using (Stream resourcePdf = assembly.GetManifestResourceStream(RESOURCE_NAME))
@@ -79,7 +79,7 @@ namespace FireForm
                 dataFromForms.Add(output.ToFieldData());
             }
 
-            var completeDataPerPage = FillFormsData(dataFromForms, 3, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var completeDataPerPage = FillFormsData(dataFromForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             using (Stream resourcePdf = assembly.GetManifestResourceStream(RESOURCE_NAME))

@@ -35,7 +35,7 @@ namespace FireForm
             // With 0 forms per page, packing puts every record on its own page as slot 1. In
             // one-recipient-per-page mode, the copy loop never runs, so each page gets an empty
             // field list.
-            var filledData = FillFormsData(data, 0, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
+            var filledData = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             // Load resource from embedded
@@ -79,7 +79,7 @@ namespace FireForm
 
                 data.Add(output.ToFieldData());
             }
-            var filledData = FillFormsData(data, 0, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
+            var filledData = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage) ? true : false);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             // Load resource from embedded

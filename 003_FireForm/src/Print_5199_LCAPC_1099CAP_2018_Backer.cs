@@ -39,7 +39,7 @@ namespace FireForm
 
             // The backer has zero forms per page. Each record in one-per-page mode therefore
             // yields an empty page list, since the slot loop never runs.
-            List<List<FieldData>> formsData = FillFormsData(allForms, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> formsData = FillFormsData(allForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly assembly = Assembly.GetExecutingAssembly();
             using (Stream resFilestream = assembly.GetManifestResourceStream(RESOURCE_NAME))
             using (Generate generate = new Generate(resFilestream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))
@@ -91,7 +91,7 @@ namespace FireForm
                 allForms.Add(fields.ToFieldData());
             }
 
-            List<List<FieldData>> formsData = FillFormsData(allForms, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> formsData = FillFormsData(allForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly assembly = Assembly.GetExecutingAssembly();
             using (Stream resFilestream = assembly.GetManifestResourceStream(RESOURCE_NAME))
             using (Generate generate = new Generate(resFilestream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))

@@ -42,7 +42,7 @@ namespace FireForm
             // Fields whose name contains "#" get a slot suffix here, so the template's field names
             // must end in the slot number. With one form per page, "Account_number_#" becomes
             // "Account_number_#1".
-            List<List<FieldData>> formsData = FillFormsData(allForms, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> formsData = FillFormsData(allForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly assembly = Assembly.GetExecutingAssembly();
             // The manifest name must match the embedded resource exactly; GetListOfResources shows
             // the available names.
@@ -96,7 +96,7 @@ namespace FireForm
                 allForms.Add(fields.ToFieldData());
             }
             
-            List<List<FieldData>> formsData = FillFormsData(allForms, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> formsData = FillFormsData(allForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly assembly = Assembly.GetExecutingAssembly();
             using(Stream resFilestream = assembly.GetManifestResourceStream(RESOURCE_NAME))
             using (Generate generate = new Generate(resFilestream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm))

@@ -34,9 +34,8 @@ namespace FireForm
                 formData.Add(form.ToFieldData());
             }
 
-            // The per-page count is passed as the literal 3 rather than FORMS_PER_PAGE, so both
-            // must be changed together.
-            var data = FillFormsData(formData, 3, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            // The per-page count is passed as FORMS_PER_PAGE.
+            var data = FillFormsData(formData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var thisAssembly = Assembly.GetExecutingAssembly();
             var stream = thisAssembly.GetManifestResourceStream(RESOURCE_NAME);
             var generate = new PDFGenerate.Generate(stream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
@@ -88,7 +87,7 @@ namespace FireForm
                 formData.Add(form.ToFieldData());
             }
 
-            var data = FillFormsData(formData, 3, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var data = FillFormsData(formData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var thisAssembly = Assembly.GetExecutingAssembly();
             var stream = thisAssembly.GetManifestResourceStream(RESOURCE_NAME);
             var generate = new PDFGenerate.Generate(stream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);

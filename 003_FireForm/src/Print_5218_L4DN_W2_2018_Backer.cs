@@ -40,7 +40,7 @@ namespace FireForm
             // With 0 per page, one-recipient mode produces empty pages, because the copy loop
             // never runs. Otherwise every statement falls into a single page, because counter >= 0
             // is true after the first one.
-            var data = FillFormsData(formData, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var data = FillFormsData(formData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var thisAssembly = Assembly.GetExecutingAssembly();
             var stream = thisAssembly.GetManifestResourceStream(RESOURCE_NAME);
             var generate = new PDFGenerate.Generate(stream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
@@ -92,7 +92,7 @@ namespace FireForm
                 formData.Add(form.ToFieldData());
             }
 
-            var data = FillFormsData(formData, 0, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var data = FillFormsData(formData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var thisAssembly = Assembly.GetExecutingAssembly();
             var stream = thisAssembly.GetManifestResourceStream(RESOURCE_NAME);
             var generate = new PDFGenerate.Generate(stream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);

@@ -23,7 +23,7 @@ namespace FireForm
 			}
 
 			var formListData = FillFormsData( files ,
-			                                  2 ,
+			                                  FORMS_PER_PAGE ,
 			                                  parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage );
 
 			var pdfAssembly = Assembly.GetExecutingAssembly();
@@ -65,7 +65,7 @@ namespace FireForm
 			}
 
 			var formListData = FillFormsData( files ,
-			                                  2 ,
+			                                  FORMS_PER_PAGE ,
 			                                  parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage );
 
 			var pdfAssembly = Assembly.GetExecutingAssembly();
@@ -261,7 +261,7 @@ namespace FireForm
 			}
 
 			var formListData = FillFormsData( files ,
-			                                  0 ,
+			                                  FORMS_PER_PAGE ,
 			                                  parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage );
 
 			var pdfAssembly = Assembly.GetExecutingAssembly();
@@ -303,7 +303,7 @@ namespace FireForm
 			}
 
 			var formListData = FillFormsData( files ,
-			                                  0 ,
+			                                  FORMS_PER_PAGE ,
 			                                  parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage );
 
 			var pdfAssembly = Assembly.GetExecutingAssembly();

@@ -25,7 +25,7 @@ namespace FireForm
 
 			// The slot count passed here matches FORMS_PER_PAGE; the template holds one form per
 			// page.
-			var listOfPages = FillFormsData(pages, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var listOfPages = FillFormsData(pages, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			// load pdf from resources
 			Assembly asm = Assembly.GetExecutingAssembly();
@@ -70,7 +70,7 @@ namespace FireForm
 				pages.Add(formPDF.ToFieldData());
 			}
 
-			var listOfPages = FillFormsData(pages, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var listOfPages = FillFormsData(pages, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			// load pdf from resources
 			Assembly asm = Assembly.GetExecutingAssembly();

@@ -25,7 +25,7 @@ namespace FireForm
 
             // Both callers pass 1 slot per page, matching FORMS_PER_PAGE, so each "#" field gets
             // the suffix 1.
-            List<List<FieldData>> frVws = FillFormsData(dataList, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            List<List<FieldData>> frVws = FillFormsData(dataList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly _assembly = Assembly.GetExecutingAssembly();
 
             // Returns null if RESOURCE_NAME does not match a manifest resource name exactly;
@@ -73,7 +73,7 @@ namespace FireForm
                 dataList.Add(frVw.ToFieldData());
             }
 
-            var frVws = FillFormsData(dataList, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var frVws = FillFormsData(dataList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var _assembly = Assembly.GetExecutingAssembly();
 
             using (var resourceName = _assembly.GetManifestResourceStream(RESOURCE_NAME))

@@ -158,9 +158,9 @@ namespace FireForm
                 data.Add(convertedForm.ToFieldData());
             }
 
-            // The literal 1 is the slot count of this template. With one slot, both layouts
+            // FORMS_PER_PAGE (1) is the slot count of this template. With one slot, both layouts
             // produce one record per page.
-            var listWithData = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var listWithData = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly assembly = Assembly.GetExecutingAssembly();
             Stream baseStream = assembly.GetManifestResourceStream(RESOURCE_NAME);
             // The template is read once, and each ApplyDataToPage call adds one filled page in
@@ -204,7 +204,7 @@ namespace FireForm
                 data.Add(convertedForm.ToFieldData());
             }
 
-            var listWithData = FillFormsData(data, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var listWithData = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             Stream baseStream = assembly.GetManifestResourceStream(RESOURCE_NAME);

@@ -159,7 +159,7 @@ namespace FireForm
 
             // When the kind is OneRecipientPerPage, each record is printed three times on its own
             // page. Otherwise three different records share a page.
-            var listWithData = FillFormsData(data, 3, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var listWithData = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             Assembly assembly = Assembly.GetExecutingAssembly();
             Stream baseStream = assembly.GetManifestResourceStream(RESOURCE_NAME);
             Generate pdfDocument = new PDFGenerate.Generate(baseStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
@@ -201,7 +201,7 @@ namespace FireForm
                 data.Add(convertedForm.ToFieldData());
             }
 
-            var listWithData = FillFormsData(data, 3, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var listWithData = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             Stream baseStream = assembly.GetManifestResourceStream(RESOURCE_NAME);

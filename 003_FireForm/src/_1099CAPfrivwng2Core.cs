@@ -149,7 +149,7 @@ this.CORPORATIONS_city_ = form.CORPORATIONS_city_;}
 
             // Each inner list handed to FillFormsData holds one record's fields, every name ending
             // in '#'; the result holds one list per printed page.
-            List<List<FieldData>> newListOfData = FillFormsData(listOfData, 1,
+            List<List<FieldData>> newListOfData = FillFormsData(listOfData, FORMS_PER_PAGE,
                 (parameters.FormKind == FormKindEnum.OneRecipientPerPage));
 
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();
@@ -200,7 +200,7 @@ this.CORPORATIONS_city_ = form.CORPORATIONS_city_;}
                 listOfData.Add(data.ToFieldData());
             }
 
-            List<List<FieldData>> newListOfData = FillFormsData(listOfData, 1,
+            List<List<FieldData>> newListOfData = FillFormsData(listOfData, FORMS_PER_PAGE,
                 (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();

@@ -140,7 +140,7 @@ this.CORPORATIONS_city_ = form.CORPORATIONS_city_;}
                 listOfData.Add(data.ToFieldData());
             }
 
-            List<List<FieldData>> newListOfData = FillFormsData(listOfData, 3,
+            List<List<FieldData>> newListOfData = FillFormsData(listOfData, FORMS_PER_PAGE,
                 (parameters.FormKind == FormKindEnum.OneRecipientPerPage));
 
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();
@@ -186,7 +186,7 @@ this.CORPORATIONS_city_ = form.CORPORATIONS_city_;}
                 listOfData.Add(data.ToFieldData());
             }
 
-            List<List<FieldData>> newListOfData = FillFormsData(listOfData, 3,
+            List<List<FieldData>> newListOfData = FillFormsData(listOfData, FORMS_PER_PAGE,
                 (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();

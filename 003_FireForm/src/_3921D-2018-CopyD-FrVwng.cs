@@ -160,9 +160,9 @@ EMPLOYEES_ZIP_ = form.EMPLOYEES_ZIP_;
 			    formsDataList.Add(form3921.ToFieldData());
 			}
 
-		    // The literal 1 must match FORMS_PER_PAGE and the template's field suffixes. With one
+		    // FORMS_PER_PAGE must match the template's field suffixes. With one
 		    // form per page, both branches give one page per recipient.
-		    var fDList = FillFormsData(formsDataList, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+		    var fDList = FillFormsData(formsDataList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			
             Assembly a = Assembly.GetExecutingAssembly();
             // Returns null if no resource has exactly this name, which can include the default
@@ -217,7 +217,7 @@ EMPLOYEES_ZIP_ = form.EMPLOYEES_ZIP_;
 			    formsDataList.Add(form3921.ToFieldData());
 			}
 
-		    var fDList = FillFormsData(formsDataList, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+		    var fDList = FillFormsData(formsDataList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			
             Assembly a = Assembly.GetExecutingAssembly();
             Stream pdfTemplate = a.GetManifestResourceStream(RESOURCE_NAME);

@@ -148,9 +148,9 @@ EMPLOYEES_ZIP_ = form.EMPLOYEES_ZIP_;
 			    formsDataList.Add(form3921.ToFieldData());
 			}
 
-		    // The literal 3 must match FORMS_PER_PAGE and the template's three field sets
+		    // FORMS_PER_PAGE must match the template's three field sets
 		    // (suffixes 1 to 3).
-		    var fDList = FillFormsData(formsDataList, 3, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+		    var fDList = FillFormsData(formsDataList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			
             Assembly a = Assembly.GetExecutingAssembly();
             // Returns null if no resource matches this exact name.
@@ -198,7 +198,7 @@ EMPLOYEES_ZIP_ = form.EMPLOYEES_ZIP_;
 			    formsDataList.Add(form3921.ToFieldData());
 			}
 
-		    var fDList = FillFormsData(formsDataList, 3, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+		    var fDList = FillFormsData(formsDataList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			
             Assembly a = Assembly.GetExecutingAssembly();
             Stream pdfTemplate = a.GetManifestResourceStream(RESOURCE_NAME);

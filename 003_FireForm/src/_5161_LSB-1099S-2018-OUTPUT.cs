@@ -145,7 +145,7 @@ namespace FireForm {
 			
 			// Grouping into pages happens before the template is opened. An empty forms list
 			// yields no pages to apply.
-			var workingData = FillFormsData(list, 3, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var workingData = FillFormsData(list, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			
 			using (Stream str = Assembly.GetExecutingAssembly().GetManifestResourceStream(RESOURCE_NAME)) {
 			{
@@ -195,7 +195,7 @@ namespace FireForm {
 			}
 			
 			// Same page grouping as Print, so the saved PDF matches the printed layout.
-			var workingData = FillFormsData(formList, 3, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var workingData = FillFormsData(formList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			
 			using (Stream str = Assembly.GetExecutingAssembly().GetManifestResourceStream(RESOURCE_NAME)) {
 				var pdfDoc = new PDFGenerate.Generate(

@@ -143,7 +143,7 @@ namespace FireForm {
 			
 			// With one slot per page, both recipient modes give one page per form, each field
 			// suffixed with 1.
-			var workingData = FillFormsData(list, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var workingData = FillFormsData(list, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			
 			using (Stream str = Assembly.GetExecutingAssembly().GetManifestResourceStream(RESOURCE_NAME)) {
 			{
@@ -193,7 +193,7 @@ namespace FireForm {
 			}
 			
 			// Uses the same grouping as Print, so the PDF pages match printed output one for one.
-			var workingData = FillFormsData(formList, 1, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var workingData = FillFormsData(formList, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			
 			using (Stream str = Assembly.GetExecutingAssembly().GetManifestResourceStream(RESOURCE_NAME)) {
 				var pdfDoc = new PDFGenerate.Generate(
