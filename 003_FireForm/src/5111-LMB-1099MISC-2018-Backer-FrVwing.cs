@@ -6,8 +6,8 @@ using System.Reflection;
 namespace FireForm
 {
     /// <summary>
-    /// Each page of the template holds one filled form. FORMS_PER_PAGE and the literal 1 passed to
-    /// FillFormsData must stay in step with this attribute.
+    /// Each page of the template holds one filled form. FORMS_PER_PAGE, which is passed to
+    /// FillFormsData, must stay in step with this attribute.
     /// </summary>
     [FormVariation(Year=2018, FormsPerPage=1)]
     public class Print_5111_LMB_1099MISC_2018_Backer_FrVwing

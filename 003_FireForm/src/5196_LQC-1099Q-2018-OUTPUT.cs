@@ -7,8 +7,8 @@ using FireForm;
 namespace FireForm
 {
     /// <summary>
-    /// Two forms per page. The attribute, FORMS_PER_PAGE and the literal 2 in both FillFormsData
-    /// calls must agree.
+    /// Two forms per page. The attribute and FORMS_PER_PAGE, which both FillFormsData
+    /// calls pass, must agree.
     /// </summary>
     [FormVariation(Year = 2018, FormsPerPage = 2)]
     public class Print_5196_LQC_1099Q_2018_OUTPUT

@@ -307,7 +307,7 @@ public class Print_5204_LW2D1_2018_FrVwing
     public const string RESOURCE_NAME = "5204_LW2D1-2018_FrVwing.pdf";
     /// <summary>
     /// Number of form slots on one template page. It mirrors FormsPerPage in the attribute above
-    /// and the literal 1 passed to FillFormsData, so keep all three in step.
+    /// and is passed to FillFormsData, so keep both in step.
     /// </summary>
     public const int FORMS_PER_PAGE = 1;
     public void Print(List<IW2Form> forms, PrintParameters parameters)

@@ -13,7 +13,7 @@ using PDFRender;
 namespace FireForm
 {
     /// <summary>
-    /// FormsPerPage here should stay in step with FORMS_PER_PAGE and with the literal 1 passed to
+    /// FormsPerPage here should stay in step with FORMS_PER_PAGE, which is passed to
     /// FillFormsData.
     /// </summary>
     [FormVariation(Year = 2018, FormsPerPage = 1)]

@@ -9,7 +9,7 @@ namespace FireForm
 {
     /// <summary>
     /// FormsPerPage here and FORMS_PER_PAGE below both state one form per page, matching the
-    /// literal 1 passed to FillFormsData.
+    /// count passed to FillFormsData.
     /// </summary>
     [FormVariation(Year = 2018, FormsPerPage = 1)]
     public class Print_5122_L1C_1099INT_2018_Backer_FrVwing

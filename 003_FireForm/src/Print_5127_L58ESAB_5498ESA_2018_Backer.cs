@@ -105,7 +105,7 @@ namespace FireForm
         // Name of source PDF document.
         public const string RESOURCE_NAME = "5127_L58ESAB-5498ESA-2018-Backer.pdf";
         /// <summary>
-        /// Zero forms per page, matching the attribute and the literal 0 passed to FillFormsData
+        /// Zero forms per page, matching the attribute; it is passed to FillFormsData
         /// below.
         /// </summary>
         public const int FORMS_PER_PAGE = 0;

@@ -125,7 +125,7 @@ namespace FireForm
         // Name of source PDF document.
         public const string RESOURCE_NAME = "5127_L58ESAB-5498ESA-2018-Backer-FrVwing.pdf";
         /// <summary>
-        /// Must match FormsPerPage in the attribute above and the literal 1 passed to
+        /// Must match FormsPerPage in the attribute above; it is passed to
         /// FillFormsData.
         /// </summary>
         public const int FORMS_PER_PAGE = 1;

@@ -7,8 +7,8 @@ using FireForm;
 namespace FireForm
 {
     /// <summary>
-    /// FormsPerPage 0 here matches FORMS_PER_PAGE and the literal 0 passed to FillFormsData. Keep
-    /// all three in step when the layout changes.
+    /// FormsPerPage 0 here matches FORMS_PER_PAGE, which is passed to FillFormsData. Keep
+    /// both in step when the layout changes.
     /// </summary>
     [FormVariation(Year = 2018, FormsPerPage = 0)]
     public class Print_5196_LQC_1099Q_2018_Backer

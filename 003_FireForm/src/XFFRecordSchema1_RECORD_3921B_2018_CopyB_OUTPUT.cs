@@ -135,8 +135,8 @@ namespace FireForm
     }
 
     /// <summary>
-    /// The three-per-page template. FormsPerPage, FORMS_PER_PAGE and the literal 3 passed to
-    /// FillFormsData must stay equal.
+    /// The three-per-page template. FormsPerPage and FORMS_PER_PAGE, which is passed to
+    /// FillFormsData, must stay equal.
     /// </summary>
     [FormVariation(Year = 2018, FormsPerPage = 3)]
     public class Print_3921B_2018_CopyB_OUTPUT 

@@ -127,8 +127,8 @@ namespace FireForm {
 	}
 	
 	/// <summary>
-	/// Template holds three copies per page. FORMS_PER_PAGE, the attribute and the literal 3 passed
-	/// to FillFormsData must stay equal.
+	/// Template holds three copies per page. FORMS_PER_PAGE (which is passed
+	/// to FillFormsData) and the attribute must stay equal.
 	/// </summary>
 	[FormVariation(Year = 2018, FormsPerPage = 3)]
 	public class Print_5161_LSB_1099S_2018_OUTPUT {
