@@ -65,8 +65,8 @@ namespace FireForm
             List<string> outputFiles = pdfCreator.SaveToFiles();
 
             // The offsets let the output shift and scale to line up with pre-printed stock.
-            var htmlToImg = new PDFRender.Render(outputFiles, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
-            htmlToImg.PrintPdf();
+            var renderer = new PDFRender.Render(outputFiles, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
+            renderer.PrintPdf();
         }
 
         /// <summary>

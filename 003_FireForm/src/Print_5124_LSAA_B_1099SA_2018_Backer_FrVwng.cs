@@ -62,8 +62,8 @@ namespace FireForm
             // The renderer prints from these file paths. This method does not delete them.
             List<string> outputFiles = pdfCreator.SaveToFiles();
 
-            var htmlToImg = new PDFRender.Render(outputFiles, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
-            htmlToImg.PrintPdf();
+            var renderer = new PDFRender.Render(outputFiles, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
+            renderer.PrintPdf();
         }
 
         /// <summary>

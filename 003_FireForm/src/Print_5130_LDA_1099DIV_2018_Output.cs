@@ -33,9 +33,9 @@ namespace FireForm
 
             foreach (var inputForm in forms)
             {
-				var intObj = new _5130_LDA_1099DIV_2018_Output();
-				intObj.LoadFromBase(inputForm);
-                formsData.Add(intObj.ToFieldData());
+				var form = new _5130_LDA_1099DIV_2018_Output();
+				form.LoadFromBase(inputForm);
+                formsData.Add(form.ToFieldData());
                 
             }
             // One recipient per page repeats each recipient on both copies. Otherwise recipients
@@ -86,9 +86,9 @@ namespace FireForm
 
 			foreach (var inputForm in forms)
 			{
-				var intObj = new _5130_LDA_1099DIV_2018_Output();
-				intObj.LoadFromBase(inputForm);
-				formsData.Add(intObj.ToFieldData());
+				var form = new _5130_LDA_1099DIV_2018_Output();
+				form.LoadFromBase(inputForm);
+				formsData.Add(form.ToFieldData());
 
 			}
 			var outstand = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);

@@ -40,8 +40,8 @@ namespace FireForm
 				// offsets when printing.
 				var outputs = generate.SaveToFiles();
 
-				var Render = new PDFRender.Render(outputs, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
-				Render.PrintPdf();
+				var renderer = new PDFRender.Render(outputs, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
+				renderer.PrintPdf();
 			}
 		}
 

@@ -35,16 +35,16 @@ namespace FireForm
             var fillFormsData = FillFormsData(data, Print_5152_L18C_1098_2018_OUTPUT.FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var currentAssembly = Assembly.GetExecutingAssembly();
             var plain = currentAssembly.GetManifestResourceStream(Print_5152_L18C_1098_2018_OUTPUT.RESOURCE_NAME);
-            var PDFGenerate = new PDFGenerate.Generate(plain, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+            var generator = new PDFGenerate.Generate(plain, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
             foreach (var entry in fillFormsData) {
-                PDFGenerate.ApplyDataToPage(entry);
+                generator.ApplyDataToPage(entry);
             }
             // SaveToFiles yields the file names that PDFRender prints; the pre-printed offsets
             // only apply at this rendering step.
-            var filenames = PDFGenerate.SaveToFiles();
+            var filenames = generator.SaveToFiles();
 
-            var PDFRender = new PDFRender.Render(filenames, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
-            PDFRender.PrintPdf();
+            var renderer = new PDFRender.Render(filenames, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
+            renderer.PrintPdf();
 
         }
 
@@ -79,12 +79,12 @@ namespace FireForm
             var fillFormsData = FillFormsData(data, Print_5152_L18C_1098_2018_OUTPUT.FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var currentAssembly = Assembly.GetExecutingAssembly();
             var resourcename = currentAssembly.GetManifestResourceStream(Print_5152_L18C_1098_2018_OUTPUT.RESOURCE_NAME);
-            var PDFGenerate = new PDFGenerate.Generate(resourcename, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+            var generator = new PDFGenerate.Generate(resourcename, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
             foreach (var entry in fillFormsData) {
-                PDFGenerate.ApplyDataToPage(entry);
+                generator.ApplyDataToPage(entry);
             }
             var tempfilename = Path.GetTempFileName();
-            PDFGenerate.Save(tempfilename);
+            generator.Save(tempfilename);
             var memoryStream = new MemoryStream(File.ReadAllBytes(tempfilename));
             memoryStream.Position = 0;
             // The temp file is deleted only after its bytes are copied; an exception earlier in

@@ -40,9 +40,9 @@ namespace FireForm
 
 				var outputs = generate.SaveToFiles();
 
-				using(var Render = new PDFRender.Render(outputs, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset))
+				using(var renderer = new PDFRender.Render(outputs, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset))
 				{
-				Render.PrintPdf();
+				renderer.PrintPdf();
 				}
 				}
 			}

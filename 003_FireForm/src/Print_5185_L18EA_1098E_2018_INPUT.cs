@@ -32,19 +32,19 @@ namespace FireForm
             var fillFormsData = FillFormsData(data, Print_5185_L18EA_1098E_2018_INPUT.FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var currentAssembly = Assembly.GetExecutingAssembly();
             var plain = currentAssembly.GetManifestResourceStream(Print_5185_L18EA_1098E_2018_INPUT.RESOURCE_NAME);
-            var PDFGenerate = new PDFGenerate.Generate(plain, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+            var generator = new PDFGenerate.Generate(plain, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
             foreach (var entry in fillFormsData) {
-                PDFGenerate.ApplyDataToPage(entry);
+                generator.ApplyDataToPage(entry);
             }
             // The generator saves its pages to files, and PDFRender prints those files using the
             // pre-printed offsets.
-            var filenames = PDFGenerate.SaveToFiles();
-            PDFGenerate.Dispose();
+            var filenames = generator.SaveToFiles();
+            generator.Dispose();
             plain.Dispose();
 
-            var PDFRender = new PDFRender.Render(filenames, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
-            PDFRender.PrintPdf();
-            PDFRender.Dispose();
+            var renderer = new PDFRender.Render(filenames, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
+            renderer.PrintPdf();
+            renderer.Dispose();
 
         }
 
@@ -79,13 +79,13 @@ namespace FireForm
             var fillFormsData = FillFormsData(data, Print_5185_L18EA_1098E_2018_INPUT.FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var currentAssembly = Assembly.GetExecutingAssembly();
             var resourcename = currentAssembly.GetManifestResourceStream(Print_5185_L18EA_1098E_2018_INPUT.RESOURCE_NAME);
-            var PDFGenerate = new PDFGenerate.Generate(resourcename, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+            var generator = new PDFGenerate.Generate(resourcename, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
             foreach (var entry in fillFormsData) {
-                PDFGenerate.ApplyDataToPage(entry);
+                generator.ApplyDataToPage(entry);
             }
             var tempfilename = Path.GetTempFileName();
-            PDFGenerate.Save(tempfilename);
-            PDFGenerate.Dispose();
+            generator.Save(tempfilename);
+            generator.Dispose();
             resourcename.Dispose();
             var memoryStream = new MemoryStream(File.ReadAllBytes(tempfilename));
             memoryStream.Position = 0;

@@ -92,12 +92,12 @@ namespace FireForm
                     }
                     // The generator saves to a path, so the PDF goes through a temp file that is read
                     // into memory and then deleted.
-                    var mamoryStreamResult = Path.GetTempFileName();
-                    generate.Save(mamoryStreamResult);
-                    var result = new MemoryStream(File.ReadAllBytes(mamoryStreamResult));
+                    var tempFilePath = Path.GetTempFileName();
+                    generate.Save(tempFilePath);
+                    var result = new MemoryStream(File.ReadAllBytes(tempFilePath));
                     // Rewound so the caller reads from the first byte.
                     result.Position = 0;
-                    File.Delete(mamoryStreamResult);
+                    File.Delete(tempFilePath);
                     return result;
                 }
             }

@@ -85,13 +85,13 @@ namespace FireForm
                 }
                 // Save takes a file path, so the output goes through a temp file that is deleted
                 // once its bytes are loaded.
-                var mamoryStreamResult = Path.GetTempFileName();
-                generate.Save(mamoryStreamResult);
+                var tempFilePath = Path.GetTempFileName();
+                generate.Save(tempFilePath);
 
-                var result = new MemoryStream(File.ReadAllBytes(mamoryStreamResult));
+                var result = new MemoryStream(File.ReadAllBytes(tempFilePath));
                 // Rewound so readers start at the beginning.
                 result.Position = 0;
-                File.Delete(mamoryStreamResult);
+                File.Delete(tempFilePath);
                 return result;
             }
         }

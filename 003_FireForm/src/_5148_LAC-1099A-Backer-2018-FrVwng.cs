@@ -164,8 +164,8 @@ namespace FireForm
 				{
 					gen.ApplyDataToPage(page);
 				}
-				var PDFhandle = gen.SaveToFiles();
-				var render = new Render(PDFhandle, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
+				var files = gen.SaveToFiles();
+				var render = new Render(files, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
 				render.PrintPdf();
 			}
 		}

@@ -26,27 +26,27 @@ namespace WelmeTix
 
 		public void Print(List<IForm3922TransferOfStock> forms, PrintParameters parameters)
 		{
-			List<List<FieldData>> hForms = new List<List<FieldData>>();
+			List<List<FieldData>> convertedForms = new List<List<FieldData>>();
 			foreach (IForm3922TransferOfStock form in forms)
 			{
 				var ff = new Form3922BBackerCopy2018Data();
 				ff.LoadFromBase(form);
-				hForms.Add(ff.ToFieldData());
+				convertedForms.Add(ff.ToFieldData());
 			}
 			// In OneRecipientPerPage mode every slot on a page repeats the same form. Otherwise
 			// forms fill slots in order. With one form per page, both modes give one page per
 			// form.
-			var AllFormsData = FillFormsData(hForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var AllFormsData = FillFormsData(convertedForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			var a = Assembly.GetExecutingAssembly();
 			var tmpResource = a.GetManifestResourceStream(RESOURCE_NAME);
-			var output_file = new PDFGenerate.Generate(tmpResource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+			var generator = new PDFGenerate.Generate(tmpResource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 			foreach (var page in AllFormsData)
 			{
-				output_file.ApplyDataToPage(page);
+				generator.ApplyDataToPage(page);
 			}
 			// Each page is saved to its own file so the renderer can print them. The offsets shift
 			// the output to line up with pre-printed paper.
-			List<string> pages = output_file.SaveToFiles();
+			List<string> pages = generator.SaveToFiles();
 			var render = new PDFRender.Render(pages, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
 			render.PrintPdf();
 		}
@@ -65,25 +65,25 @@ namespace WelmeTix
 
 		public Stream PrintToPDF(List<IForm3922TransferOfStock> forms, PrintParameters parameters)
 		{
-			List<List<FieldData>> hForms = new List<List<FieldData>>();
+			List<List<FieldData>> convertedForms = new List<List<FieldData>>();
 			foreach (IForm3922TransferOfStock form in forms)
 			{
 				var ff = new Form3922BBackerCopy2018Data();
 				ff.LoadFromBase(form);
-				hForms.Add(ff.ToFieldData());
+				convertedForms.Add(ff.ToFieldData());
 			}
-			var AllFormsData = FillFormsData(hForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var AllFormsData = FillFormsData(convertedForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			var a = Assembly.GetExecutingAssembly();
 			var tmpResource = a.GetManifestResourceStream(RESOURCE_NAME);
-			var output_file = new PDFGenerate.Generate(tmpResource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+			var generator = new PDFGenerate.Generate(tmpResource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 			foreach (var page in AllFormsData)
 			{
-				output_file.ApplyDataToPage(page);
+				generator.ApplyDataToPage(page);
 			}
 			// The PDF is read fully into memory so the temporary file can be deleted before the
 			// stream is returned. The caller owns the stream.
 			string tmpFile = Path.GetTempFileName();
-			output_file.Save(tmpFile);
+			generator.Save(tmpFile);
 			var output = new MemoryStream(File.ReadAllBytes(tmpFile));
 			output.Position = 0;
 			File.Delete(tmpFile);
@@ -95,15 +95,15 @@ namespace WelmeTix
 		/// </summary>
 		private List<List<FieldData>> FillFormsData(List<List<FieldData>> data, int numberOfFormsPerPage, bool sameRecipientPerPage)
 		{
-			var SortedList = new List<List<FieldData>>();
+			var filledPages = new List<List<FieldData>>();
 			if (sameRecipientPerPage)
 			{
-				foreach (List<FieldData> hForm in data)
+				foreach (List<FieldData> formFields in data)
 				{
 					var page = new List<FieldData>();
 					for (int k = 1; k <= numberOfFormsPerPage; k++)
 					{
-						foreach (FieldData entry in hForm)
+						foreach (FieldData entry in formFields)
 						{
 							// Clone before renaming, because the suffix is appended in place.
 							// Without the clone, the repeat mode would rename the same shared
@@ -116,7 +116,7 @@ namespace WelmeTix
 							page.Add(e);
 						}
 					}
-					SortedList.Add(page);
+					filledPages.Add(page);
 				}
 			}
 			else
@@ -125,9 +125,9 @@ namespace WelmeTix
 				// to 0 and then incremented back to 1 for the next page.
 				int k = 1;
 				var page = new List<FieldData>();
-				foreach (List<FieldData> hForm in data)
+				foreach (List<FieldData> formFields in data)
 				{
-					foreach (FieldData entry in hForm)
+					foreach (FieldData entry in formFields)
 					{
 						FieldData e = entry.Clone();
 						if (e.Name.Contains("#"))
@@ -138,7 +138,7 @@ namespace WelmeTix
 					}
 					if (k >= numberOfFormsPerPage)
 					{
-						SortedList.Add(page);
+						filledPages.Add(page);
 						k = 0;
 						page = new List<FieldData>();
 					}
@@ -148,10 +148,10 @@ namespace WelmeTix
 				// loop, so this never adds an empty page.
 				if (page.Count > 0)
 				{
-					SortedList.Add(page);
+					filledPages.Add(page);
 				}
 			}
-			return SortedList;
+			return filledPages;
 		}
 	}
 }

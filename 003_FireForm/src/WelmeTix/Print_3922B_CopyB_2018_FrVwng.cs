@@ -23,26 +23,26 @@ namespace WelmeTix
 
 		public void Print(List<IForm3922TransferOfStock> forms, PrintParameters parameters)
 		{
-			List<List<FieldData>> hForms = new List<List<FieldData>>();
+			List<List<FieldData>> convertedForms = new List<List<FieldData>>();
 			foreach (IForm3922TransferOfStock form in forms)
 			{
 				var ff = new Form3922BCopyB2018Data();
 				ff.LoadFromBase(form);
-				hForms.Add(ff.ToFieldData());
+				convertedForms.Add(ff.ToFieldData());
 			}
 			// OneRecipientPerPage repeats one form in every slot. Otherwise forms are packed in
 			// order. With one slot per page, both give one page per form.
-			var AllFormsData = FillFormsData(hForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var AllFormsData = FillFormsData(convertedForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			var a = Assembly.GetExecutingAssembly();
 			var tmpResource = a.GetManifestResourceStream(RESOURCE_NAME);
-			var output_file = new PDFGenerate.Generate(tmpResource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+			var generator = new PDFGenerate.Generate(tmpResource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 			foreach (var page in AllFormsData)
 			{
-				output_file.ApplyDataToPage(page);
+				generator.ApplyDataToPage(page);
 			}
 			// Each page goes to the renderer as a separate file. The offsets align the output with
 			// pre-printed paper.
-			List<string> pages = output_file.SaveToFiles();
+			List<string> pages = generator.SaveToFiles();
 			var render = new PDFRender.Render(pages, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
 			render.PrintPdf();
 		}
@@ -61,25 +61,25 @@ namespace WelmeTix
 
 		public Stream PrintToPDF(List<IForm3922TransferOfStock> forms, PrintParameters parameters)
 		{
-			List<List<FieldData>> hForms = new List<List<FieldData>>();
+			List<List<FieldData>> convertedForms = new List<List<FieldData>>();
 			foreach (IForm3922TransferOfStock form in forms)
 			{
 				var ff = new Form3922BCopyB2018Data();
 				ff.LoadFromBase(form);
-				hForms.Add(ff.ToFieldData());
+				convertedForms.Add(ff.ToFieldData());
 			}
-			var AllFormsData = FillFormsData(hForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var AllFormsData = FillFormsData(convertedForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 			var a = Assembly.GetExecutingAssembly();
 			var tmpResource = a.GetManifestResourceStream(RESOURCE_NAME);
-			var output_file = new PDFGenerate.Generate(tmpResource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+			var generator = new PDFGenerate.Generate(tmpResource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 			foreach (var page in AllFormsData)
 			{
-				output_file.ApplyDataToPage(page);
+				generator.ApplyDataToPage(page);
 			}
 			// Read into memory so the temporary file can be deleted before returning. The caller
 			// owns the returned stream.
 			string tmpFile = Path.GetTempFileName();
-			output_file.Save(tmpFile);
+			generator.Save(tmpFile);
 			var output = new MemoryStream(File.ReadAllBytes(tmpFile));
 			output.Position = 0;
 			File.Delete(tmpFile);
@@ -92,15 +92,15 @@ namespace WelmeTix
 		/// </summary>
 		private List<List<FieldData>> FillFormsData(List<List<FieldData>> data, int numberOfFormsPerPage, bool sameRecipientPerPage)
 		{
-			var SortedList = new List<List<FieldData>>();
+			var filledPages = new List<List<FieldData>>();
 			if (sameRecipientPerPage)
 			{
-				foreach (List<FieldData> hForm in data)
+				foreach (List<FieldData> formFields in data)
 				{
 					var page = new List<FieldData>();
 					for (int k = 1; k <= numberOfFormsPerPage; k++)
 					{
-						foreach (FieldData entry in hForm)
+						foreach (FieldData entry in formFields)
 						{
 							// The clone keeps the renaming away from the shared source entries.
 							// Otherwise the repeat mode would append suffixes to the same objects
@@ -113,7 +113,7 @@ namespace WelmeTix
 							page.Add(e);
 						}
 					}
-					SortedList.Add(page);
+					filledPages.Add(page);
 				}
 			}
 			else
@@ -122,9 +122,9 @@ namespace WelmeTix
 				// incremented back to 1.
 				int k = 1;
 				var page = new List<FieldData>();
-				foreach (List<FieldData> hForm in data)
+				foreach (List<FieldData> formFields in data)
 				{
-					foreach (FieldData entry in hForm)
+					foreach (FieldData entry in formFields)
 					{
 						FieldData e = entry.Clone();
 						if (e.Name.Contains("#"))
@@ -135,7 +135,7 @@ namespace WelmeTix
 					}
 					if (k >= numberOfFormsPerPage)
 					{
-						SortedList.Add(page);
+						filledPages.Add(page);
 						k = 0;
 						page = new List<FieldData>();
 					}
@@ -145,10 +145,10 @@ namespace WelmeTix
 				// added inside the loop.
 				if (page.Count > 0)
 				{
-					SortedList.Add(page);
+					filledPages.Add(page);
 				}
 			}
-			return SortedList;
+			return filledPages;
 		}
 	}
 }
