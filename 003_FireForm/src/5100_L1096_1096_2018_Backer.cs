@@ -41,10 +41,10 @@ namespace FireForm
         /// </summary>
         public List<PDFGenerate.FieldData> ToFieldData()
         {
-            var z = new List<PDFGenerate.FieldData>
+            var fields = new List<PDFGenerate.FieldData>
             {
             };
-            return z;
+            return fields;
         }
 
         private string StripLeadingUnderscore(string value)

@@ -134,7 +134,7 @@ namespace FireForm
         /// </summary>
         public List<PDFGenerate.FieldData> ToFieldData()
         {
-            var z = new List<PDFGenerate.FieldData>
+            var fields = new List<PDFGenerate.FieldData>
             {
                 new FieldDataString{Name = "Account_number_#", Value = Account_number_},
                 new FieldDataBool{Name = "address_securing_property_#", Value = address_securing_property_},
@@ -171,7 +171,7 @@ namespace FireForm
                 new FieldDataString{Name = "Select_Recipient_Lender_#", Value = Select_Recipient_Lender_},
                 new FieldDataBool{Name = "VOID_#", Value = VOID_},
             };
-            return z;
+            return fields;
         }
 
         private string StripLeadingUnderscore(string value)

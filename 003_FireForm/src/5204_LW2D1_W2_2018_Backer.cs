@@ -243,10 +243,10 @@ namespace FireForm
             foreach (var f in forms)
             {
                 
-                 var caster = new _5204_LW2D1_W2_2018_Backer();
-                 caster.LoadFromBase(f);
+                 var convertedForm = new _5204_LW2D1_W2_2018_Backer();
+                 convertedForm.LoadFromBase(f);
                             
-                  allData.Add(caster.ToFieldData());
+                  allData.Add(convertedForm.ToFieldData());
             }
 
             // FORMS_PER_PAGE is passed in rather than read from the FormVariation attribute. The
@@ -286,14 +286,14 @@ namespace FireForm
         /// </summary>
         public List<string> GetListOfResources()
         {
-            var arry = new List<string>();
-            var a = GetType().Assembly.GetManifestResourceNames();
-            foreach (var name in a)
+            var resourceNames = new List<string>();
+            var manifestNames = GetType().Assembly.GetManifestResourceNames();
+            foreach (var name in manifestNames)
             {
-                arry.Add(name);
+                resourceNames.Add(name);
                 Console.WriteLine(name);
             }
-            return arry;
+            return resourceNames;
         }
 
         public Stream PrintToPDF(List<IW2Form> forms, PrintParameters parameters)
@@ -303,10 +303,10 @@ namespace FireForm
             foreach (var f in forms)
             {
                 
-                 var caster = new _5204_LW2D1_W2_2018_Backer();
-                 caster.LoadFromBase(f);
+                 var convertedForm = new _5204_LW2D1_W2_2018_Backer();
+                 convertedForm.LoadFromBase(f);
                             
-                  allData.Add(caster.ToFieldData());
+                  allData.Add(convertedForm.ToFieldData());
             }
 
             // The grouping and template steps are the same as in Print; only the output target

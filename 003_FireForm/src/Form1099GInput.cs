@@ -62,7 +62,7 @@ namespace FireForm
         /// </summary>
         public List<FieldData> ToFieldData()
         {
-            List<FieldData> aa = new List<FieldData>() 
+            List<FieldData> fields = new List<FieldData>() 
                 { 
                     new FieldDataString { Name = "Account_number_#", Value = Account_number_}, 
                     new FieldDataDecimal { Name = "Agriculture_payments_#", Value = Agriculture_payments_}, 
@@ -104,7 +104,7 @@ namespace FireForm
                     new FieldDataDecimal { Name = "Unemployment_compensation_#", Value = Unemployment_compensation_}, 
                     new FieldDataBool { Name = "VOID_#", Value = VOID_}, 
                 };
-            return aa;
+            return fields;
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace FireForm
         public List<FieldData> ToFieldData()
         {
             // Names end in "#" so that FillFormsData can append the slot number on the page.
-            List<FieldData> aa = new List<FieldData>() 
+            List<FieldData> fields = new List<FieldData>() 
                 { 
                     new FieldDataString { Name = "Account_number_#", Value = Account_number_}, 
                     new FieldDataDecimal { Name = "Agriculture_payments_#", Value = Agriculture_payments_}, 
@@ -99,7 +99,7 @@ namespace FireForm
                     new FieldDataString { Name = "PAYERS_city_state_country_zip_#", Value = Extension.Format("{0}, {1} {3} {2}", PAYERS_city_, PAYERS_state_, PAYERS_country_code_, PAYERS_postal_code_)}, 
                     new FieldDataString { Name = "RECIPIENTS_city_state_country_zip_#", Value = Extension.Format("{0}, {1} {3} {2}", RECIPIENTS_city_, RECIPIENTS_state_, RECIPIENTS_country_, RECIPIENTS_postal_code_)}, 
                 };
-            return aa;
+            return fields;
         }
 
         /// <summary>

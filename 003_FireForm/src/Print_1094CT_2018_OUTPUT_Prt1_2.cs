@@ -55,8 +55,8 @@ namespace FireForm
         public List<string> GetListOfResources()
         {
             var result = new List<string>();
-            var aa = this.GetType().Assembly;
-            var resources = aa.GetManifestResourceNames();
+            var assembly = this.GetType().Assembly;
+            var resources = assembly.GetManifestResourceNames();
             foreach (string r in resources)
             {
                 result.Add(r);

@@ -27,9 +27,9 @@ namespace FireForm
             var forms_list = new List<List<FieldData>>();
             foreach (var form in forms)
             {
-                var card = new _5110_LMA_1099MISC_2018_CopyA_Output();
-                card.LoadFromBase(form);
-                forms_list.Add(card.ToFieldData());
+                var convertedForm = new _5110_LMA_1099MISC_2018_CopyA_Output();
+                convertedForm.LoadFromBase(form);
+                forms_list.Add(convertedForm.ToFieldData());
             }
             // With one recipient per page every page repeats the same return in both slots;
             // otherwise returns fill the slots in order.
@@ -69,9 +69,9 @@ namespace FireForm
             var forms_list = new List<List<FieldData>>();
             foreach (var form in forms)
             {
-                var card = new _5110_LMA_1099MISC_2018_CopyA_Output();
-                card.LoadFromBase(form);
-                forms_list.Add(card.ToFieldData());
+                var convertedForm = new _5110_LMA_1099MISC_2018_CopyA_Output();
+                convertedForm.LoadFromBase(form);
+                forms_list.Add(convertedForm.ToFieldData());
             }
             var data_list = FillFormsData(forms_list, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 

@@ -35,18 +35,18 @@ namespace FireForm
 
             // This holds one field list per input form, in input order. An empty forms list yields
             // no pages.
-            List<List<FieldData>> widgets = new List<List<FieldData>>();
+            List<List<FieldData>> formsData = new List<List<FieldData>>();
 
             foreach (var form in forms)
             {
                 var typed_form = new _5120_LIA_1099INT_2018_IN();
                 typed_form.LoadFromBase(form);
-                widgets.Add(typed_form.ToFieldData());
+                formsData.Add(typed_form.ToFieldData());
             }    
             
             // OneRecipientPerPage repeats each recipient across every slot of its own page.
             // Otherwise, different recipients are packed into consecutive slots.
-            var form_data = FillFormsData(widgets, FORMS_PER_PAGE, 
+            var form_data = FillFormsData(formsData, FORMS_PER_PAGE, 
                 parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
@@ -88,16 +88,16 @@ namespace FireForm
         /// </summary>
         public Stream PrintToPDF(List<I1099IntForm> forms, PrintParameters parameters){
 
-            List<List<FieldData>> widgets = new List<List<FieldData>>();
+            List<List<FieldData>> formsData = new List<List<FieldData>>();
 
             foreach (var form in forms)
             {
                 var typed_form = new _5120_LIA_1099INT_2018_IN();
                 typed_form.LoadFromBase(form);
-                widgets.Add(typed_form.ToFieldData());
+                formsData.Add(typed_form.ToFieldData());
             }    
             
-            var form_data = FillFormsData(widgets, FORMS_PER_PAGE, 
+            var form_data = FillFormsData(formsData, FORMS_PER_PAGE, 
                 parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();

@@ -40,7 +40,7 @@ namespace FireForm
             }
             // One recipient per page repeats each recipient on both copies. Otherwise recipients
             // fill the copies in sequence.
-            var outstand = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var pagesData = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             var assembly = Assembly.GetExecutingAssembly();
             using (Stream input = assembly.GetManifestResourceStream(RESOURCE_NAME))
@@ -50,7 +50,7 @@ namespace FireForm
                 // carries the form.
                 var generatePDF = new Generate(input, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 
-                foreach (var formData in outstand)
+                foreach (var formData in pagesData)
                     generatePDF.ApplyDataToPage(formData);
 
                 var filenames = generatePDF.SaveToFiles();
@@ -91,7 +91,7 @@ namespace FireForm
 				formsData.Add(form.ToFieldData());
 
 			}
-			var outstand = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+			var pagesData = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
 			var assembly = Assembly.GetExecutingAssembly();
 			using (Stream input = assembly.GetManifestResourceStream(RESOURCE_NAME))
@@ -99,7 +99,7 @@ namespace FireForm
 
 				var generatePDF = new Generate(input, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 
-				foreach (var formData in outstand)
+				foreach (var formData in pagesData)
 					generatePDF.ApplyDataToPage(formData);
 
 				// The PDF goes to a temp file, is read fully into memory, and the file is deleted.

@@ -31,9 +31,9 @@ namespace FireForm
             var listData = new List<List<FieldData>>();
             foreach (var item in forms)
             {
-                var variation = new Form1099BBacker();
-                variation.LoadFromBase(item);
-                listData.Add(variation.ToFieldData());
+                var convertedForm = new Form1099BBacker();
+                convertedForm.LoadFromBase(item);
+                listData.Add(convertedForm.ToFieldData());
             }
 
             var dataLayer = FillFormsData(listData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
@@ -74,9 +74,9 @@ namespace FireForm
             var listData = new List<List<FieldData>>();
             foreach (var item in forms)
             {
-                var variation = new Form1099BBacker();
-                variation.LoadFromBase(item);
-                listData.Add(variation.ToFieldData());
+                var convertedForm = new Form1099BBacker();
+                convertedForm.LoadFromBase(item);
+                listData.Add(convertedForm.ToFieldData());
             }
 
             var dataLayer = FillFormsData(listData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);

@@ -30,9 +30,9 @@ namespace FireForm
 				List<List<FieldData>> dataForms=new List<List<FieldData>>();
 				foreach (var form in forms)
 				{
-					var L=new  _5166_LPA_1099PATR_2018_OUTPUT();
-					L.LoadFromBase(form);
-					dataForms.Add(L.ToFieldData());
+					var convertedForm=new  _5166_LPA_1099PATR_2018_OUTPUT();
+					convertedForm.LoadFromBase(form);
+					dataForms.Add(convertedForm.ToFieldData());
 				}
 
 				
@@ -78,9 +78,9 @@ namespace FireForm
 				List<List<FieldData>> dataForms = new List<List<FieldData>>();
 				foreach (var form in forms)
 				{
-					var L = new _5166_LPA_1099PATR_2018_OUTPUT();
-					L.LoadFromBase(form);
-					dataForms.Add(L.ToFieldData());
+					var convertedForm = new _5166_LPA_1099PATR_2018_OUTPUT();
+					convertedForm.LoadFromBase(form);
+					dataForms.Add(convertedForm.ToFieldData());
 				}
 
 
@@ -102,10 +102,10 @@ namespace FireForm
 					// returned stream.
 					string tempfile = Path.GetTempFileName();
 					PDFGen.Save(tempfile);
-					var M = new MemoryStream(File.ReadAllBytes(tempfile));
-					M.Position = 0;
+					var memoryStream = new MemoryStream(File.ReadAllBytes(tempfile));
+					memoryStream.Position = 0;
 					File.Delete(tempfile);
-					return M;
+					return memoryStream;
 				}
 			}
 

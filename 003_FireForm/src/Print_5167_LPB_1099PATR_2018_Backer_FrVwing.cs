@@ -30,9 +30,9 @@ namespace FireForm
 				List<List<FieldData>> dataForms=new List<List<FieldData>>();
 				foreach (var form in forms)
 				{
-					var L=new  _5167_LPB_1099PATR_2018_Backer_FrVwing();
-					L.LoadFromBase(form);
-					dataForms.Add(L.ToFieldData());
+					var convertedForm=new  _5167_LPB_1099PATR_2018_Backer_FrVwing();
+					convertedForm.LoadFromBase(form);
+					dataForms.Add(convertedForm.ToFieldData());
 				}
 
 				
@@ -82,9 +82,9 @@ namespace FireForm
 				List<List<FieldData>> dataForms = new List<List<FieldData>>();
 				foreach (var form in forms)
 				{
-					var L = new _5167_LPB_1099PATR_2018_Backer_FrVwing();
-					L.LoadFromBase(form);
-					dataForms.Add(L.ToFieldData());
+					var convertedForm = new _5167_LPB_1099PATR_2018_Backer_FrVwing();
+					convertedForm.LoadFromBase(form);
+					dataForms.Add(convertedForm.ToFieldData());
 				}
 
 
@@ -105,10 +105,10 @@ namespace FireForm
 					// left for the caller to clean up.
 					string tempfile = Path.GetTempFileName();
 					PDFGen.Save(tempfile);
-					var M = new MemoryStream(File.ReadAllBytes(tempfile));
-					M.Position = 0;
+					var memoryStream = new MemoryStream(File.ReadAllBytes(tempfile));
+					memoryStream.Position = 0;
 					File.Delete(tempfile);
-					return M;
+					return memoryStream;
 				}
 			}
 

@@ -58,14 +58,14 @@ namespace FireForm
             /// </summary>
             public List<string> GetListOfResources()
             {
-                    List<string> listo = new List<string>();
+                    List<string> resourceNames = new List<string>();
                     string[] arrResourceFilenames = this.GetType().Assembly.GetManifestResourceNames();
-                     foreach (string nameo in arrResourceFilenames)
+                     foreach (string name in arrResourceFilenames)
                     {
-                            listo.Add(nameo);
-                            Console.WriteLine(nameo);
+                            resourceNames.Add(name);
+                            Console.WriteLine(name);
                     }
-                   return listo;
+                   return resourceNames;
             }
             /// <summary>
             /// Same pipeline as Print, but the saved PDF comes back as an in-memory stream.

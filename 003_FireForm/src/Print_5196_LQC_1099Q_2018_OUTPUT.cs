@@ -17,19 +17,19 @@ namespace FireForm
 
         public void Print(List<IForm1099Qualified> forms, PrintParameters parameters)
         {
-            List<List<FieldData>> arrr = new List<List<FieldData>>();
+            List<List<FieldData>> formsData = new List<List<FieldData>>();
             
             foreach (var form in forms)
             {
                 var outputForm = new Form1099QOutput();
                 outputForm.LoadFromBase(form);
-                arrr.Add(outputForm.ToFieldData());
+                formsData.Add(outputForm.ToFieldData());
             }
 
 
             // Groups field lists into pages before the template is opened; each entry in data
             // fills one page.
-            var data = FillFormsData(arrr, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var data = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             // The template is read by resource name, so RESOURCE_NAME must match the embedded
@@ -71,19 +71,19 @@ namespace FireForm
         /// </summary>
         public Stream PrintToPDF(List<IForm1099Qualified> forms, PrintParameters parameters)
         {
-            List<List<FieldData>> arrr = new List<List<FieldData>>();
+            List<List<FieldData>> formsData = new List<List<FieldData>>();
             
             foreach (var form in forms)
             {
                 var outputForm = new Form1099QOutput();
                 outputForm.LoadFromBase(form);
-                arrr.Add(outputForm.ToFieldData());
+                formsData.Add(outputForm.ToFieldData());
             }
 
 
             // The PDF path uses the same page grouping as Print, so printed and saved output keep
             // the same layout.
-            var data = FillFormsData(arrr, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var data = FillFormsData(formsData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             Stream inputStream = assembly.GetManifestResourceStream(RESOURCE_NAME);

@@ -32,9 +32,9 @@ namespace FireForm
 
             foreach (var form in forms)
             {
-                var imp = new _5210_L3UP_W2_2018_Backer();
-                imp.LoadFromBase(form);
-                data.Add(imp.ToFieldData());
+                var convertedForm = new _5210_L3UP_W2_2018_Backer();
+                convertedForm.LoadFromBase(form);
+                data.Add(convertedForm.ToFieldData());
             }
 
             // The flag only chooses the grouping. With OneRecipientPerPage, each record is
@@ -90,9 +90,9 @@ namespace FireForm
 
             foreach (var form in forms)
             {
-                var imp = new _5210_L3UP_W2_2018_Backer();
-                imp.LoadFromBase(form);
-                data.Add(imp.ToFieldData());
+                var convertedForm = new _5210_L3UP_W2_2018_Backer();
+                convertedForm.LoadFromBase(form);
+                data.Add(convertedForm.ToFieldData());
             }
 
             data = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);

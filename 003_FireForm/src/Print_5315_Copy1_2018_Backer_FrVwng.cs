@@ -54,16 +54,16 @@ namespace FireForm
         /// </summary>
         public List<string> GetListOfResources()
         {
-            var sns = new List<string>();
+            var resourceNames = new List<string>();
 
-            var a = this.GetType().Assembly;
-            string[] resources = a.GetManifestResourceNames();
+            var assembly = this.GetType().Assembly;
+            string[] resources = assembly.GetManifestResourceNames();
             foreach (string s in resources)
             {
-                sns.Add(s);
+                resourceNames.Add(s);
                 Console.WriteLine(s);
             }
-            return sns;
+            return resourceNames;
         }
 
         /// <summary>

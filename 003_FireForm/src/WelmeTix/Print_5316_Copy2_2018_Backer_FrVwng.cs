@@ -30,10 +30,10 @@ namespace WelmeTix
 
             foreach (var item in forms)
             {
-                var jabber = new W2Copy2Backer();
-                jabber.LoadFromBase(item);
+                var convertedForm = new W2Copy2Backer();
+                convertedForm.LoadFromBase(item);
 
-                data.Add(jabber.ToFieldData());
+                data.Add(convertedForm.ToFieldData());
             }
 
 
@@ -59,8 +59,8 @@ namespace WelmeTix
         public List<string> GetListOfResources()
         {
             List<string> resources = new List<string>();
-            var ass = GetType().Assembly;
-            var allResources = ass.GetManifestResourceNames();
+            var assembly = GetType().Assembly;
+            var allResources = assembly.GetManifestResourceNames();
             foreach (var item in allResources)
             {
                 resources.Add(item);
@@ -76,10 +76,10 @@ namespace WelmeTix
 
             foreach (var item in forms)
             {
-                var jabber = new W2Copy2Backer();
-                jabber.LoadFromBase(item);
+                var convertedForm = new W2Copy2Backer();
+                convertedForm.LoadFromBase(item);
 
-                data.Add(jabber.ToFieldData());
+                data.Add(convertedForm.ToFieldData());
             }
 
 
