@@ -48,22 +48,22 @@ namespace FireForm
             // page.
             return new List<FieldData>
             {
-                (FieldData)new FieldDataString { Name = "Account_number_#", Value = Account_number_ },
-                (FieldData)new FieldDataString { Name = "BENEFICIARYS_address_#", Value = BENEFICIARYS_address_ },
-                (FieldData)new FieldDataString { Name = "BENEFICIARYS_Name1_#", Value = BENEFICIARYS_Name1_ },
-                (FieldData)new FieldDataString { Name = "BENEFICIARYS_Name2_#", Value = BENEFICIARYS_Name2_ },
-                (FieldData)new FieldDataString { Name = "BENEFICIARYS_TIN_#", Value = BENEFICIARYS_TIN_ },
-                (FieldData)new FieldDataBool { Name = "CORRECTED_#", Value = CORRECTED_ },
-                (FieldData)new FieldDataDecimal { Name = "Coverdell_ESA_contributions_#", Value = Coverdell_ESA_contributions_ },
-                (FieldData)new FieldDataDecimal { Name = "Rollover_contributions_#", Value = Rollover_contributions_ },
-                (FieldData)new FieldDataString { Name = "TRUSTEES_address1_#", Value = TRUSTEES_address1_ },
-                (FieldData)new FieldDataString { Name = "TRUSTEES_address2_#", Value = TRUSTEES_address2_ },
-                (FieldData)new FieldDataString { Name = "TRUSTEES_name1_#", Value = TRUSTEES_name1_ },
-                (FieldData)new FieldDataString { Name = "TRUSTEES_name2_#", Value = TRUSTEES_name2_ },
-                (FieldData)new FieldDataString { Name = "TRUSTEES_telephone_number_#", Value = TRUSTEES_telephone_number_ },
-                (FieldData)new FieldDataString { Name = "TRUSTEES_TIN_#", Value = TRUSTEES_TIN_ },
-                (FieldData)new FieldDataString { Name = "TRUSTEES_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(TRUSTEES_city_, TRUSTEES_state_, TRUSTEES_country_code_, TRUSTEES_ZIP_code_) },
-                (FieldData)new FieldDataString { Name = "BENEFICIARYS_city_state_country_zip#", Value = "{0}, {1} {3} {2}".Format(BENEFICIARYS_city_, BENEFICIARYS_state_, BENEFICIARYS_country_, BENEFICIARYS_ZIP_) }
+                new FieldDataString { Name = "Account_number_#", Value = Account_number_ },
+                new FieldDataString { Name = "BENEFICIARYS_address_#", Value = BENEFICIARYS_address_ },
+                new FieldDataString { Name = "BENEFICIARYS_Name1_#", Value = BENEFICIARYS_Name1_ },
+                new FieldDataString { Name = "BENEFICIARYS_Name2_#", Value = BENEFICIARYS_Name2_ },
+                new FieldDataString { Name = "BENEFICIARYS_TIN_#", Value = BENEFICIARYS_TIN_ },
+                new FieldDataBool { Name = "CORRECTED_#", Value = CORRECTED_ },
+                new FieldDataDecimal { Name = "Coverdell_ESA_contributions_#", Value = Coverdell_ESA_contributions_ },
+                new FieldDataDecimal { Name = "Rollover_contributions_#", Value = Rollover_contributions_ },
+                new FieldDataString { Name = "TRUSTEES_address1_#", Value = TRUSTEES_address1_ },
+                new FieldDataString { Name = "TRUSTEES_address2_#", Value = TRUSTEES_address2_ },
+                new FieldDataString { Name = "TRUSTEES_name1_#", Value = TRUSTEES_name1_ },
+                new FieldDataString { Name = "TRUSTEES_name2_#", Value = TRUSTEES_name2_ },
+                new FieldDataString { Name = "TRUSTEES_telephone_number_#", Value = TRUSTEES_telephone_number_ },
+                new FieldDataString { Name = "TRUSTEES_TIN_#", Value = TRUSTEES_TIN_ },
+                new FieldDataString { Name = "TRUSTEES_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(TRUSTEES_city_, TRUSTEES_state_, TRUSTEES_country_code_, TRUSTEES_ZIP_code_) },
+                new FieldDataString { Name = "BENEFICIARYS_city_state_country_zip#", Value = "{0}, {1} {3} {2}".Format(BENEFICIARYS_city_, BENEFICIARYS_state_, BENEFICIARYS_country_, BENEFICIARYS_ZIP_) }
             };
         }
 

@@ -37,7 +37,7 @@ namespace FireForm
             foreach(var tmp_form in forms)
             {
                  var form = new Form1098BackFields();
-                 form.LoadFromBase( (I1098Form) tmp_form);
+                 form.LoadFromBase(tmp_form);
                  data_forms.Add(form.ToFieldData());
             }
 
@@ -87,7 +87,7 @@ namespace FireForm
             foreach(var tmp_form in forms)
             {
                  var form = new Form1098BackFields();
-                 form.LoadFromBase( (I1098Form) tmp_form);
+                 form.LoadFromBase(tmp_form);
                  data_forms.Add(form.ToFieldData());
             }
 
