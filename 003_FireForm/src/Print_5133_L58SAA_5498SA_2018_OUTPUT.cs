@@ -86,8 +86,7 @@ namespace FireForm
 			// Save PDF to byte[]
 			var tempFile = System.IO.Path.GetTempFileName();
 			pdf.Save(tempFile);
-			var barr = System.IO.File.ReadAllBytes(tempFile);
-			var ms = new MemoryStream(barr);
+			var ms = new MemoryStream(System.IO.File.ReadAllBytes(tempFile));
 			ms.Position = 0;
 			System.IO.File.Delete(tempFile);
 			return ms;

@@ -27,8 +27,7 @@ namespace TemplateExport
             decryptedBytes = AESThenHMAC.SimpleDecrypt(loadData, _ck, _ak);
 
             var readString = Encoding.UTF8.GetString(decryptedBytes);
-            var ex = readString.DeserializeToExportData();
-            return ex;
+            return readString.DeserializeToExportData();
         }
     }
 
