@@ -40,12 +40,12 @@ namespace FireForm
 
             // The third argument is true for pre-printed stock, and the draft flag comes straight
             // from the parameters.
-            var fg = new Generate(ms, parameters.IsDraft, (parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm));
+            var generator = new Generate(ms, parameters.IsDraft, (parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm));
             foreach (var fd in dataList)
             {
-                fg.ApplyDataToPage(fd);
+                generator.ApplyDataToPage(fd);
             }
-            List<string> files = fg.SaveToFiles();
+            List<string> files = generator.SaveToFiles();
 
             // The offsets only adjust placement on pre-printed stock when printing.
             var pr = new PDFRender.Render(files, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
@@ -82,15 +82,15 @@ namespace FireForm
             Assembly a = System.Reflection.Assembly.GetExecutingAssembly();
             Stream ms = a.GetManifestResourceStream(RESOURCE_NAME);
 
-            var fg = new Generate(ms, parameters.IsDraft, (parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm));
+            var generator = new Generate(ms, parameters.IsDraft, (parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm));
             foreach (var fd in dataList)
             {
-                fg.ApplyDataToPage(fd);
+                generator.ApplyDataToPage(fd);
             }
             // The PDF is saved through a temporary file and copied into memory. The file is
             // deleted before returning, so the caller owns only the in-memory stream.
             var tempfilename = Path.GetTempFileName();
-            fg.Save(tempfilename);
+            generator.Save(tempfilename);
 
             var destFile = new MemoryStream(File.ReadAllBytes(tempfilename));
             // The position is reset to 0 so that readers start at the beginning of the PDF.

@@ -113,12 +113,12 @@ namespace FireForm {
 
             // The temp file is read fully into memory and deleted before returning, so the stream
             // does not depend on the file.
-            var stream_ = Path.GetTempFileName();
-            generate.Save(stream_);
-            var memStream = new MemoryStream(File.ReadAllBytes(stream_));
+            var tempFilePath = Path.GetTempFileName();
+            generate.Save(tempFilePath);
+            var memStream = new MemoryStream(File.ReadAllBytes(tempFilePath));
             // Rewinds so readers start at the first byte without seeking themselves.
             memStream.Position = 0;
-            File.Delete(stream_);
+            File.Delete(tempFilePath);
             return memStream;
         }
 

@@ -104,11 +104,11 @@ namespace FireForm
             }
 
             // The temp file is read into memory and deleted before returning.
-            var stream_ = Path.GetTempFileName();
-            generate.Save(stream_);
-            var memStream = new MemoryStream(File.ReadAllBytes(stream_));
+            var tempFilePath = Path.GetTempFileName();
+            generate.Save(tempFilePath);
+            var memStream = new MemoryStream(File.ReadAllBytes(tempFilePath));
             memStream.Position = 0;
-            File.Delete(stream_);
+            File.Delete(tempFilePath);
             return memStream;
         }
 

@@ -32,17 +32,17 @@ namespace FireForm
             // In OneRecipientPerPage mode, every slot on a page repeats the same record. With
             // FORMS_PER_PAGE at 1, both modes give one page per record.
             var formsData = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
-            var pdf = System.Reflection.Assembly.GetExecutingAssembly();
+            var assembly = System.Reflection.Assembly.GetExecutingAssembly();
             // Returns null if no embedded resource has exactly this name.
-            var PDFData = pdf.GetManifestResourceStream(RESOURCE_NAME);
+            var templateStream = assembly.GetManifestResourceStream(RESOURCE_NAME);
             // The last flag is true only for pre-printed paper. The offsets passed to the renderer
             // below apply to that paper.
-            var pdffg = new PDFGenerate.Generate(PDFData, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+            var generator = new PDFGenerate.Generate(templateStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
             foreach (var frm in formsData)
             {
-                pdffg.ApplyDataToPage(frm);
+                generator.ApplyDataToPage(frm);
             }
-            var files = pdffg.SaveToFiles();
+            var files = generator.SaveToFiles();
             var render = new PDFRender.Render(files, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
             render.PrintPdf();
         }
@@ -78,15 +78,15 @@ namespace FireForm
                 data.Add(frmData.ToFieldData());
             }
             var formsData = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
-            var pdf = System.Reflection.Assembly.GetExecutingAssembly();
-            var PDFData = pdf.GetManifestResourceStream(RESOURCE_NAME);
-            var pdffg = new PDFGenerate.Generate(PDFData, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+            var assembly = System.Reflection.Assembly.GetExecutingAssembly();
+            var templateStream = assembly.GetManifestResourceStream(RESOURCE_NAME);
+            var generator = new PDFGenerate.Generate(templateStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
             foreach (var frm in formsData)
             {
-                pdffg.ApplyDataToPage(frm);
+                generator.ApplyDataToPage(frm);
             }
             var file = System.IO.Path.GetTempFileName();
-            pdffg.Save(file);
+            generator.Save(file);
             // The bytes are read into memory so that the temp file can be deleted before the
             // method returns.
             var memoryStream = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(file));
@@ -102,7 +102,7 @@ namespace FireForm
         /// </summary>
         private List<List<PDFGenerate.FieldData>> FillFormsData(List<List<PDFGenerate.FieldData>> data, int numberOfFormsPerPage, bool sameRecipientPerPage)
         {
-            var fixed_ = new List<List<PDFGenerate.FieldData>>();
+            var filledPages = new List<List<PDFGenerate.FieldData>>();
             List<PDFGenerate.FieldData> current;
             int i;
             PDFGenerate.FieldData renamed;
@@ -126,7 +126,7 @@ namespace FireForm
                             current.Add(renamed);
                         }
                     }
-                    fixed_.Add(current);
+                    filledPages.Add(current);
                 }
             }
             else
@@ -149,7 +149,7 @@ namespace FireForm
                     // s++ restarts numbering at 1.
                     if (s >= numberOfFormsPerPage)
                     {
-                        fixed_.Add(list);
+                        filledPages.Add(list);
                         s = 0;
                         list = new List<PDFGenerate.FieldData>();
                     }
@@ -158,10 +158,10 @@ namespace FireForm
                 // Keeps a last page that is only partly filled.
                 if (list.Count > 0)
                 {
-                    fixed_.Add(list);
+                    filledPages.Add(list);
                 }
             }
-            return fixed_;
+            return filledPages;
         }
     }
 }

@@ -31,17 +31,17 @@ namespace FireForm
             // OneRecipientPerPage copies one record into every slot on its page. At one form per
             // page, this matches the other mode.
             var formsData = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
-            var pdf = System.Reflection.Assembly.GetExecutingAssembly();
+            var assembly = System.Reflection.Assembly.GetExecutingAssembly();
             // Returns null if the embedded resource name does not match exactly.
-            var PDFData = pdf.GetManifestResourceStream(RESOURCE_NAME);
+            var templateStream = assembly.GetManifestResourceStream(RESOURCE_NAME);
             // The last argument marks pre-printed paper. The renderer's offsets adjust placement
             // for that paper.
-            var pdffg = new PDFGenerate.Generate(PDFData, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+            var generator = new PDFGenerate.Generate(templateStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
             foreach (var frm in formsData)
             {
-                pdffg.ApplyDataToPage(frm);
+                generator.ApplyDataToPage(frm);
             }
-            var files = pdffg.SaveToFiles();
+            var files = generator.SaveToFiles();
             var render = new PDFRender.Render(files, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
             render.PrintPdf();
         }
@@ -77,16 +77,16 @@ namespace FireForm
                 data.Add(frmData.ToFieldData());
             }
             var formsData = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
-            var pdf = System.Reflection.Assembly.GetExecutingAssembly();
-            var PDFData = pdf.GetManifestResourceStream(RESOURCE_NAME);
-            var pdffg = new PDFGenerate.Generate(PDFData, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+            var assembly = System.Reflection.Assembly.GetExecutingAssembly();
+            var templateStream = assembly.GetManifestResourceStream(RESOURCE_NAME);
+            var generator = new PDFGenerate.Generate(templateStream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
             foreach (var frm in formsData)
             {
-                pdffg.ApplyDataToPage(frm);
+                generator.ApplyDataToPage(frm);
             }
             // The PDF is written to a temp file, copied into memory, and the file is then deleted.
             var file = System.IO.Path.GetTempFileName();
-            pdffg.Save(file);
+            generator.Save(file);
             var memoryStream = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(file));
             memoryStream.Position = 0;
             System.IO.File.Delete(file);
@@ -99,7 +99,7 @@ namespace FireForm
         /// </summary>
         private List<List<PDFGenerate.FieldData>> FillFormsData(List<List<PDFGenerate.FieldData>> data, int numberOfFormsPerPage, bool sameRecipientPerPage)
         {
-            var fixed_ = new List<List<PDFGenerate.FieldData>>();
+            var filledPages = new List<List<PDFGenerate.FieldData>>();
             List<PDFGenerate.FieldData> current;
             int i;
             PDFGenerate.FieldData renamed;
@@ -123,7 +123,7 @@ namespace FireForm
                             current.Add(renamed);
                         }
                     }
-                    fixed_.Add(current);
+                    filledPages.Add(current);
                 }
             }
             else
@@ -145,7 +145,7 @@ namespace FireForm
                     // of 2, 2 and 1. The slot counter restarts at 1 after each page.
                     if (s >= numberOfFormsPerPage)
                     {
-                        fixed_.Add(list);
+                        filledPages.Add(list);
                         s = 0;
                         list = new List<PDFGenerate.FieldData>();
                     }
@@ -154,10 +154,10 @@ namespace FireForm
                 // Adds the final, partly filled page if one remains.
                 if (list.Count > 0)
                 {
-                    fixed_.Add(list);
+                    filledPages.Add(list);
                 }
             }
-            return fixed_;
+            return filledPages;
         }
     }
 }

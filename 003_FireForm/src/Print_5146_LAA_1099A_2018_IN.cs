@@ -20,9 +20,9 @@ namespace FireForm
 			var list = new List<List<PDFGenerate.FieldData>>();
             foreach (var item in forms)
 			{
-				var h = new _5146_LAA_1099A_2018_IN();
-				h.LoadFromBase(item);
-				list.Add(h.ToFieldData());
+				var convertedForm = new _5146_LAA_1099A_2018_IN();
+				convertedForm.LoadFromBase(item);
+				list.Add(convertedForm.ToFieldData());
 			}
 
 			// With one form per page, both layout modes give one page per recipient.
@@ -62,9 +62,9 @@ namespace FireForm
 			var list = new List<List<PDFGenerate.FieldData>>();
             foreach (var item in forms)
 			{
-				var h = new _5146_LAA_1099A_2018_IN();
-				h.LoadFromBase(item);
-				list.Add(h.ToFieldData());
+				var convertedForm = new _5146_LAA_1099A_2018_IN();
+				convertedForm.LoadFromBase(item);
+				list.Add(convertedForm.ToFieldData());
 			}
 
 			var newData = FillFormsData(list, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);

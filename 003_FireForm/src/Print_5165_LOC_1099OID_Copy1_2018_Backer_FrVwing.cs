@@ -23,9 +23,9 @@ namespace FireForm
             var data = new List<List<FieldData>>();
             foreach (var form in forms)
             {
-                var pf = new Form1099OidBackerData();
-                pf.LoadFromBase(form);
-                data.Add(pf.ToFieldData());
+                var convertedForm = new Form1099OidBackerData();
+                convertedForm.LoadFromBase(form);
+                data.Add(convertedForm.ToFieldData());
             }
 		    // With one slot per page, both branches of FillFormsData give the same result: one
 		    // page per form.
@@ -70,9 +70,9 @@ namespace FireForm
             var data = new List<List<FieldData>>();
             foreach (var form in forms)
             {
-                var pf = new Form1099OidBackerData();
-                pf.LoadFromBase(form);
-                data.Add(pf.ToFieldData());
+                var convertedForm = new Form1099OidBackerData();
+                convertedForm.LoadFromBase(form);
+                data.Add(convertedForm.ToFieldData());
             }
             var result = FillFormsData(data, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
             var assm = System.Reflection.Assembly.GetExecutingAssembly();

@@ -41,16 +41,16 @@ namespace FireForm
             // open until printing is done.
             using (var resource = asm.GetManifestResourceStream(RESOURCE_NAME))
             {
-                var fire = new Generate(resource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+                var generator = new Generate(resource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 
                 // apply data to the pdf
                 foreach (var data in preperedFormsForPage)
                 {
-                    fire.ApplyDataToPage(data);
+                    generator.ApplyDataToPage(data);
                 }
 
                 // save all modified pages to temp files
-                var files = fire.SaveToFiles();
+                var files = generator.SaveToFiles();
 
                 // do actual printing
                 var printer = new Render(files, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
@@ -91,17 +91,17 @@ namespace FireForm
             var asm = System.Reflection.Assembly.GetExecutingAssembly();
             using (var resource = asm.GetManifestResourceStream(RESOURCE_NAME))
             {
-                var fire = new Generate(resource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+                var generator = new Generate(resource, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 
                 // apply data to the pdf
                 foreach (var data in preperedFormsForPage)
                 {
-                    fire.ApplyDataToPage(data);
+                    generator.ApplyDataToPage(data);
                 }
 
                 // save the pdf to a temp file and read it back into memory
                 var tempFile = Path.GetTempFileName();
-                fire.Save(tempFile);
+                generator.Save(tempFile);
                 // The data is read into memory before the temp file is deleted. The caller owns
                 // and disposes the returned stream.
                 var memoryStream = new MemoryStream(File.ReadAllBytes(tempFile));

@@ -224,8 +224,8 @@ namespace FireForm
                 generator.ApplyDataToPage(d);
             var files = generator.SaveToFiles();
                         
-            var sp = new PDFRender.Render(files, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
-            sp.PrintPdf();
+            var renderer = new PDFRender.Render(files, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
+            renderer.PrintPdf();
         }
 
         /// <summary>

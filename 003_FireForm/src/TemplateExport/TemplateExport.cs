@@ -15,8 +15,8 @@ namespace TemplateExport
         {
             var save = data.Serialize();
             var saveData = Encoding.UTF8.GetBytes(save);
-            var aeth = AESThenHMAC.SimpleEncrypt(saveData, _ck, _ak);
-            File.WriteAllBytes(fileName, aeth);
+            var encryptedData = AESThenHMAC.SimpleEncrypt(saveData, _ck, _ak);
+            File.WriteAllBytes(fileName, encryptedData);
         }
 
         public ExportData LoadFromFile(string fileName)
