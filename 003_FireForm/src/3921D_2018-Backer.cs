@@ -33,17 +33,17 @@ namespace FireForm
         /// </summary>
         public void Print(List<IForm3921ExerciseOfOption> forms, PrintParameters parameters)
         {
-            List<List<FieldData>> sffi_trueData = new List<List<FieldData>>();
+            List<List<FieldData>> convertedForms = new List<List<FieldData>>();
             foreach (IForm3921ExerciseOfOption form in forms)
             {
                 var _3921D_2018_Backer = new _3921D_2018_Backer();
                 _3921D_2018_Backer.LoadFromBase(form);
-                sffi_trueData.Add(_3921D_2018_Backer.ToFieldData());
+                convertedForms.Add(_3921D_2018_Backer.ToFieldData());
             }
 
             // Pages are grouped before any PDF work starts, so the grouping rules in FillFormsData
             // decide the page count.
-            var transformedData = FillFormsData(sffi_trueData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var transformedData = FillFormsData(convertedForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             // GetManifestResourceStream returns null when no resource has this name. The stream is
@@ -92,15 +92,15 @@ namespace FireForm
         /// </summary>
         public Stream PrintToPDF(List<IForm3921ExerciseOfOption> forms, PrintParameters parameters)
         {
-            List<List<FieldData>> sffi_trueData = new List<List<FieldData>>();
+            List<List<FieldData>> convertedForms = new List<List<FieldData>>();
             foreach (IForm3921ExerciseOfOption form in forms)
             {
                 var _3921D_2018_Backer = new _3921D_2018_Backer();
                 _3921D_2018_Backer.LoadFromBase(form);
-                sffi_trueData.Add(_3921D_2018_Backer.ToFieldData());
+                convertedForms.Add(_3921D_2018_Backer.ToFieldData());
             }
 
-            var transformedData = FillFormsData(sffi_trueData, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var transformedData = FillFormsData(convertedForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             using (Stream resource = assembly.GetManifestResourceStream(RESOURCE_NAME))

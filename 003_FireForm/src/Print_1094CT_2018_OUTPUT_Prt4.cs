@@ -91,14 +91,14 @@ namespace FireForm
 
             // The PDF goes through a temp file on disk and is read back whole into memory, so the
             // temp file can be deleted before returning.
-            string CreateName = Path.GetTempFileName();
+            string tempFilePath = Path.GetTempFileName();
 
-            pdf.Save(CreateName);
-            MemoryStream finalPDF = new MemoryStream(File.ReadAllBytes(CreateName));
+            pdf.Save(tempFilePath);
+            MemoryStream finalPDF = new MemoryStream(File.ReadAllBytes(tempFilePath));
             // Rewound so callers read the stream from the start.
             finalPDF.Position = 0;
 
-            File.Delete(CreateName);
+            File.Delete(tempFilePath);
             return finalPDF;
         }
 

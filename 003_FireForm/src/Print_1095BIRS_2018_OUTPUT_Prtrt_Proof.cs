@@ -48,16 +48,16 @@ namespace FireForm
 		/// </summary>
 		public List<string> GetListOfResources()
 		{
-			List<string> skippedJunk = new List<string>();
+			List<string> resourceNames = new List<string>();
 			var names = this.GetType().Assembly.GetManifestResourceNames();
 
 			foreach (var name in names)
 			{
-				skippedJunk.Add(name);
+				resourceNames.Add(name);
 				System.Console.WriteLine(name);
 			}
 
-			return skippedJunk;
+			return resourceNames;
 		}
 
 	/// <summary>

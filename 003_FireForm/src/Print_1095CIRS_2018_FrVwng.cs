@@ -16,18 +16,18 @@ namespace FireForm
 
         public void Print(List<IForm1095C> forms, PrintParameters parameters)
         {
-            List<List<FieldData>> modal = new List<List<FieldData>>();
+            List<List<FieldData>> convertedForms = new List<List<FieldData>>();
 
             foreach (IForm1095C f in forms)
             {
                 Form1095C2018Data form = new Form1095C2018Data();
                 form.LoadFromBase(f);
 
-                modal.Add(form.ToFieldData());
+                convertedForms.Add(form.ToFieldData());
             }
 
             // FORMS_PER_PAGE is 1, so either mode yields one page per recipient here.
-            var forms1095 = FillFormsData(modal, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var forms1095 = FillFormsData(convertedForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly _assembly = Assembly.GetExecutingAssembly();
             Stream template = _assembly.GetManifestResourceStream(RESOURCE_NAME);
@@ -63,17 +63,17 @@ namespace FireForm
 
         public Stream PrintToPDF(List<IForm1095C> forms, PrintParameters parameters)
         {
-            List<List<FieldData>> modal = new List<List<FieldData>>();
+            List<List<FieldData>> convertedForms = new List<List<FieldData>>();
 
             foreach (IForm1095C f in forms)
             {
                 Form1095C2018Data form = new Form1095C2018Data();
                 form.LoadFromBase(f);
 
-                modal.Add(form.ToFieldData());
+                convertedForms.Add(form.ToFieldData());
             }
 
-            var forms1095 = FillFormsData(modal, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
+            var forms1095 = FillFormsData(convertedForms, FORMS_PER_PAGE, parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage);
 
             Assembly _assembly = Assembly.GetExecutingAssembly();
             Stream template = _assembly.GetManifestResourceStream(RESOURCE_NAME);

@@ -230,12 +230,12 @@ namespace FireForm
             Stream stream = a.GetManifestResourceStream(RESOURCE_NAME);
             // The draft flag and the pre-printed flag are passed to the generator before any page
             // is added.
-            Generate helper = new Generate(stream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+            Generate generator = new Generate(stream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
             foreach (var formDataFilled in dataFilled)
             {
-                helper.ApplyDataToPage(formDataFilled);
+                generator.ApplyDataToPage(formDataFilled);
             }
-            var fileNames = helper.SaveToFiles();
+            var fileNames = generator.SaveToFiles();
             // The offsets from the parameters are applied when the saved files are rendered, which
             // lines the output up with pre-printed stock.
             Render render = new Render(fileNames, parameters.PrePrintedOffset, parameters.PrePrintedSizeOffset);
@@ -279,16 +279,16 @@ namespace FireForm
             //Print PDF
             Assembly a = Assembly.GetExecutingAssembly();
             Stream stream = a.GetManifestResourceStream(RESOURCE_NAME);
-            Generate helper = new Generate(stream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
+            Generate generator = new Generate(stream, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
             foreach (var formDataFilled in dataFilled)
             {
-                helper.ApplyDataToPage(formDataFilled);
+                generator.ApplyDataToPage(formDataFilled);
             }
 
             // The document is saved to a temporary file and read fully into memory. That lets the
             // file be deleted before returning, so the stream does not depend on it.
             string fileName = System.IO.Path.GetTempFileName();
-            helper.Save(fileName);
+            generator.Save(fileName);
             var memoryStream = new MemoryStream(File.ReadAllBytes(fileName));
             // This resets the position so that a reader starts at the first byte.
             memoryStream.Position = 0;

@@ -139,7 +139,7 @@ namespace FireForm
 			}
 			else
 			{
-				int assistanceCounter = 1;
+				int slot = 1;
 				List<FieldData> page = new List<FieldData>();
 
 				foreach (var f in data)
@@ -149,22 +149,22 @@ namespace FireForm
 						var newField = field.Clone();
 						if (newField.Name.Contains("#"))
 						{
-							newField.Name = newField.Name + assistanceCounter;
+							newField.Name = newField.Name + slot;
 						}
 
 						page.Add(newField);
 					}
 
-					if (assistanceCounter >= numberOfFormsPerPage)
+					if (slot >= numberOfFormsPerPage)
 					{
 						retList.Add(page);
 						// This is reset to 0 because the increment below brings it back to 1 for
 						// the first slot of the next page.
-						assistanceCounter = 0;
+						slot = 0;
 						page = new List<FieldData>();
 					}
 
-					assistanceCounter++;
+					slot++;
 				}
 
 				// Adds the last, partly filled page, so any leftover slots are blank.
