@@ -29,7 +29,7 @@ namespace FireForm
             }
 
             // Fill form fields with proper postfixes if need be.
-            List<List<FieldData>> best = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
+            List<List<FieldData>> pages = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
             // Get reference to embedded PDF resource
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();
@@ -38,7 +38,7 @@ namespace FireForm
             // Prepare PDF for data filling
             Generate pdf = new Generate(pdfTemplate, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 
-            foreach (List<FieldData> recipient in best)
+            foreach (List<FieldData> recipient in pages)
             {
                 pdf.ApplyDataToPage(recipient);
             }
@@ -83,7 +83,7 @@ namespace FireForm
             }
 
             // Fill form fields with proper postfixes if need be.
-            List<List<FieldData>> best = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
+            List<List<FieldData>> pages = FillFormsData(data, FORMS_PER_PAGE, (parameters.FormKind == PrintParameters.FormKindEnum.OneRecipientPerPage));
 
             // Get reference to embedded PDF resource
             var assembly = System.Reflection.Assembly.GetExecutingAssembly();
@@ -92,7 +92,7 @@ namespace FireForm
             // Prepare PDF for data filling
             Generate pdf = new Generate(pdfTemplate, parameters.IsDraft, parameters.PrintType == PrintParameters.PrintTypeEnum.PrePrintedForm);
 
-            foreach (List<FieldData> recipient in best)
+            foreach (List<FieldData> recipient in pages)
             {
                 pdf.ApplyDataToPage(recipient);
             }
@@ -117,7 +117,7 @@ namespace FireForm
         /// </summary>
         private List<List<FieldData>> FillFormsData(List<List<FieldData>> data, int numberOfFormsPerPage, bool sameRecipientPerPage)
         {
-            List<List<FieldData>> best = new List<List<FieldData>>();
+            List<List<FieldData>> pages = new List<List<FieldData>>();
 
             // With sameRecipientPerPage, each recipient gets its own page and its fields are
             // repeated for every form slot, so one recipient fills the whole page.
@@ -143,7 +143,7 @@ namespace FireForm
 
                     }
 
-                    best.Add(current);
+                    pages.Add(current);
                 }
             }
             else
@@ -167,7 +167,7 @@ namespace FireForm
                     // count restarts; with 1 form per page, every recipient closes its own page.
                     if (currentPosition >= numberOfFormsPerPage)
                     {
-                        best.Add(current);
+                        pages.Add(current);
                         // This is set to 0 because the increment below brings it back to 1 for the
                         // next page.
                         currentPosition = 0;
@@ -181,11 +181,11 @@ namespace FireForm
                 // exact multiple of the forms per page.
                 if (current.Count > 0)
                 {
-                    best.Add(current);
+                    pages.Add(current);
                 }
             }
 
-            return best;
+            return pages;
         }
 
 
