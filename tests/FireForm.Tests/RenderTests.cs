@@ -27,15 +27,18 @@ namespace FireForm.Tests
         public void PrintPdf_PrintsOnlyTheChosenPages()
         {
             var file = MakePdf(612, 792, 3, blackPage: 2);
+            var files = new List<string> { file };
 
             var printed = PrintedJob(() => {
-                using (var render = new Render(new List<string> { file }, Point.Empty, Point.Empty))
+                using (var render = new Render(files, Point.Empty, Point.Empty))
                     render.PrintPdf(new List<int> { 1, 3 });
             });
 
             var reader = new PdfReader(printed);
             Assert.Equal(2, reader.NumberOfPages);
             Assert.Equal(new[] { false, false }, new[] { 1, 2 }.Select(page => IsBlack(printed, page)));
+            // The caller's list still names its own file, not the page images made from it.
+            Assert.Equal(new[] { file }, files);
         }
 
         /// <summary>
@@ -82,15 +85,20 @@ namespace FireForm.Tests
             Assert.Equal(landscape, size.Width > size.Height);
         }
 
+        /// <summary>
+        /// A page whose size is not in whole points (A4, "595.276 x 841.89 pts") prints.
+        /// </summary>
         [Fact]
-        public void PageSizeNotInWholePoints_IsRefused()
+        public void PageSizeNotInWholePoints_Prints()
         {
-            var file = MakePdf(612.5f, 792, 1, blackPage: 0);
-            try {
-                Assert.Throws<FormatException>(() => new Render(new List<string> { file }, Point.Empty, Point.Empty));
-            } finally {
-                File.Delete(file);
-            }
+            var file = MakePdf(595.276f, 841.89f, 1, blackPage: 0);
+
+            var printed = PrintedJob(() => {
+                using (var render = new Render(new List<string> { file }, Point.Empty, Point.Empty))
+                    render.PrintPdf();
+            });
+
+            Assert.Equal(1, new PdfReader(printed).NumberOfPages);
         }
 
         [Fact]

@@ -29,7 +29,7 @@ using NReco.PdfRenderer;
 					MemoryStream ms = new MemoryStream ();
 					pr.Source = pdfViewer.DocumentStream;
 					pr.Render (ms);
-					Image img = Image.FromStream (ms);
+					Image img = new Bitmap (Image.FromStream (ms));
 					// Handlers are attached in page order and every handler fires on every page
 					// event; only the handler of the page being printed draws.
 					printDocument.PrintPage += delegate(object sender, PrintPageEventArgs e) {
@@ -59,8 +59,8 @@ using NReco.PdfRenderer;
 
 						e.Graphics.DrawImage (img, imageRect);
 					};
-					// The image was decoded from this stream, and GDI+ may need it kept open for
-					// the image to stay usable.
+					// The image is a copy of the one decoded from this stream, so it stays usable
+					// once the stream is closed.
 					ms.Dispose ();
 					pdfViewer.Dispose ();
 				}

@@ -70,7 +70,7 @@ namespace PDFRender
         {
             preProcessed = true;
             SetLicense();
-            _sourcePdfFiles = sourcePdfFiles;
+            _sourcePdfFiles = new List<string>(sourcePdfFiles);
             _pdfToImg = new PdfToImageConverter();
             var pdfInfo = new PdfInfo();
             var pdfInformation = pdfInfo.GetPdfInfo(_sourcePdfFiles[0]);
@@ -112,6 +112,7 @@ namespace PDFRender
                     Image img = pdfToImg.GenerateImage(processItem.PdfFilename, pageNumber + 1);
                     string outputFilename = Path.GetTempFileName();
                     img.Save(outputFilename);
+                    img.Dispose();
                     processItem.ImageFilenames.Add(outputFilename);
                 }
             });
@@ -265,22 +266,25 @@ namespace PDFRender
 
         private Image TrimImage(Image source, int x, int y, int width, int height)
         {
-            var bmpSource = new Bitmap(source);
-            // The rectangle starts 6 px inside (x, y) and ends exactly at the page size in pixels:
-            // (x + 6) + (width - x - 6) = width. Clone throws if this exceeds the bitmap.
-            var rectt = new Rectangle(x + 6, y + 6, width - x - 6, height - y - 6);
-            return bmpSource.Clone(rectt, bmpSource.PixelFormat);
+            using (var bmpSource = new Bitmap(source))
+            {
+                // The rectangle starts 6 px inside (x, y) and ends exactly at the page size in pixels:
+                // (x + 6) + (width - x - 6) = width. Clone throws if this exceeds the bitmap.
+                var rectt = new Rectangle(x + 6, y + 6, width - x - 6, height - y - 6);
+                return bmpSource.Clone(rectt, bmpSource.PixelFormat);
+            }
         }
 
         /// <summary>
         /// Expects text such as "612 x 792 pts", which splits into 612, x, 792, pts and gives 2550
-        /// x 3300 at 300 dpi. A non-integer size makes Convert.ToInt32 throw.
+        /// x 3300 at 300 dpi. A fractional size such as A4's "595.276 x 841.89 pts" is cut to whole
+        /// points.
         /// </summary>
         private Point PointFromPageSize(string pageSize)
         {
             var pageSizeSplit = pageSize.Split(' ');
-            var width = Convert.ToInt32(pageSizeSplit[0]);
-            var height = Convert.ToInt32(pageSizeSplit[2]);
+            var width = (int)Convert.ToDouble(pageSizeSplit[0], System.Globalization.CultureInfo.InvariantCulture);
+            var height = (int)Convert.ToDouble(pageSizeSplit[2], System.Globalization.CultureInfo.InvariantCulture);
             if (pageSizeSplit[3] != "pts")
                 throw new Exception("PDF page not in points");
 
