@@ -50,7 +50,7 @@ namespace FireForm
         public string State_identification_b_ { get; set; }
         public decimal? State_tax_withheld_a_ { get; set; }
         public decimal? State_tax_withheld_b_ { get; set; }
-        public long? Tax_exempt_credit_CUSIP_ { get; set; }
+        public string Tax_exempt_credit_CUSIP_ { get; set; }
         public decimal? Tax_exempt_interest_ { get; set; }
         public bool? VOID_ { get; set; }
         public string PAYERS_city_ { get; set; }
@@ -246,7 +246,7 @@ namespace FireForm
                     Name = "State_tax_withheld_b_#",
                     Value = this.State_tax_withheld_b_,
                 },
-                new FieldDataInt()
+                new FieldDataString()
                 {
                     Name = "Tax_exempt_credit_CUSIP_#",
                     Value = this.Tax_exempt_credit_CUSIP_,

@@ -195,9 +195,9 @@ namespace FireForm
 					set;
 		}
 		/// <summary>
-		/// Held as a whole number and emitted through FieldDataInt.
+		/// Held as text and emitted through FieldDataString.
 		/// </summary>
-		public long? Tax_exempt_credit_CUSIP_
+		public string Tax_exempt_credit_CUSIP_
 		{
 					get;
 					set;
@@ -311,7 +311,7 @@ namespace FireForm
 					new FieldDataString() { Name = "State_identification_b_#", Value = State_identification_b_ },
 					new FieldDataDecimal() { Name = "State_tax_withheld_a_#", Value = State_tax_withheld_a_ },
 					new FieldDataDecimal() { Name = "State_tax_withheld_b_#", Value = State_tax_withheld_b_ },
-					new FieldDataInt() { Name = "Tax_exempt_credit_CUSIP_#", Value = Tax_exempt_credit_CUSIP_ },
+					new FieldDataString() { Name = "Tax_exempt_credit_CUSIP_#", Value = Tax_exempt_credit_CUSIP_ },
 					new FieldDataDecimal() { Name = "Tax_exempt_interest_#", Value = Tax_exempt_interest_ },
 					new FieldDataString() { Name = "PAYERS_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(PAYERS_city_, PAYERS_state_, PAYERS_country_, PAYERS_postal_code_) },
 					new FieldDataString() { Name = "RECIPIENTS_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(RECIPIENTS_city_, RECIPIENTS_state_, RECIPIENTS_country_, RECIPIENTS_postal_code_) }
@@ -800,7 +800,7 @@ namespace FireForm
 					get;
 					set;
 		}
-		public long? Tax_exempt_credit_CUSIP_
+		public string Tax_exempt_credit_CUSIP_
 		{
 					get;
 					set;

@@ -537,6 +537,7 @@ namespace FireForm
 			fieldData.Add(new FieldDataString() { Name = "Covered_Suffix4_#", Value = this.Covered_Suffix4_ });
 			fieldData.Add(new FieldDataString() { Name = "Covered_Suffix5_#", Value = this.Covered_Suffix5_ });
 			fieldData.Add(new FieldDataString() { Name = "Covered_Suffix6_#", Value = this.Covered_Suffix6_ });
+			fieldData.Add(new FieldDataBool() { Name = "Covered_individuals_#", Value = this.Covered_individuals_ });
 			fieldData.Add(new FieldDataString() { Name = "Dec_Coverage_#", Value = this.Dec_Coverage_ });
 			fieldData.Add(new FieldDataBool() { Name = "Dec1_#", Value = this.Dec1_ });
 			fieldData.Add(new FieldDataBool() { Name = "Dec2_#", Value = this.Dec2_ });

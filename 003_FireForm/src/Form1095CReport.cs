@@ -559,6 +559,7 @@ namespace FireForm
             result.Add(new PDFGenerate.FieldDataString() { Name = "Covered_Suffix4_#", Value = Covered_Suffix4_});
             result.Add(new PDFGenerate.FieldDataString() { Name = "Covered_Suffix5_#", Value = Covered_Suffix5_});
             result.Add(new PDFGenerate.FieldDataString() { Name = "Covered_Suffix6_#", Value = Covered_Suffix6_});
+            result.Add(new PDFGenerate.FieldDataBool() { Name = "Covered_individuals_#", Value = Covered_individuals_});
             result.Add(new PDFGenerate.FieldDataString() { Name = "Dec_Coverage_#", Value = Dec_Coverage_});
             result.Add(new PDFGenerate.FieldDataBool() { Name = "Dec1_#", Value = Dec1_});
             result.Add(new PDFGenerate.FieldDataBool() { Name = "Dec2_#", Value = Dec2_});

@@ -50,7 +50,7 @@ namespace FireForm
         public string State_a1_ { get; set; }
         public string State_identification_a_ { get; set; }
         public decimal? State_tax_withheld_a_ { get; set; }
-        public long? Tax_exempt_credit_CUSIP_ { get; set; }
+        public string Tax_exempt_credit_CUSIP_ { get; set; }
         public string State_b1_ { get; set; }
         public string State_identification_b_ { get; set; }
         public decimal? State_tax_withheld_b_ { get; set; }

@@ -51,7 +51,7 @@ namespace FireForm
         public string State_identification_b_ { get; set; }
         public decimal? State_tax_withheld_a_ { get; set; }
         public decimal? State_tax_withheld_b_ { get; set; }
-        public long? Tax_exempt_credit_CUSIP_ { get; set; }
+        public string Tax_exempt_credit_CUSIP_ { get; set; }
         public decimal? Tax_exempt_interest_ { get; set; }
         public bool? VOID_ { get; set; }
 
@@ -111,7 +111,7 @@ namespace FireForm
                 new PDFGenerate.FieldDataString(){Name = "State_identification_b_#", Value = State_identification_b_},
                 new PDFGenerate.FieldDataDecimal(){Name = "State_tax_withheld_a_#", Value = State_tax_withheld_a_},
                 new PDFGenerate.FieldDataDecimal(){Name = "State_tax_withheld_b_#", Value = State_tax_withheld_b_},
-                new PDFGenerate.FieldDataInt(){Name = "Tax_exempt_credit_CUSIP_#", Value = Tax_exempt_credit_CUSIP_},
+                new PDFGenerate.FieldDataString(){Name = "Tax_exempt_credit_CUSIP_#", Value = Tax_exempt_credit_CUSIP_},
                 new PDFGenerate.FieldDataDecimal(){Name = "Tax_exempt_interest_#", Value = Tax_exempt_interest_},
                 new PDFGenerate.FieldDataBool(){Name = "VOID_#", Value = VOID_},
                 new PDFGenerate.FieldDataString(){Name = "PAYERS_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(PAYERS_city_, PAYERS_state_, PAYERS_country_, PAYERS_postal_code_)},

@@ -179,6 +179,11 @@ namespace FireForm
             });
             data.Add(new PDFGenerate.FieldDataString()
             {
+                Name = "PAYERS_address2_#",
+                Value = this.PAYERS_address2_,
+            });
+            data.Add(new PDFGenerate.FieldDataString()
+            {
                 Name = "PAYERS_Name1_#",
                 Value = this.PAYERS_Name1_,
             });

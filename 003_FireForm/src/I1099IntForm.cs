@@ -156,10 +156,9 @@ namespace FireForm
         { get; set; }
 
         /// <summary>
-        /// A long, not a string, so any leading zeros are lost and non-digit characters cannot be
-        /// stored.
+        /// Text, not a number, so the letters and leading zeros of a CUSIP number are kept.
         /// </summary>
-        long? Tax_exempt_credit_CUSIP_
+        string Tax_exempt_credit_CUSIP_
         { get; set; }
 
         decimal? Tax_exempt_interest_

@@ -115,6 +115,7 @@ namespace FireForm
             data.Add(new FieldDataString() { Name = "INSUREDS_TIN_#",Value = INSUREDS_TIN_});
             data.Add(new FieldDataDecimal() { Name = "Longterm_care_benefits_#",Value = Longterm_care_benefits_ });
             data.Add(new FieldDataString() { Name = "PAYERS_address1_#",Value = PAYERS_address1_});
+            data.Add(new FieldDataString() { Name = "PAYERS_address2_#",Value = PAYERS_address2_});
             data.Add(new FieldDataString() { Name = "PAYERS_Name1_#",Value = PAYERS_Name1_});
             data.Add(new FieldDataString() { Name = "PAYERS_Name2_#",Value = PAYERS_Name2_});
             data.Add(new FieldDataString() { Name = "PAYERS_telephone_no_#",Value = PAYERS_telephone_no_});

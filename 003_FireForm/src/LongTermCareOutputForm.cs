@@ -113,6 +113,7 @@ using System.Collections.Generic;
             fieldData.Add(new PDFGenerate.FieldDataString() { Name = "INSUREDS_TIN_#", Value = this.INSUREDS_TIN_ });
             fieldData.Add(new PDFGenerate.FieldDataDecimal() { Name = "Longterm_care_benefits_#", Value = this.Longterm_care_benefits_ });
             fieldData.Add(new PDFGenerate.FieldDataString() { Name = "PAYERS_address1_#", Value = this.PAYERS_address1_ });
+            fieldData.Add(new PDFGenerate.FieldDataString() { Name = "PAYERS_address2_#", Value = this.PAYERS_address2_ });
             fieldData.Add(new PDFGenerate.FieldDataString() { Name = "PAYERS_Name1_#", Value = this.PAYERS_Name1_ });
             fieldData.Add(new PDFGenerate.FieldDataString() { Name = "PAYERS_Name2_#", Value = this.PAYERS_Name2_ });
             fieldData.Add(new PDFGenerate.FieldDataString() { Name = "PAYERS_telephone_no_#", Value = this.PAYERS_telephone_no_ });

@@ -66,6 +66,7 @@ namespace FireForm
       list.Add(new PDFGenerate.FieldDataString() { Name = "INSUREDS_TIN_#", Value = INSUREDS_TIN_ });
       list.Add(new PDFGenerate.FieldDataDecimal() { Name = "Longterm_care_benefits_#", Value = Longterm_care_benefits_ });
       list.Add(new PDFGenerate.FieldDataString() { Name = "PAYERS_address1_#", Value = PAYERS_address1_ });
+      list.Add(new PDFGenerate.FieldDataString() { Name = "PAYERS_address2_#", Value = PAYERS_address2_ });
       list.Add(new PDFGenerate.FieldDataString() { Name = "PAYERS_Name1_#", Value = PAYERS_Name1_ });
       list.Add(new PDFGenerate.FieldDataString() { Name = "PAYERS_Name2_#", Value = PAYERS_Name2_ });
       list.Add(new PDFGenerate.FieldDataString() { Name = "PAYERS_telephone_no_#", Value = PAYERS_telephone_no_ });

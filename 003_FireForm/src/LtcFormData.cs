@@ -115,6 +115,7 @@ namespace FireForm
             resultList.Add(new FieldDataString { Name = "INSUREDS_TIN_#", Value = this.INSUREDS_TIN_ });
             resultList.Add(new FieldDataDecimal { Name = "Longterm_care_benefits_#", Value = this.Longterm_care_benefits_ });
             resultList.Add(new FieldDataString { Name = "PAYERS_address1_#", Value = this.PAYERS_address1_ });
+            resultList.Add(new FieldDataString { Name = "PAYERS_address2_#", Value = this.PAYERS_address2_ });
 
             resultList.Add(new FieldDataString { Name = "PAYERS_Name1_#", Value = this.PAYERS_Name1_ });
             resultList.Add(new FieldDataString { Name = "PAYERS_Name2_#", Value = this.PAYERS_Name2_ });

@@ -332,6 +332,12 @@ namespace FireForm
 
             result.Add( new PDFGenerate.FieldDataString
             {
+                Name = "PAYERS_address2_#",
+                Value = PAYERS_address2_,
+            });
+
+            result.Add( new PDFGenerate.FieldDataString
+            {
                 Name = "PAYERS_Name1_#",
                 Value = PAYERS_Name1_,
             });

@@ -139,21 +139,20 @@ namespace FireForm
     [ImportFieldName(Name = "F12a")]
     public string State_a1_ { get; set; }
 
-    [ImportFieldName(Name = "F13a")]
+    [ImportFieldName(Name = "F12b")]
     public string State_b1_ { get; set; }
 
     /// <summary>
-    /// The import code F14a feeds this identification field while F12b feeds the b identification
-    /// and F13b the a withholding; the codes do not follow the a/b naming, so check the import
-    /// layout before renumbering.
+    /// Box 12 is the state, box 13 the state identification and box 14 the state tax withheld;
+    /// the a and b codes of each box feed the first and second state rows.
     /// </summary>
-    [ImportFieldName(Name = "F14a")]
+    [ImportFieldName(Name = "F13a")]
     public string State_identification_a_ { get; set; }
 
-    [ImportFieldName(Name = "F12b")]
+    [ImportFieldName(Name = "F13b")]
     public string State_identification_b_ { get; set; }
 
-    [ImportFieldName(Name = "F13b")]
+    [ImportFieldName(Name = "F14a")]
     public decimal? State_tax_withheld_a_ { get; set; }
 
     [ImportFieldName(Name = "F14b")]

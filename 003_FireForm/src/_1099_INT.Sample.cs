@@ -116,10 +116,10 @@ namespace FireForm
 		[ImportFieldName(Name = "F17b")]
 		public decimal? State_tax_withheld_b_ { get; set; }
 		/// <summary>
-		/// Stored as a whole number, so an imported value containing letters cannot be held here.
+		/// Stored as text, so an imported value containing letters or leading zeros is kept.
 		/// </summary>
 		[ImportFieldName(Name = "F14")]
-		public long? Tax_exempt_credit_CUSIP_ { get; set; }
+		public string Tax_exempt_credit_CUSIP_ { get; set; }
 		[ImportFieldName(Name = "F8")]
 		public decimal? Tax_exempt_interest_ { get; set; }
 		[ImportFieldName(Name = "IsVoid")]

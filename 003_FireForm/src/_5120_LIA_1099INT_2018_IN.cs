@@ -120,10 +120,10 @@ namespace FireForm
         public decimal? State_tax_withheld_b_ { get; set; }
 
         /// <summary>
-        /// This is a long? but it is passed through FieldDataInt in ToFieldData. Its value travels
-        /// as a number, not as text.
+        /// This is passed through FieldDataString in ToFieldData. Its value travels as text, not
+        /// as a number.
         /// </summary>
-        public long? Tax_exempt_credit_CUSIP_ { get; set; }
+        public string Tax_exempt_credit_CUSIP_ { get; set; }
 
         public decimal? Tax_exempt_interest_ { get; set; }
 
@@ -188,7 +188,7 @@ namespace FireForm
               ,new FieldDataString() { Name = "State_identification_b_#", Value = this.State_identification_b_ }
               ,new FieldDataDecimal() { Name = "State_tax_withheld_a_#", Value = this.State_tax_withheld_a_ }
               ,new FieldDataDecimal() { Name = "State_tax_withheld_b_#", Value = this.State_tax_withheld_b_ }
-              ,new FieldDataInt() { Name = "Tax_exempt_credit_CUSIP_#", Value = this.Tax_exempt_credit_CUSIP_ }
+              ,new FieldDataString() { Name = "Tax_exempt_credit_CUSIP_#", Value = this.Tax_exempt_credit_CUSIP_ }
               ,new FieldDataDecimal() { Name = "Tax_exempt_interest_#", Value = this.Tax_exempt_interest_ }
               ,new FieldDataBool() { Name = "VOID_#", Value = this.VOID_ }
             };

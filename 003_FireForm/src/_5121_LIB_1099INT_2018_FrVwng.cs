@@ -48,7 +48,7 @@ namespace FireForm
 			public string State_identification_b_ { get; set; }
 			public Nullable<decimal> State_tax_withheld_a_ { get; set; }
 			public Nullable<decimal> State_tax_withheld_b_ { get; set; }
-			public Nullable<long> Tax_exempt_credit_CUSIP_ { get; set; }
+			public string Tax_exempt_credit_CUSIP_ { get; set; }
 			public Nullable<decimal> Tax_exempt_interest_ { get; set; }
 			public Nullable<bool> VOID_ { get; set; }
 
@@ -122,7 +122,7 @@ namespace FireForm
 				new FieldDataString() { Name = @"State_identification_b_#", Value = State_identification_b_}, 
 				new FieldDataDecimal() { Name = @"State_tax_withheld_a_#", Value = State_tax_withheld_a_}, 
 				new FieldDataDecimal() { Name = @"State_tax_withheld_b_#", Value = State_tax_withheld_b_}, 
-				new FieldDataInt() { Name = @"Tax_exempt_credit_CUSIP_#", Value = Tax_exempt_credit_CUSIP_}, 
+				new FieldDataString() { Name = @"Tax_exempt_credit_CUSIP_#", Value = Tax_exempt_credit_CUSIP_}, 
 				new FieldDataDecimal() { Name = @"Tax_exempt_interest_#", Value = Tax_exempt_interest_}, 
                 new FieldDataString() { Name = @"PAYERS_city_state_country_zip_#", Value = Extension.Format("{0}, {1} {3} {2}", new object[] { PAYERS_city_, PAYERS_state_, PAYERS_country_, PAYERS_postal_code_ })}, 
 

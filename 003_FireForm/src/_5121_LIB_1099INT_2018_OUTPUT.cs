@@ -52,7 +52,7 @@ namespace FireForm
 		public string State_identification_b_ { get; set; }
 		public decimal? State_tax_withheld_a_ { get; set; }
 		public decimal? State_tax_withheld_b_ { get; set; }
-		public long? Tax_exempt_credit_CUSIP_ { get; set; }
+		public string Tax_exempt_credit_CUSIP_ { get; set; }
 		public decimal? Tax_exempt_interest_ { get; set; }
 		public bool? VOID_ { get; set; }
 		public string PAYERS_city_ { get; set; }
@@ -113,7 +113,7 @@ namespace FireForm
 			new FieldDataString(){ Name = "State_identification_b_#", Value = this.State_identification_b_ },
 			new FieldDataDecimal(){ Name = "State_tax_withheld_a_#", Value = this.State_tax_withheld_a_ },
 			new FieldDataDecimal(){ Name = "State_tax_withheld_b_#", Value = this.State_tax_withheld_b_ },
-			new FieldDataInt(){ Name = "Tax_exempt_credit_CUSIP_#", Value = this.Tax_exempt_credit_CUSIP_ },
+			new FieldDataString(){ Name = "Tax_exempt_credit_CUSIP_#", Value = this.Tax_exempt_credit_CUSIP_ },
 			new FieldDataDecimal(){ Name = "Tax_exempt_interest_#", Value = this.Tax_exempt_interest_ },
 			new FieldDataString(){ Name = "PAYERS_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(this.PAYERS_city_, this.PAYERS_state_, this.PAYERS_country_, this.PAYERS_postal_code_) },
 			new FieldDataString(){ Name = "RECIPIENTS_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(this.RECIPIENTS_city_, this.RECIPIENTS_state_, this.RECIPIENTS_country_, this.RECIPIENTS_postal_code_) }

@@ -105,9 +105,9 @@ namespace FireForm
         public System.Decimal? State_tax_withheld_b_ { get; set; }
 
         /// <summary>
-        /// Written through FieldDataInt, so it holds a whole number only.
+        /// Written through FieldDataString, so letters and leading zeros are kept.
         /// </summary>
-        public System.Int64? Tax_exempt_credit_CUSIP_ { get; set; }
+        public string Tax_exempt_credit_CUSIP_ { get; set; }
 
         public System.Decimal? Tax_exempt_interest_ { get; set; }
 
@@ -182,7 +182,7 @@ namespace FireForm
                 new FieldDataString { Name = "State_identification_b_#", Value = State_identification_b_ },
                 new FieldDataDecimal { Name = "State_tax_withheld_a_#", Value = State_tax_withheld_a_ },
                 new FieldDataDecimal { Name = "State_tax_withheld_b_#", Value = State_tax_withheld_b_ },
-                new FieldDataInt { Name = "Tax_exempt_credit_CUSIP_#", Value = Tax_exempt_credit_CUSIP_ },
+                new FieldDataString { Name = "Tax_exempt_credit_CUSIP_#", Value = Tax_exempt_credit_CUSIP_ },
                 new FieldDataDecimal { Name = "Tax_exempt_interest_#", Value = Tax_exempt_interest_ },
                 new FieldDataBool { Name = "VOID_#", Value = VOID_ },
                 new FieldDataString { Name = "PAYERS_city_state_country_zip_#", Value = "{0}, {1} {3} {2}".Format(PAYERS_city_, PAYERS_state_, PAYERS_country_, PAYERS_postal_code_) },

@@ -72,6 +72,7 @@ namespace FireForm
             output.Add(new FieldDataString { Name = "INSUREDS_TIN_#", Value = INSUREDS_TIN_});
             output.Add(new FieldDataDecimal { Name = "Longterm_care_benefits_#", Value = Longterm_care_benefits_});
             output.Add(new FieldDataString { Name = "PAYERS_address1_#", Value = PAYERS_address1_});
+            output.Add(new FieldDataString { Name = "PAYERS_address2_#", Value = PAYERS_address2_});
             output.Add(new FieldDataString { Name = "PAYERS_Name1_#", Value = PAYERS_Name1_});
             output.Add(new FieldDataString { Name = "PAYERS_Name2_#", Value = PAYERS_Name2_});
             output.Add(new FieldDataString { Name = "PAYERS_telephone_no_#", Value = PAYERS_telephone_no_});

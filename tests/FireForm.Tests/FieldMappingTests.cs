@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
+using System.Text.RegularExpressions;
 using PDFGenerate;
 using Xunit;
 
@@ -53,6 +54,68 @@ namespace FireForm.Tests
             }
             Assert.True(empty.Count == 0, layout.Name + ": " + string.Join(" ", empty));
         }
+
+        /// <summary>
+        /// A value that the form's input layout prints reaches every layout whose records print its
+        /// neighbour: the payer's second address line (1099-LTC), the self-insured box (1095-C),
+        /// a CUSIP number with letters and a leading zero (1099-INT).
+        /// </summary>
+        [Theory]
+        [InlineData("PAYERS_address2_", "Suite 9", "PAYERS_address1_#")]
+        [InlineData("Covered_individuals_", true, "Covered_FirstName1_#")]
+        [InlineData("Tax_exempt_credit_CUSIP_", "037833AB1", "Tax_exempt_credit_CUSIP_#")]
+        public void LoadedValueReachesItsField(string member, object value, string neighbour)
+        {
+            var missing = new List<string>();
+            var layouts = 0;
+            foreach (var layout in Layouts().Select(row => FireFormAssembly.GetType((string) row[0])))
+            {
+                var formInterface = FormInterface(layout);
+                var property = formInterface.GetProperty(member);
+                if (property == null)
+                    continue;
+                var form = Filled(FireFormAssembly.GetTypes().Single(t => t.IsClass && !t.IsAbstract && formInterface.IsAssignableFrom(t)), formInterface);
+                property.SetValue(form, value);
+                foreach (var recordClass in RecordClasses(layout.GetMethod("PrintToPDF"), formInterface))
+                {
+                    var record = Activator.CreateInstance(recordClass, true);
+                    recordClass.GetMethod("LoadFromBase", new[] { formInterface }).Invoke(record, new[] { form });
+                    var fields = ((IEnumerable<FieldData>) recordClass.GetMethod("ToFieldData", Type.EmptyTypes).Invoke(record, null)).ToList();
+                    if (!fields.Any(f => f.Name == neighbour))
+                        continue;
+                    layouts++;
+                    if (!fields.Any(f => f.Name == member + "#" && value.Equals(f.GetType().GetProperty("Value").GetValue(f))))
+                        missing.Add(layout.Name);
+                }
+            }
+            Assert.NotEqual(0, layouts);
+            Assert.Empty(missing);
+        }
+
+        /// <summary>
+        /// The a and b members of a box (its first and second state rows) are imported from that
+        /// box's "a" and "b" codes.
+        /// </summary>
+        [Fact]
+        public void ImportCodesOfARowPairShareTheirBox()
+        {
+            var wrong = new List<string>();
+            foreach (var type in FireFormAssembly.GetTypes())
+                foreach (var rowA in type.GetProperties())
+                {
+                    var name = Regex.Match(rowA.Name, "^(.*)([aA])(1?_)$");
+                    var rowB = name.Success ? type.GetProperty(name.Groups[1].Value + (name.Groups[2].Value == "a" ? "b" : "B") + name.Groups[3].Value) : null;
+                    var codeA = rowB == null ? null : BoxCode(rowA);
+                    var codeB = rowB == null ? null : BoxCode(rowB);
+                    if (codeA != null && codeB != null && (!codeA.EndsWith("a") || codeB != codeA.TrimEnd('a') + "b"))
+                        wrong.Add(type.Name + "." + rowA.Name + " " + codeA + ", " + rowB.Name + " " + codeB);
+                }
+            Assert.Empty(wrong);
+        }
+
+        /// <summary>The member's import code of the form F&lt;box&gt;a or F&lt;box&gt;b, if any.</summary>
+        private static string BoxCode(PropertyInfo property) => property.GetCustomAttributes(typeof(ImportFieldNameAttribute), false)
+            .Cast<ImportFieldNameAttribute>().Select(a => a.Name).FirstOrDefault(code => Regex.IsMatch(code, "^F[0-9]+[ab]$"));
 
         /// <summary>IXxx of a public PrintToPDF(List&lt;IXxx&gt;, PrintParameters).</summary>
         private static Type FormInterface(Type layout)

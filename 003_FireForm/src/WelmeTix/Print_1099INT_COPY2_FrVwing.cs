@@ -46,7 +46,7 @@ class Form1099IntCopy2Data
     public string State_identification_b_ { get; set; }
     public decimal? State_tax_withheld_a_ { get; set; }
     public decimal? State_tax_withheld_b_ { get; set; }
-    public long? Tax_exempt_credit_CUSIP_ { get; set; }
+    public string Tax_exempt_credit_CUSIP_ { get; set; }
     public decimal? Tax_exempt_interest_ { get; set; }
     public bool? VOID_ { get; set; }
 
@@ -104,7 +104,7 @@ class Form1099IntCopy2Data
             new FieldDataString { Name = "State_identification_b_#", Value = State_identification_b_ },
             new FieldDataDecimal { Name = "State_tax_withheld_a_#", Value = State_tax_withheld_a_ },
             new FieldDataDecimal { Name = "State_tax_withheld_b_#", Value = State_tax_withheld_b_ },
-            new FieldDataInt { Name = "Tax_exempt_credit_CUSIP_#", Value =  Tax_exempt_credit_CUSIP_ },
+            new FieldDataString { Name = "Tax_exempt_credit_CUSIP_#", Value =  Tax_exempt_credit_CUSIP_ },
             new FieldDataDecimal { Name = "Tax_exempt_interest_#", Value = Tax_exempt_interest_ },
             new FieldDataString {
                 Name = "PAYERS_city_state_country_zip_#",
