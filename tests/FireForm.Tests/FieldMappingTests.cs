@@ -38,18 +38,14 @@ namespace FireForm.Tests
         {
             var layout = FireFormAssembly.GetType(layoutName);
             var formInterface = FormInterface(layout);
-            var formClass = FireFormAssembly.GetTypes().Single(t => t.IsClass && !t.IsAbstract && formInterface.IsAssignableFrom(t));
-            var form = Filled(formClass, formInterface);
+            var form = Filled(formInterface);
 
             var records = RecordClasses(layout.GetMethod("PrintToPDF"), formInterface).ToList();
             Assert.NotEmpty(records);
             var empty = new List<string>();
             foreach (var recordClass in records)
             {
-                var record = Activator.CreateInstance(recordClass, true);
-                recordClass.GetMethod("LoadFromBase", new[] { formInterface }).Invoke(record, new[] { form });
-                var fields = (IEnumerable<FieldData>) recordClass.GetMethod("ToFieldData", Type.EmptyTypes).Invoke(record, null);
-                empty.AddRange(fields.Where(IsEmpty).Select(f => f.Name)
+                empty.AddRange(RecordFields(recordClass, formInterface, form).Where(IsEmpty).Select(f => f.Name)
                     .Where(name => !ByDesign.Any(e => e[0] == layout.Name && e[1] == name)));
             }
             Assert.True(empty.Count == 0, layout.Name + ": " + string.Join(" ", empty));
@@ -74,17 +70,15 @@ namespace FireForm.Tests
                 var property = formInterface.GetProperty(member);
                 if (property == null)
                     continue;
-                var form = Filled(FireFormAssembly.GetTypes().Single(t => t.IsClass && !t.IsAbstract && formInterface.IsAssignableFrom(t)), formInterface);
+                var form = Filled(formInterface);
                 property.SetValue(form, value);
                 foreach (var recordClass in RecordClasses(layout.GetMethod("PrintToPDF"), formInterface))
                 {
-                    var record = Activator.CreateInstance(recordClass, true);
-                    recordClass.GetMethod("LoadFromBase", new[] { formInterface }).Invoke(record, new[] { form });
-                    var fields = ((IEnumerable<FieldData>) recordClass.GetMethod("ToFieldData", Type.EmptyTypes).Invoke(record, null)).ToList();
+                    var fields = RecordFields(recordClass, formInterface, form);
                     if (!fields.Any(f => f.Name == neighbour))
                         continue;
                     layouts++;
-                    if (!fields.Any(f => f.Name == member + "#" && value.Equals(f.GetType().GetProperty("Value").GetValue(f))))
+                    if (!fields.Any(f => f.Name == member + "#" && value.Equals(ValueOf(f))))
                         missing.Add(layout.Name);
                 }
             }
@@ -149,9 +143,18 @@ namespace FireForm.Tests
             }
         }
 
-        /// <summary>A form with every writable member set to its own non-empty value (flags true).</summary>
-        private static object Filled(Type formClass, Type formInterface)
+        /// <summary>The record's fields once loaded from the form.</summary>
+        private static List<FieldData> RecordFields(Type recordClass, Type formInterface, object form)
         {
+            var record = Activator.CreateInstance(recordClass, true);
+            recordClass.GetMethod("LoadFromBase", new[] { formInterface }).Invoke(record, new[] { form });
+            return ((IEnumerable<FieldData>) recordClass.GetMethod("ToFieldData", Type.EmptyTypes).Invoke(record, null)).ToList();
+        }
+
+        /// <summary>The project's form class with every writable member set to its own non-empty value (flags true).</summary>
+        private static object Filled(Type formInterface)
+        {
+            var formClass = FireFormAssembly.GetTypes().Single(t => t.IsClass && !t.IsAbstract && formInterface.IsAssignableFrom(t));
             var form = Activator.CreateInstance(formClass, true);
             var members = formClass.GetProperties().Where(p => p.CanWrite)
                 .Concat(formInterface.GetInterfaces().Append(formInterface).SelectMany(i => i.GetProperties()));
@@ -172,9 +175,11 @@ namespace FireForm.Tests
             return form;
         }
 
+        private static object ValueOf(FieldData field) => field.GetType().GetProperty("Value").GetValue(field);
+
         private static bool IsEmpty(FieldData field)
         {
-            var value = field.GetType().GetProperty("Value").GetValue(field);
+            var value = ValueOf(field);
             return value == null || false.Equals(value) || value is string s && !s.Any(char.IsLetterOrDigit);
         }
     }

@@ -29,7 +29,9 @@ using NReco.PdfRenderer;
 					MemoryStream ms = new MemoryStream ();
 					pr.Source = pdfViewer.DocumentStream;
 					pr.Render (ms);
-					Image img = new Bitmap (Image.FromStream (ms));
+					Image img;
+					using (Image decoded = Image.FromStream (ms))
+						img = new Bitmap (decoded);
 					// Handlers are attached in page order and every handler fires on every page
 					// event; only the handler of the page being printed draws.
 					printDocument.PrintPage += delegate(object sender, PrintPageEventArgs e) {
